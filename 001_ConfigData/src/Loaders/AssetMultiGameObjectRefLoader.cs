@@ -1,0 +1,102 @@
+namespace Loaders
+{
+    using System.Collections.Generic;
+    using UnityEngine;
+
+    /// <summary>
+    /// Holds one asset ref per caller-chosen id, so several GameObjects can be loaded and kept
+    /// alive side by side.
+    /// </summary>
+    public class AssetMultiGameObjectRefLoader : AssetMultiRefHolder
+    {
+        public bool isSaveAssetRef;
+        private int m_loadSessionID;
+        protected LoadAssetMultiCallback<GameObject> m_callback;
+        protected Dictionary<int, int> m_loadingEntry = new Dictionary<int, int>();
+
+        public void LoadGameObject(string assetbundleName, string assetName, int id, LoadAssetMultiCallback<GameObject> callback, bool syncLoad = true, int cache = 0, AssetBundleBuilder.eABLoadPriority priority = AssetBundleBuilder.eABLoadPriority.eMid)
+        {
+            // Each request gets a fresh session number, and the latest one per id wins. Loading id
+            // 3 twice gives sessions 1 and 2, and only the callback tagged 2 is used.
+            int num = ++this.m_loadSessionID;
+            this.m_loadingEntry[id] = num;
+            // Only one callback is kept. A later load for any id replaces it, and the first result
+            // to arrive consumes it.
+            this.m_callback = callback;
+            AssetLoader.LoadAssetAsGameObject(new object[] { num, id }, assetbundleName, assetName, syncLoad, cache, new LoadAssetRefCallback<GameObject>(this.OnAssetRefLoaded), null, priority);
+        }
+
+        protected void OnAssetRefLoaded(object[] args, GameObject result, IAssetRef newAssetRef)
+        {
+            if ((!this.m_isDestroyed && !this.Sleeping) && (this.m_callback != null))
+            {
+                int num = (int) args[0];
+                int num2 = (int) args[1];
+                int num3 = 0;
+                bool flag = false;
+                if (this.m_loadingEntry.TryGetValue(num2, out num3))
+                {
+                    // A newer request for this id was started, so this result is stale and is
+                    // dropped without touching the stored ref.
+                    if (num3 != num)
+                    {
+                        return;
+                    }
+                }
+                else
+                {
+                    // The id was removed by Unload while the load was still in flight.
+                    flag = true;
+                }
+                if (flag)
+                {
+                    // Releases any ref still stored under the id. The new ref is never retained
+                    // here.
+                    base.UnloadAssetRef(num2);
+                }
+                else
+                {
+                    if (this.isSaveAssetRef)
+                    {
+                        // ReplaceAssetRef retains the new ref before releasing the old one, so a
+                        // ref shared by both is never dropped to zero in between.
+                        base.ReplaceAssetRef(num2, newAssetRef);
+                    }
+                    else
+                    {
+                        // The result is used but not held, and the flag is cleared on the ref the
+                        // loader handed back.
+                        newAssetRef.unloadFlag = false;
+                    }
+                    this.OnGameObjectLoaded(num2, result);
+                }
+            }
+        }
+
+        public override void OnDespawn()
+        {
+            this.Sleeping = true;
+            base.OnDespawn();
+        }
+
+        protected virtual void OnGameObjectLoaded(int key, GameObject prefab)
+        {
+            // Cleared before invoking, so a callback that starts another load can install its own
+            // callback without it being wiped.
+            LoadAssetMultiCallback<GameObject> callback = this.m_callback;
+            this.m_callback = null;
+            callback(key, prefab);
+        }
+
+        public void OnRespawn()
+        {
+            this.Sleeping = false;
+        }
+
+        public void Unload(int id)
+        {
+            this.m_loadingEntry.Remove(id);
+            base.UnloadAssetRef(id);
+        }
+    }
+}

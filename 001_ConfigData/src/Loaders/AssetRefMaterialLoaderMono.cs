@@ -1,0 +1,11 @@
+namespace Loaders
+{
+    using UnityEngine;
+
+    /// <summary>
+    /// Component form of the single Material loader.
+    /// </summary>
+    public class AssetRefMaterialLoaderMono : AssetRefLoaderGenericMono<Material>
+    {
+    }
+}
