@@ -106,7 +106,7 @@ namespace ConfigData
         /// Size is only the starting capacity; the buffer grows on demand. Setting write mode here
         /// is required, since _CanWrite refuses writes without it.
         /// </summary>
-        public void StartWrite(int Size)
+        public void StartWrite(int Size = DEFAULT_PACKET_SIZE)
         {
             _mIsWrite = true;
             _mDataPtr = 0;

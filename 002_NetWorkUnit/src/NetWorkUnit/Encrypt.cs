@@ -93,9 +93,8 @@ namespace NetWorkUnit
         /// </summary>        
         public bool Decode(byte[] pInBuff, int len, ref byte[] pOutBuff)
         {
-           
-                return false;
-          
+            // The cipher is a plain XOR with the key, so decoding repeats the encoding.
+            return this.Encode(pInBuff, len, ref pOutBuff);
         }
 
 

@@ -1,0 +1,9 @@
+namespace ConfigData
+{
+    /// <summary>
+    /// A loaded table, as RawDataConfig.s_RawDataDictAll holds it.
+    /// </summary>
+    public interface IRawDataCollection
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace ConfigJson
+{
+    /// <summary>
+    /// A JSON config table.
+    /// </summary>
+    public interface IJsonColllection
+    {
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the DebugExtension gizmo helpers: there is no renderer, so nothing is drawn.
+using UnityEngine;
+
+public static class DebugExtension
+{
+    public static void DrawCircle(Vector3 position, Vector3 up, Color color, float radius)
+    {
+    }
+}

@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+using ConfigData;
+using Xunit;
+
+namespace Game.Tests
+{
+    public class RawTableTests
+    {
+        private static void WriteHeader(RawFile file, int maxKeys, string crc, int entries)
+        {
+            RawFileWritter.Write(file, 1);
+            RawFileWritter.Write(file, 20261213);
+            RawFileWritter.Write(file, 0);
+            RawFileWritter.Write(file, maxKeys);
+            RawFileWritter.Write(file, crc);
+            RawFileWritter.Write(file, entries);
+        }
+
+        private static void WriteEffect(RawFile file, int id, string prefab, int lifetime)
+        {
+            RawFileWritter.Write(file, id);
+            RawFileWritter.Write(file, "effects");
+            RawFileWritter.Write(file, "desc " + id);
+            RawFileWritter.Write(file, prefab);
+            RawFileWritter.Write(file, true);
+            RawFileWritter.Write(file, false);
+            RawFileWritter.Write(file, lifetime);
+            RawFileWritter.WriteList(file, new List<float> { 1f, 2f, 3f });
+            RawFileWritter.WriteList(file, new List<float> { 0f, 0.5f, 0f });
+            RawFileWritter.WriteList(file, (List<float>)null);
+        }
+
+        [Fact]
+        public void TableWrittenToFileIsFoundById()
+        {
+            using (TempFolder dir = new TempFolder())
+            {
+                RawFile file = new RawFile();
+                file.StartWrite();
+                WriteHeader(file, effectconfig.MAXKEY, effectconfig.CRC, 2);
+                WriteEffect(file, 11, "fx_fire", 3);
+                WriteEffect(file, 12, "fx_ice", 5);
+                file.EndWrite(dir.File("effects.data"));
+
+                RawDataConfig.s_RootPath = dir.Path + "/";
+                RawDataIntDictionary<effectconfig> table = effectconfig.CreateRawDataIntDictionary("effects");
+
+                effectconfig row = table.Get(12);
+                Assert.NotNull(row);
+                Assert.Equal("fx_ice", row.prefab);
+                Assert.Equal("desc 12", row.desc);
+                Assert.True(row.disableRotation);
+                Assert.False(row.playWhenDownloaded);
+                Assert.Equal(5, row.lifetime);
+                Assert.Equal(new List<float> { 1f, 2f, 3f }, row.Bounds);
+                Assert.Equal(0.5f, row.localPosition[1]);
+                Assert.Empty(row.localRotation);
+                Assert.Equal("fx_fire", table.Get(11).prefab);
+                Assert.Null(table.Get(99));
+            }
+        }
+
+        [Fact]
+        public void FileWithAnotherKeyCountIsRejected()
+        {
+            using (TempFolder dir = new TempFolder())
+            {
+                RawFile file = new RawFile();
+                file.StartWrite();
+                WriteHeader(file, effectconfig.MAXKEY + 1, effectconfig.CRC, 0);
+                file.EndWrite(dir.File("wrongkeys.data"));
+
+                RawDataConfig.s_RootPath = dir.Path + "/";
+                RawDataIntDictionary<effectconfig> table = effectconfig.CreateRawDataIntDictionary("wrongkeys");
+                Assert.Throws<SystemException>(() => table.Get(1));
+            }
+        }
+    }
+}
