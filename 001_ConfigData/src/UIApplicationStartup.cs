@@ -1,7 +1,6 @@
 using UnityEngine;
 using GameCore;
 using Framework;
-using Config;
 using System;
 using Helpers;
 using UpdateSystem;

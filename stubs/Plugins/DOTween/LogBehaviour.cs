@@ -1,0 +1,10 @@
+// Stand-in for DOTween's LogBehaviour.
+namespace DG.Tweening
+{
+    public enum LogBehaviour
+    {
+        Default,
+        Verbose,
+        ErrorsOnly
+    }
+}
