@@ -27,5 +27,13 @@ namespace UnityCommon
                 return s_instance;
             }
         }
+
+        protected virtual void Awake()
+        {
+            if (s_instance == null)
+            {
+                s_instance = this as T;
+            }
+        }
     }
 }

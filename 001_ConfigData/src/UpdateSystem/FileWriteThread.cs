@@ -6,7 +6,7 @@ using System;
 using UnityEngine;
 using System.Collections;
 using System.Threading;
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Checksum;
 using LitJson;
 using BestHTTP;
 

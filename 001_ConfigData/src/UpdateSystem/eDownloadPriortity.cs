@@ -1,0 +1,10 @@
+namespace UpdateSystem
+{
+    /// <summary>
+    /// Download priorities for WWWLoader; a larger value is fetched first.
+    /// </summary>
+    public enum eDownloadPriortity
+    {
+        eDownloadPriortityHighest = sbyte.MaxValue
+    }
+}

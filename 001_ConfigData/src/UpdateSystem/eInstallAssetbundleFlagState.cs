@@ -1,0 +1,10 @@
+namespace UpdateSystem
+{
+    /// <summary>
+    /// The install flag kept in version.json under INSTALL_FLAG.
+    /// </summary>
+    public enum eInstallAssetbundleFlagState
+    {
+        eEnded
+    }
+}
