@@ -6,6 +6,7 @@ using System.Text;
 using System.Threading;
 using Cdn;
 using Common;
+using ConfigData;
 using ICSharpCode.SharpZipLib.Checksum;
 using UnityEngine;
 using UpdateSystem;
@@ -33,7 +34,7 @@ namespace Game.Tests
             GamePath.Init();
             AssetBundleBuilder.Utility.SetupPlatformName("AssetBundles");
             GamePath.InitAssetBundlePaths();
-            AppDataModel.SetAppConfig(PropertiesReader.Load("reboot_bundles:ui/d.ab", ':'));
+            AppDataModel.SetAppConfig(PropertiesReader.Load("reboot_bundles:ui/d.ab\nversion:7", ':'));
             AppDataModel.sVersionConfig = null;
             UpdateManager.SaveAssetbundleInfoList(m_dir.File("streaming/AssetBundles/assetbundleServerInfo.bytes"), "shipped",
                 new List<AssetBundleInfo> { Info("base.ab", 1, 0, "base") });
@@ -51,6 +52,7 @@ namespace Game.Tests
             UpdateDefines.useBestHTTP = false;
             AppDataModel.sAppConfigReader = null;
             AppDataModel.sVersionConfig = null;
+            RawDataConfig.s_RootPath = string.Empty;
             m_cdn.Dispose();
             m_dir.Dispose();
         }
@@ -214,6 +216,106 @@ namespace Game.Tests
             Dictionary<string, FileAssetInfo> saved;
             UpdateManager.LoadLocalVersionFile(m_manager.AbsoluteLocalABInfoFile, out saved);
             Assert.Equal(new[] { "maps/c.ab" }, saved.Keys);
+
+            m_manager.DeleteAll(0, () => deleted = false);
+            RunUntil(() => !deleted);
+            Assert.False(File.Exists(Writable("maps/c.ab")));
+            Assert.Empty(m_manager.m_LocalVersion);
+        }
+
+        [Fact]
+        public void CacheManagerFetchesOnlyTheFilesTheServerHasNewer()
+        {
+            PublishGroups();
+            Initialize();
+            FetchCdnList();
+            UpdateCacheManager cache = new GameObject("UpdateCacheManager").AddComponent<UpdateCacheManager>();
+
+            cache.FetchCache(new[] { "base.ab", "maps/c.ab" });
+            RunUntil(() => m_manager.m_LocalVersion.ContainsKey("maps/c.ab") && !cache.enabled);
+
+            Assert.Equal("c", File.ReadAllText(Writable("maps/c.ab")));
+            Assert.False(File.Exists(Writable("base.ab")));
+            AssetBundleInfo info;
+            Assert.False(cache.CheckDownload("maps/c.ab", out info));
+            UnityEngine.Object.Destroy(cache.gameObject);
+        }
+
+        [Fact]
+        public void ReInstallGoesBackToTheShippedList()
+        {
+            PublishGroups();
+            Initialize();
+            FetchCdnList();
+            m_manager.UpdateLocalFileVersion("base.ab");
+            m_manager.UpdateLocalFileVersion("ui/b.ab");
+
+            bool done = false;
+            m_manager.ReInstall(0, () => done = true);
+            RunUntil(() => done);
+
+            AssetBundleInfo info;
+            Assert.False(m_manager.GetServerFile("ui/a.ab", out info));
+            Assert.True(m_manager.GetServerFile("base.ab", out info));
+            Assert.Equal(new[] { "ui/b.ab" }, m_manager.m_LocalVersion.Keys);
+            Assert.Equal(7, AppDataModel.GetResourceVersion());
+        }
+
+        [Fact]
+        public void GroupAndPackSizesComeFromTheGroupListAndTheResourceGroupTable()
+        {
+            RawFile file = new RawFile();
+            file.StartWrite();
+            RawFileWritter.Write(file, 1);
+            RawFileWritter.Write(file, 20261213);
+            RawFileWritter.Write(file, 0);
+            RawFileWritter.Write(file, resourcegroupconfig.MAXKEY);
+            RawFileWritter.Write(file, resourcegroupconfig.CRC);
+            RawFileWritter.Write(file, 3);
+            int[][] rows = { new[] { 1, 1, 1 }, new[] { 2, 1, 1 }, new[] { 3, 1, 2 } };
+            foreach (int[] row in rows)
+            {
+                RawFileWritter.Write(file, row[0]);
+                RawFileWritter.Write(file, row[1]);
+                RawFileWritter.Write(file, row[2]);
+                RawFileWritter.Write(file, "bundle" + row[0]);
+            }
+            Directory.CreateDirectory(Writable("config/rawdata"));
+            file.EndWrite(Writable("config/rawdata/resourcegroupconfig.data"));
+            RawDataConfig.s_RootPath = GamePath.WritablePath;
+
+            m_manager.InitGroupList(new[] { 1, 2 * 1024 * 1024, 2, 1024 * 1024, 1, 5 });
+            m_manager.InitPackInfo();
+
+            Assert.Equal(2f, m_manager.GetGroupSize(1));
+            Assert.Equal(0f, m_manager.GetGroupSize(9));
+            Assert.Equal(3f, m_manager.GetPackSize(1));
+            Assert.Equal(-1f, m_manager.GetPackSize(9));
+            Assert.Equal(new[] { 0, 3 }, m_manager.GetPackFileCount(1));
+            Assert.Equal(new[] { 1, 2 }, m_manager.GetNeedDownloadGroupInPack(1));
+            Assert.Equal(3f, m_manager.CheckDownloadInPack(1));
+            Assert.False(m_manager.CheckDownloadedAll());
+
+            AppDataModel.SetGroupVersion(1, 4);
+            Assert.Equal(0f, m_manager.CheckDownloadInGroup(1));
+            Assert.Equal(1f, m_manager.CheckDownloadInGroup(2));
+            AppDataModel.SetVersionJsonByKey("recodeDownloadSize", 3);
+            Assert.True(m_manager.CheckDownloadedAll());
+        }
+
+        [Fact]
+        public void CdnDataArrivesAsTextOrAsAnError()
+        {
+            File.WriteAllText(m_dir.File("cdn/cdninfo.json"), "{\"svnVersion\":3}");
+            List<string[]> answers = new List<string[]>();
+            m_manager.DownloadCDNData(m_cdn.BaseURL + "/cdninfo.json", null, (error, result) => answers.Add(new[] { error, result }));
+            m_manager.DownloadCDNData(m_cdn.BaseURL + "/cdninfo.json", new[] { "platform", "android" }, (error, result) => answers.Add(new[] { error, result }));
+            m_manager.DownloadCDNData(m_cdn.BaseURL + "/missing.json", null, (error, result) => answers.Add(new[] { error, result }));
+            RunUntil(() => answers.Count == 3);
+            UnityEngine.Object.Destroy(WWWRequest.Instance.gameObject);
+
+            Assert.Equal(2, answers.FindAll(a => a[0] == null && a[1] == "{\"svnVersion\":3}").Count);
+            Assert.Single(answers, a => a[0] == "404 Not Found" && a[1] == null);
         }
 
         [Fact]
