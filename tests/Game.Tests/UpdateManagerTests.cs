@@ -198,6 +198,35 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void LoaderFetchesTheHighestPriorityFirstAndOnlyWhatIsStillWanted()
+        {
+            PublishGroups();
+            Initialize();
+            FetchCdnList();
+            WWWLoader loader = WWWLoader.Instance;
+            loader.m_downloadingMax = 1;
+            List<string> finished = new List<string>();
+            Action<WWW, string, string> callback = (www, error, arg) => finished.Add(arg + (error == null ? "" : " " + error));
+            AssetBundleInfo a, b, c, d;
+            m_manager.GetServerFile("ui/a.ab", out a);
+            m_manager.GetServerFile("ui/b.ab", out b);
+            m_manager.GetServerFile("maps/c.ab", out c);
+            m_manager.GetServerFile("ui/d.ab", out d);
+
+            loader.StartDownload(a, 1, true, callback, "a");
+            loader.StartDownload(b, 1, true, callback, "b");
+            loader.StartDownload(c, 5, true, callback, "c");
+            loader.StartDownload(d, 1, true, callback, "d");
+            loader.StartDownload(b, 9, true, callback, "b again");
+            loader.Cancel(d, callback);
+            RunUntil(() => finished.Count == 4);
+
+            Assert.Equal(new[] { "b", "b again", "c", "a" }, finished);
+            Assert.False(File.Exists(Writable("ui/d.ab")));
+            Assert.Equal(3, m_manager.m_LocalVersion["ui/a.ab"].version);
+        }
+
+        [Fact]
         public void DeleteGroupRemovesItsFilesAndRecords()
         {
             PublishGroups();
