@@ -1,5 +1,6 @@
 using System.Collections;
 using UnityEngine;
+using UpdateSystem;
 
 /// <summary>
 /// Runs the application's states on one object kept across scene loads. Install adds
@@ -57,8 +58,13 @@ public class ApplicationStateController : MonoBehaviour
         }
     }
 
+    /// <summary>
+    /// Loads the shipped asset bundle list and the local version file into the UpdateManager that
+    /// the start put on the looper.
+    /// </summary>
     private IEnumerator Loading()
     {
-        yield return null;
+        yield return UpdateManager.Instance.Initialize();
+        Debug.Log("Loading: asset bundle lists ready");
     }
 }
