@@ -23,7 +23,11 @@ namespace Game.Tests
             using (TempFolder dir = new TempFolder())
             {
                 Application.persistentDataPath = dir.Path;
+                Application.streamingAssetsPath = TempFolder.RepoFile("StreamingAssets");
                 GamePath.Init();
+                AssetBundleBuilder.Utility.SetupPlatformName("AssetBundles");
+                GamePath.InitAssetBundlePaths();
+                AppDataModel.SetAppConfig(PropertiesReader.LoadFormFile(TempFolder.RepoFile("StreamingAssets/AppConfig.txt"), ':'));
                 AppDataModel.sVersionConfig = null;
                 FirstInstallScript.sAppVersion = 12;
                 FirstInstallScript.sWritablePathVersion = 0;
@@ -36,6 +40,10 @@ namespace Game.Tests
                 Assert.Equal(12, version.GetInt("g0", 0));
                 Assert.Equal(1, version.GetInt(AppDataModel.APP_OPEN_COUNT_KEY, 0));
                 Assert.Null(Object.FindObjectOfType<FirstInstallScript>());
+
+                Object.DestroyImmediate(GameObject.Find("ApplicationStateController"));
+                Object.DestroyImmediate(UpdateSystem.UpdateManager.Instance.gameObject);
+                AppDataModel.sVersionConfig = null;
             }
         }
 

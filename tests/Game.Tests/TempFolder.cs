@@ -16,6 +16,17 @@ namespace Game.Tests
 
         public string File(string name) { return System.IO.Path.Combine(Path, name); }
 
+        /// <summary>A path under the repository root (the folder holding Game.csproj).</summary>
+        public static string RepoFile(string name)
+        {
+            DirectoryInfo dir = new DirectoryInfo(AppContext.BaseDirectory);
+            while (!System.IO.File.Exists(System.IO.Path.Combine(dir.FullName, "Game.csproj")))
+            {
+                dir = dir.Parent;
+            }
+            return System.IO.Path.Combine(dir.FullName, name);
+        }
+
         public void Dispose()
         {
             try { Directory.Delete(Path, true); } catch (IOException) { }
