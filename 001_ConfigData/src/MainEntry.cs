@@ -11,9 +11,6 @@ using ConfigJson;
 using Common;
 using Lua;
 using UpdateSystem;
-using Debugger;
-using UTDK;
-using PureMVC.Interfaces;
 using LocalPersistences;
 using VELNOZO;
 
