@@ -44,6 +44,9 @@ namespace UnityEngine
 
         public bool activeSelf { get { return m_activeSelf; } }
 
+        /// <summary>Unity's obsolete flag: reads activeInHierarchy, writes SetActive.</summary>
+        public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
+
         public bool activeInHierarchy
         {
             get

@@ -56,6 +56,9 @@ namespace UnityEngine
             EngineLoop.ScheduleDestroy(obj, t);
         }
 
+        /// <summary>Unity's obsolete name for Destroy.</summary>
+        public static void DestroyObject(Object obj, float t) { Destroy(obj, t); }
+
         public static void DestroyImmediate(Object obj) { DestroyImmediate(obj, false); }
 
         public static void DestroyImmediate(Object obj, bool allowDestroyingAssets)

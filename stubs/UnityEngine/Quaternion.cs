@@ -74,6 +74,19 @@ namespace UnityEngine
 
         public static Quaternion Euler(Vector3 euler) { return Euler(euler.x, euler.y, euler.z); }
 
+        public static Quaternion FromToRotation(Vector3 fromDirection, Vector3 toDirection)
+        {
+            Vector3 axis = Vector3.Cross(fromDirection, toDirection);
+            float angle = Vector3.Angle(fromDirection, toDirection);
+            if (axis.sqrMagnitude < 1E-10f)
+            {
+                if (angle < 90f) return identity;
+                axis = Vector3.Cross(fromDirection, Vector3.right);
+                if (axis.sqrMagnitude < 1E-10f) axis = Vector3.Cross(fromDirection, Vector3.up);
+            }
+            return AngleAxis(angle, axis);
+        }
+
         public Vector3 eulerAngles
         {
             get

@@ -83,6 +83,19 @@ namespace UnityEngine
 
         public Transform GetChild(int index) { return m_children[index]; }
 
+        public int GetChildCount() { return m_children.Count; }
+
+        /// <summary>The matrix of InverseTransformPoint: world space into this transform's space.</summary>
+        public Matrix4x4 worldToLocalMatrix
+        {
+            get
+            {
+                Vector3 o = InverseTransformPoint(Vector3.zero);
+                Vector4 c3 = new Vector4(o.x, o.y, o.z, 1f);
+                return new Matrix4x4(InverseTransformPoint(Vector3.right) - o, InverseTransformPoint(Vector3.up) - o, InverseTransformPoint(Vector3.forward) - o, c3);
+            }
+        }
+
         public void SetParent(Transform p) { SetParent(p, true); }
 
         public void SetParent(Transform p, bool worldPositionStays)

@@ -1,9 +1,13 @@
-// Stand-in for UnityEngine.UI.Image: no drawing; it keeps its sprite and colour.
+// Stand-in for UnityEngine.UI.Image: no drawing; it keeps its sprite, colour and material.
 namespace UnityEngine.UI
 {
-    public class Image : MonoBehaviour
+    public class Image : MaskableGraphic
     {
         public Sprite sprite { get; set; }
-        public Color color { get; set; } = Color.white;
+
+        public Sprite overrideSprite { get; set; }
+
+        /// <summary>Unity sizes the rectangle to the sprite; sprites have no size in this stand-in.</summary>
+        public virtual void SetNativeSize() { }
     }
 }

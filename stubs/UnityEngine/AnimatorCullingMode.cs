@@ -1,0 +1,10 @@
+// Stand-in for UnityEngine.AnimatorCullingMode.
+namespace UnityEngine
+{
+    public enum AnimatorCullingMode
+    {
+        AlwaysAnimate,
+        CullUpdateTransforms,
+        CullCompletely
+    }
+}

@@ -1,0 +1,19 @@
+// Stand-in for UnityEngine.CapsuleCollider: an upright capsule with a centre, radius and height.
+namespace UnityEngine
+{
+    public class CapsuleCollider : Collider
+    {
+        public Vector3 center { get; set; }
+        public float radius { get; set; } = 0.5f;
+        public float height { get; set; } = 2f;
+
+        public override Bounds bounds
+        {
+            get
+            {
+                Vector3 size = new Vector3(radius * 2f, Mathf.Max(height, radius * 2f), radius * 2f);
+                return new Bounds(transform.TransformPoint(center), Vector3.Scale(size, transform.lossyScale));
+            }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for UnityEngine.Ray: an origin and a normalised direction.
+namespace UnityEngine
+{
+    public struct Ray
+    {
+        private Vector3 m_Direction;
+
+        public Vector3 origin { get; set; }
+        public Vector3 direction { get { return m_Direction; } set { m_Direction = value.normalized; } }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for UnityEngine.RectOffset: padding on the four sides of a rectangle.
+namespace UnityEngine
+{
+    public class RectOffset
+    {
+        public int left { get; set; }
+        public int right { get; set; }
+        public int top { get; set; }
+        public int bottom { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for UnityEngine.UI.MaskableGraphic.
+namespace UnityEngine.UI
+{
+    public abstract class MaskableGraphic : Graphic
+    {
+    }
+}
