@@ -7,13 +7,6 @@ namespace UnityEngine
         public float radius { get; set; } = 0.5f;
         public float height { get; set; } = 2f;
 
-        public override Bounds bounds
-        {
-            get
-            {
-                Vector3 size = new Vector3(radius * 2f, Mathf.Max(height, radius * 2f), radius * 2f);
-                return new Bounds(transform.TransformPoint(center), Vector3.Scale(size, transform.lossyScale));
-            }
-        }
+        public override Bounds bounds { get { return CapsuleBounds(center, radius, height); } }
     }
 }

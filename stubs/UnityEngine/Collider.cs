@@ -7,5 +7,12 @@ namespace UnityEngine
         public bool enabled { get; set; } = true;
 
         public virtual Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
+
+        /// <summary>The world box of an upright capsule given in this collider's local space.</summary>
+        internal Bounds CapsuleBounds(Vector3 center, float radius, float height)
+        {
+            Vector3 size = new Vector3(radius * 2f, Mathf.Max(height, radius * 2f), radius * 2f);
+            return new Bounds(transform.TransformPoint(center), Vector3.Scale(size, transform.lossyScale));
+        }
     }
 }
