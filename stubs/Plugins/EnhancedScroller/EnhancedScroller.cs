@@ -135,7 +135,7 @@ namespace EnhancedUI.EnhancedScroller
         {
             float start = m_offsets[index];
             float end = start + m_sizes[index];
-            return end >= m_scrollPosition && start <= m_scrollPosition + ScrollRectSize;
+            return end > m_scrollPosition && start < m_scrollPosition + ScrollRectSize;
         }
 
         private void RefreshVisibleCells()
