@@ -1,0 +1,11 @@
+// Stand-in for tolua's LuaConst (LuaInterface): the Lua folders and the debugger switch, set by the player.
+namespace LuaInterface
+{
+    public static class LuaConst
+    {
+        /// <summary>Folder that DoFile and require search for Lua files.</summary>
+        public static string luaDir = null;
+        public static string zbsDir = null;
+        public static bool openLuaDebugger = false;
+    }
+}
