@@ -12,8 +12,6 @@ using Common;
 using Lua;
 using UpdateSystem;
 using Debugger;
-using UTDK;
-using PureMVC.Interfaces;
 using LocalPersistences;
 using VELNOZO;
 

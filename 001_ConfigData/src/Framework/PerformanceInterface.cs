@@ -8,7 +8,6 @@ using UnityEngine;
 using PoolSystem;
 using Loaders;
 using CustomShaders;
-using WinPlatform;
 using GameLogic;
 using ActorSystem;
 using VELNOZO;

@@ -2,8 +2,6 @@ using UnityEngine;
 using Common;
 using Helpers;
 using GameState;
-using UnityStandardAssets.ImageEffects;
-using DarkTonic.MasterAudio;
 
 namespace GameLogic
 {

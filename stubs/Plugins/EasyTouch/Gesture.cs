@@ -1,7 +1,7 @@
 // Stand-in for EasyTouch's Gesture (HedgehogTeam.EasyTouch): what a touch handler is given. There is no input here.
 namespace HedgehogTeam.EasyTouch
 {
-    public class Gesture
+    public class Gesture : BaseFinger
     {
     }
 }

@@ -1,7 +1,6 @@
 using UnityEngine;
 using CustomShaders;
 using GameLogic;
-using DigitalOpus.MB.Core;
 using ActorSystem;
 
 namespace GameState.Effect

@@ -1,0 +1,5 @@
+// Stand-in for DOTween's DOGetter: reads the value a tween animates.
+namespace DG.Tweening.Core
+{
+    public delegate T DOGetter<out T>();
+}
