@@ -45,7 +45,7 @@ local function newindex(c, obj, k, v)
         if s then s(obj, v) return end
         c = rawget(c, BASE)
     until c == nil
-    error('field or property ' .. tostring(k) .. ' does not exist', 2)
+    error('field or property ' .. tostring(k) .. ' does not exist', 3)
 end
 gc, tostr = wrap(gc), wrap(tostr)
 local function newclass(c)
