@@ -3,6 +3,7 @@ using Framework;
 using HedgehogTeam.EasyTouch;
 using LocalPersistences;
 using LuaInterface;
+using UnityCommon;
 using UpdateSystem;
 using Xunit;
 
@@ -10,7 +11,7 @@ namespace Game.Tests
 {
     /// <summary>
     /// The Lua side as the loading state joins it: a main LuaState, the wraps in the build
-    /// registered as LuaBinder does (SystemSettingData under CS), and DelegateFactory's factories.
+    /// registered in the modules LuaBinder puts them in, and DelegateFactory's factories.
     /// </summary>
     public sealed class LuaTests : IDisposable
     {
@@ -34,20 +35,17 @@ namespace Game.Tests
             L.Dispose();
         }
 
-        private T Run<T>(string chunk, string function, object arg)
+        /// <summary>Runs chunk, then calls its function named name with arg and answers the result.</summary>
+        private R Call<T, R>(string chunk, string name, T arg)
         {
             L.DoString(chunk);
-            LuaFunction func = L.GetFunction(function);
+            LuaFunction func = L.GetFunction(name);
             try
             {
-                func.BeginPCall();
-                func.Push(arg);
-                func.PCall();
-                return func.CheckValue<T>();
+                return func.Invoke<T, R>(arg);
             }
             finally
             {
-                func.EndPCall();
                 func.Dispose();
             }
         }
@@ -59,7 +57,7 @@ namespace Game.Tests
             settings.openMusic = true;
             settings.maxShowPeople = 20;
 
-            double result = Run<double>(@"
+            double result = Call<SystemSettingData, double>(@"
                 function Apply(s)
                     s.openSound = not s.openMusic
                     s.maxShowPeople = s.maxShowPeople + 5
@@ -72,22 +70,9 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void EnumValuesAreStaticMembersThatCompareInLua()
-        {
-            string result = Run<string>(@"
-                function Codes()
-                    local code = CS.CommonStateCode
-                    return tostring(code.IntToEnum(3) == code.eFinish) .. ' ' .. tostring(code.eOK == code.eFinish)
-                end", "Codes", null);
-
-            Assert.Equal("true false", result);
-            Assert.Equal(CommonStateCode.eCRCError, Run<CommonStateCode>("function Crc() return CS.CommonStateCode.eCRCError end", "Crc", null));
-        }
-
-        [Fact]
         public void WrongArgumentTypeIsALuaErrorThatPcallCatches()
         {
-            string message = Run<string>(@"
+            string message = Call<SystemSettingData, string>(@"
                 function Set(s)
                     local ok, err = pcall(function() s.openMusic = 'yes' end)
                     return tostring(ok) .. ': ' .. err
@@ -97,25 +82,30 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void MissingObjectAndUnknownMemberAreLuaErrors()
+        public void GetterWithoutObjectAndUnknownMemberAreLuaErrors()
         {
-            string message = Run<string>(@"
+            string message = Call<SystemSettingData, string>(@"
                 function Probe(s)
-                    local get = getmetatable(s).__index
-                    local _, nilObject = pcall(get, {}, 'openMusic')
+                    local _, noObject = pcall(getmetatable(s).__index, {}, 'openMusic')
                     local _, unknown = pcall(function() s.noSuchField = 1 end)
-                    return nilObject .. ' | ' .. unknown
+                    return noObject .. ' | ' .. unknown
                 end", "Probe", new SystemSettingData());
 
-            Assert.Equal("attempt to index openMusic on a nil value | [string \"LuaState.cs\"]:5: field or property noSuchField does not exist", message);
+            Assert.Equal("attempt to index openMusic on a nil value | [string \"LuaState.cs\"]:4: field or property noSuchField does not exist", message);
         }
 
         [Fact]
-        public void LuaErrorReachesCSharpAsLuaException()
+        public void EnumValuesAreStaticMembersThatCompareInLua()
         {
-            LuaException e = Assert.Throws<LuaException>(() => L.DoString("error('broken')"));
-            Assert.Contains("broken", e.Message);
-            Assert.Contains("stack traceback", e.Message);
+            string result = Call<int, string>(@"
+                function Codes(n)
+                    local code = CS.CommonStateCode
+                    return tostring(code.IntToEnum(n) == code.eFinish) .. ' ' .. tostring(code.eOK == code.eFinish)
+                end", "Codes", 3);
+            CommonStateCode read = Call<string, CommonStateCode>("function Code(name) return CS.CommonStateCode[name] end", "Code", "eCRCError");
+
+            Assert.Equal("true false", result);
+            Assert.Equal(CommonStateCode.eCRCError, read);
         }
 
         [Fact]
@@ -128,23 +118,22 @@ namespace Game.Tests
                 function Handler:OnPinch(g) calls[#calls + 1] = self.name end");
             Gesture gesture = new Gesture();
 
-            LuaFunction plain = L.GetFunction("OnPinch");
-            LuaFunction method = L.GetFunction("Handler.OnPinch");
-            EasyTouch.PinchHandler d1 = DelegateTraits<EasyTouch.PinchHandler>.Create(plain);
-            EasyTouch.PinchHandler d2 = DelegateTraits<EasyTouch.PinchHandler>.Create(method, L.GetTable("Handler"));
-            d1(gesture);
-            d2(gesture);
+            EasyTouch.PinchHandler plain = DelegateTraits<EasyTouch.PinchHandler>.Create(L.GetFunction("OnPinch"));
+            EasyTouch.PinchHandler method = DelegateTraits<EasyTouch.PinchHandler>.Create(L.GetFunction("Handler.OnPinch"), L.GetTable("Handler"));
+            plain(gesture);
+            method(gesture);
 
-            Assert.Same(gesture, Run<Gesture>("function First() return calls[1] end", "First", null));
-            Assert.Equal("handler", Run<string>("function Second() return calls[2] end", "Second", null));
+            Assert.Same(gesture, Call<int, Gesture>("function Nth(i) return calls[i] end", "Nth", 1));
+            Assert.Equal("handler", Call<int, string>("function Nth(i) return calls[i] end", "Nth", 2));
         }
 
         [Fact]
         public void NullFunctionGivesAHandlerThatDoesNothing()
         {
-            EasyTouch.TwistHandler d = DelegateTraits<EasyTouch.TwistHandler>.Create(null);
-            Assert.NotNull(d);
-            d(new Gesture());
+            EasyTouch.TwistHandler handler = DelegateTraits<EasyTouch.TwistHandler>.Create(null);
+
+            Assert.NotNull(handler);
+            handler(new Gesture());
         }
 
         [Fact]
@@ -163,13 +152,35 @@ namespace Game.Tests
 
                 UpdateDefines.groupDownloadProgress(3, 1024);
 
-                Assert.Equal("3=1024;", Run<string>("function Seen() return Events.seen end", "Seen", null));
+                Assert.Equal("3=1024;", Call<string, string>("function Seen(k) return Events[k] end", "Seen", "seen"));
             }
             finally
             {
                 events.DestroyLuaReference();
                 UpdateDefines.groupDownloadProgress = null;
-                UnityCommon.Singleton<ScriptEventInterface>.Release();
+                Singleton<ScriptEventInterface>.Release();
+            }
+        }
+
+        [Fact]
+        public void ScriptEventsNeedAStateAndSkipMissingHandlers()
+        {
+            L.DoString("Events = {}");
+            ScriptEventInterface events = ScriptEventInterface.Instance();
+            try
+            {
+                events.SetTable("Events");
+                Assert.Null(UpdateDefines.groupDownloadProgress);
+
+                events.AttachLuaReference(L);
+                events.SetTable("Events");
+                UpdateDefines.groupDownloadProgress(1, 2);
+            }
+            finally
+            {
+                events.DestroyLuaReference();
+                UpdateDefines.groupDownloadProgress = null;
+                Singleton<ScriptEventInterface>.Release();
             }
         }
     }

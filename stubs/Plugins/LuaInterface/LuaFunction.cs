@@ -76,24 +76,6 @@ namespace LuaInterface
             EndPCall();
         }
 
-        public void Call<T1, T2>(T1 arg1, T2 arg2)
-        {
-            BeginPCall();
-            Push(arg1);
-            Push(arg2);
-            PCall();
-            EndPCall();
-        }
-
-        public R Invoke<R>()
-        {
-            BeginPCall();
-            PCall();
-            R result = CheckValue<R>();
-            EndPCall();
-            return result;
-        }
-
         public R Invoke<T1, R>(T1 arg1)
         {
             BeginPCall();

@@ -118,9 +118,17 @@ return wrap, newclass, get
             return state;
         }
 
-        /// <summary>Points require at LuaConst.luaDir.</summary>
+        /// <summary>Sends print to the log and points require at LuaConst.luaDir.</summary>
         public void Start()
         {
+            lua.LoadString(@"local log = ...
+print = function(...)
+    local t = table.pack(...)
+    for i = 1, t.n do t[i] = tostring(t[i]) end
+    log(table.concat(t, '\t'))
+end", "=tolua");
+            PushCSFunction(Print);
+            lua.Call(1, 0);
             if (string.IsNullOrEmpty(LuaConst.luaDir))
             {
                 return;
@@ -130,6 +138,12 @@ return wrap, newclass, get
             lua.PushString(dir + "/?.lua;" + dir + "/?/init.lua");
             lua.SetField(-2, "path");
             lua.Pop(1);
+        }
+
+        static int Print(IntPtr L)
+        {
+            UnityEngine.Debug.Log(ToLua.ToString(L, 1));
+            return 0;
         }
 
         public void DoString(string chunk, string chunkName = "LuaState.cs")
@@ -147,19 +161,6 @@ return wrap, newclass, get
                 throw new LuaException(string.Format("cannot open {0}: not found in {1}", fileName, LuaConst.luaDir));
             }
             LuaLoadBuffer(File.ReadAllBytes(path), "@" + fileName);
-        }
-
-        public void Require(string fileName)
-        {
-            LuaFunction require = GetFunction("require");
-            try
-            {
-                require.Call(fileName.EndsWith(".lua") ? fileName.Substring(0, fileName.Length - 4) : fileName);
-            }
-            finally
-            {
-                require.Dispose();
-            }
         }
 
         static string FindFile(string fileName)
@@ -474,16 +475,6 @@ return wrap, newclass, get
         public void LuaRawSetI(int tableIndex, int index)
         {
             lua.RawSetInteger(tableIndex, index);
-        }
-
-        public int LuaGetTop()
-        {
-            return lua.GetTop();
-        }
-
-        public void LuaSetTop(int newTop)
-        {
-            lua.SetTop(newTop);
         }
 
         public void Push(object obj)
