@@ -25,20 +25,12 @@ namespace LuaInterface
                     break;
                 case float _:
                 case double _:
-                case decimal _:
                     l.PushNumber(Convert.ToDouble(o));
                     break;
                 case ulong u:
                     l.PushInteger((long)u);
                     break;
-                case sbyte _:
-                case byte _:
-                case short _:
-                case ushort _:
-                case int _:
-                case uint _:
-                case long _:
-                case char _:
+                case IConvertible _ when o.GetType().IsPrimitive:
                     l.PushInteger(Convert.ToInt64(o));
                     break;
                 case LuaBaseRef r:
