@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 namespace UnityCommon
@@ -8,5 +9,18 @@ namespace UnityCommon
     public static class Yielders
     {
         public static readonly WaitForEndOfFrame EndOfFrame = new WaitForEndOfFrame();
+
+        private static readonly Dictionary<float, WaitForSeconds> s_waitForSeconds = new Dictionary<float, WaitForSeconds>();
+
+        public static WaitForSeconds GetWaitForSeconds(float seconds)
+        {
+            WaitForSeconds wait;
+            if (!s_waitForSeconds.TryGetValue(seconds, out wait))
+            {
+                wait = new WaitForSeconds(seconds);
+                s_waitForSeconds.Add(seconds, wait);
+            }
+            return wait;
+        }
     }
 }

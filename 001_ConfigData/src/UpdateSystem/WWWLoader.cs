@@ -67,6 +67,14 @@ namespace UpdateSystem
         }
 
         /// <summary>
+        /// A bundle that a load needs: fetched alone, at the core-asset priority.
+        /// </summary>
+        public void StartDownload(AssetBundleInfo info, DependencyRequestDownloadType type, bool checkCRC, Action<WWW, string, string> callback)
+        {
+            StartDownload(info, (sbyte)ePriority.coreassets, checkCRC, callback);
+        }
+
+        /// <summary>
         /// Drops the callback; a queued file that nobody waits for any more is not fetched.
         /// </summary>
         public void Cancel(AssetBundleInfo info, Action<WWW, string, string> callback)
