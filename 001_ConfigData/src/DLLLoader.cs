@@ -1,6 +1,5 @@
 using Common;
 using GameLogic;
-using Games;
 using UnityCommon;
 using UnityEngine;
 

@@ -34,5 +34,6 @@ namespace UnityEngine
         public bool orthographic { get; set; }
         public float orthographicSize { get; set; } = 5f;
         public Color backgroundColor { get; set; }
+        public RenderTexture targetTexture { get; set; }
     }
 }

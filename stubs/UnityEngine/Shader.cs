@@ -35,6 +35,8 @@ namespace UnityEngine
             return id;
         }
 
+        public static int globalMaximumLOD { get; set; } = int.MaxValue;
+
         public static void EnableKeyword(string keyword) { s_keywords.Add(keyword); }
 
         public static void DisableKeyword(string keyword) { s_keywords.Remove(keyword); }

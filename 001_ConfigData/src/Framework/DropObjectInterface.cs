@@ -6,7 +6,6 @@ using DG.Tweening;
 using UnityCommon;
 using GameState;
 using GameLogic;
-using Global;
 using ConfigData;
 using NetWorkUnit;
 using Protocols;

@@ -3,7 +3,6 @@ using UnityEngine;
 
 using LocalPersistences;
 using NetWorkUnit;
-using HeroDefines;
 using ConfigData;
 using PoolSystem;
 using CustomShaders;

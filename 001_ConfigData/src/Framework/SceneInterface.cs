@@ -5,7 +5,6 @@ namespace Framework
     using VELNOZO;
     using CustomShaders;
     using Effect;
-    using GameCommon;
     using GameLogic;
     using GameState;
     using GameState.Define;

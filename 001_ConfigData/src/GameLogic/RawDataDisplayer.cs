@@ -3,7 +3,7 @@ using AdvancedInspector;
 using Common;
 using System.Collections.Generic;
 using GameState;
-using Games;
+using Helpers;
 using UnityCommon;
 using LuaInterface;
 

@@ -1,0 +1,12 @@
+namespace SceneRender
+{
+    /// <summary>
+    /// The projector shadow quality: none, hard or soft.
+    /// </summary>
+    public enum ProjectorShadowType
+    {
+        eNone,
+        eHard,
+        eSoft
+    }
+}
