@@ -1,0 +1,93 @@
+using System.Collections.Generic;
+using ConfigData;
+using GameState;
+using SceneRender;
+using UnityCommon;
+using UnityEngine;
+
+namespace SceneMap
+{
+    /// <summary>
+    /// The loaded map: whether it is all ready, its level of detail, the teleports of the current
+    /// scene, the sound listener's place and the direction of the projector shadow.
+    /// PrepareForLoading clears what belonged to the map before.
+    /// </summary>
+    public class MapManager : SharedSingletonBehaviour<MapManager>
+    {
+        /// <summary>Direction of the projector shadow in the scene, as euler angles.</summary>
+        public Vector3 m_projectorShadowDir = new Vector3(50f, -30f, 0f);
+
+        public bool IsSceneAllReady { get; set; }
+
+        public int LOD { get; private set; }
+
+        private List<teleportconfig> m_teleports;
+        private int m_teleportsSceneID = -1;
+        private Transform m_audioListener;
+
+        public void PrepareForLoading(bool isLoadFromNewMap)
+        {
+            IsSceneAllReady = false;
+            m_teleports = null;
+            m_teleportsSceneID = -1;
+        }
+
+        public void SetLOD(int lod)
+        {
+            LOD = lod;
+        }
+
+        /// <summary>
+        /// The teleports the current scene's config lists, looked up once per scene.
+        /// </summary>
+        public List<teleportconfig> GetTeleportsInCurrentScene()
+        {
+            SceneModel sceneModel = SceneModel.Instance();
+            int sceneID = sceneModel.CurrentSceneConfig.Scene_id;
+            if (m_teleports == null || m_teleportsSceneID != sceneID)
+            {
+                m_teleports = new List<teleportconfig>();
+                m_teleportsSceneID = sceneID;
+                sceneconfig config = sceneModel.GetCurrentSceneConfig();
+                if (config != null && config.teleport != null)
+                {
+                    for (int i = 0; i < config.teleport.Count; i++)
+                    {
+                        teleportconfig teleport = sceneModel.Teleportconfig.Get(config.teleport[i], true);
+                        if (teleport != null)
+                        {
+                            m_teleports.Add(teleport);
+                        }
+                    }
+                }
+            }
+            return m_teleports;
+        }
+
+        /// <summary>
+        /// The map's sound is heard from the given position.
+        /// </summary>
+        public void UpdateAudioObj(Vector3 position, int layer)
+        {
+            if (m_audioListener == null)
+            {
+                m_audioListener = new GameObject("AudioListener").transform;
+                m_audioListener.SetParent(transform, false);
+            }
+            m_audioListener.position = position;
+        }
+
+        /// <summary>
+        /// Scene effects shown by triggers come with the scene data; a map without it has none to
+        /// hide.
+        /// </summary>
+        public void HideAllTriggeredEffects()
+        {
+        }
+
+        public void SetProjectorShadowDir()
+        {
+            ShadowMgr.Instance.transform.rotation = Quaternion.Euler(m_projectorShadowDir);
+        }
+    }
+}
