@@ -35,5 +35,13 @@ namespace UnityCommon
                 s_instance = this as T;
             }
         }
+
+        protected virtual void OnDestroy()
+        {
+            if (s_instance == this)
+            {
+                s_instance = null;
+            }
+        }
     }
 }
