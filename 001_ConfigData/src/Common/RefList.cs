@@ -15,18 +15,24 @@ namespace Common
             get { return m_items.Count; }
         }
 
+        /// <summary>
+        /// Setting an item holds the new one before it lets the old one go.
+        /// </summary>
         public T this[int index]
         {
             get { return m_items[index]; }
+            set
+            {
+                RetainItem(value);
+                T old = m_items[index];
+                m_items[index] = value;
+                ReleaseItem(old);
+            }
         }
 
         public void Add(T item)
         {
-            RefObject refObject = item as RefObject;
-            if (refObject != null)
-            {
-                refObject.Retain();
-            }
+            RetainItem(item);
             m_items.Add(item);
         }
 
@@ -57,6 +63,15 @@ namespace Common
             for (int i = 0; i < items.Count; i++)
             {
                 ReleaseItem(items[i]);
+            }
+        }
+
+        private static void RetainItem(T item)
+        {
+            RefObject refObject = item as RefObject;
+            if (refObject != null)
+            {
+                refObject.Retain();
             }
         }
 

@@ -13,7 +13,7 @@ namespace PoolSystem
     {
         private struct DelayFree
         {
-            public SceneObject entity;
+            public CreatureBase entity;
             public float due;
         }
 
@@ -21,8 +21,8 @@ namespace PoolSystem
 
         private static EntityPool s_instance;
 
-        private Dictionary<int, Stack<SceneObject>> m_despawned = new Dictionary<int, Stack<SceneObject>>();
-        private Dictionary<SceneObject, int> m_options = new Dictionary<SceneObject, int>();
+        private Dictionary<int, Stack<CreatureBase>> m_despawned = new Dictionary<int, Stack<CreatureBase>>();
+        private Dictionary<CreatureBase, int> m_options = new Dictionary<CreatureBase, int>();
         private List<DelayFree> m_delayFrees = new List<DelayFree>();
 
         private static EntityPool Instance
@@ -44,10 +44,10 @@ namespace PoolSystem
             s_instance = this;
         }
 
-        public static T CreateEntity<T>(int option) where T : SceneObject
+        public static T CreateEntity<T>(int option) where T : CreatureBase
         {
             EntityPool pool = Instance;
-            Stack<SceneObject> stack;
+            Stack<CreatureBase> stack;
             T entity = null;
             while (entity == null && pool.m_despawned.TryGetValue(option, out stack) && stack.Count > 0)
             {
@@ -67,7 +67,7 @@ namespace PoolSystem
             return entity;
         }
 
-        public static void FreeEntity(SceneObject entity, float delay)
+        public static void FreeEntity(CreatureBase entity, float delay)
         {
             EntityPool pool = Instance;
             if (delay > 0f)
@@ -100,14 +100,14 @@ namespace PoolSystem
             {
                 if (Time.time >= m_delayFrees[i].due)
                 {
-                    SceneObject entity = m_delayFrees[i].entity;
+                    CreatureBase entity = m_delayFrees[i].entity;
                     m_delayFrees.RemoveAt(i);
                     Free(entity);
                 }
             }
         }
 
-        private void Free(SceneObject entity)
+        private void Free(CreatureBase entity)
         {
             if (entity == null)
             {
@@ -120,10 +120,10 @@ namespace PoolSystem
                 return;
             }
             m_options.Remove(entity);
-            Stack<SceneObject> stack;
+            Stack<CreatureBase> stack;
             if (!m_despawned.TryGetValue(option, out stack))
             {
-                stack = new Stack<SceneObject>();
+                stack = new Stack<CreatureBase>();
                 m_despawned.Add(option, stack);
             }
             if (stack.Count >= cullAbove)
