@@ -1,0 +1,10 @@
+namespace Helpers
+{
+    /// <summary>
+    /// Resource downloads as Lua sees them, which LuaBinder registers; the C# side holds nothing
+    /// this code calls.
+    /// </summary>
+    public class ResourceHelper
+    {
+    }
+}
