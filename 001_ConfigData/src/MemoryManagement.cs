@@ -16,4 +16,17 @@ public class MemoryManagement
             return s_instance;
         }
     }
+
+    /// <summary>
+    /// Lets go of what is kept only for reuse: the asset cache's unused bundles and the instances
+    /// waiting in the spawn pools.
+    /// </summary>
+    public void ReleaseAll()
+    {
+        if (PoolSystem.AssetCacheManager.Instance != null)
+        {
+            PoolSystem.AssetCacheManager.Clear(false);
+        }
+        PoolSystem.PoolManager.ClearDespawned(0);
+    }
 }

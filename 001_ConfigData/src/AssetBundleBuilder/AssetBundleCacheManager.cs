@@ -48,6 +48,25 @@ namespace AssetBundleBuilder
         }
 
         /// <summary>
+        /// Starts loading the bundle on its own; null when the server lists no such bundle.
+        /// </summary>
+        public static AssetBundleLoadAssetOperation LoadAssetBundleAsync(string assetbundleName, eABLoadPriority priority, out bool needDownload)
+        {
+            AssetBundleInfo info;
+            try
+            {
+                Instance.SearchAssetbundleURL(assetbundleName, out needDownload, out info);
+            }
+            catch (System.Exception e)
+            {
+                Debug.LogError(e.Message);
+                needDownload = false;
+                return null;
+            }
+            return new AssetBundleLoadAssetOperation(assetbundleName, needDownload, info, priority);
+        }
+
+        /// <summary>
         /// The open bundle of that name, or the one opened from its local copy; null when there is
         /// no local copy or it does not open.
         /// </summary>

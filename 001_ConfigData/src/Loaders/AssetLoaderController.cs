@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using AssetBundleBuilder;
 using PoolSystem;
 using UnityEngine;
 
@@ -7,7 +8,8 @@ namespace Loaders
 {
     /// <summary>
     /// Runs the loads that were not asked to be synchronous, a few each frame: at most the asset
-    /// cache's load threshold of bundle loads and s_MaxCloneCountPreUpdate clones per Update.
+    /// cache's load threshold of bundle loads (its loading one while a level loads) and
+    /// s_MaxCloneCountPreUpdate clones per Update.
     /// Work queued while a frame's work runs waits for the next frame.
     /// </summary>
     public class AssetLoaderController : MonoBehaviour
@@ -31,7 +33,12 @@ namespace Loaders
 
         void Update()
         {
-            int loadMax = AssetCacheManager.Instance != null ? Mathf.Max(AssetCacheManager.Instance.LoadHit_Scene_Threshold, 1) : 1;
+            AssetCacheManager cache = AssetCacheManager.Instance;
+            int loadMax = 1;
+            if (cache != null)
+            {
+                loadMax = Mathf.Max(AssetBundleWWWLoader.Instance.LoadingLevel ? cache.LoadHit_Loading_Threshold : cache.LoadHit_Scene_Threshold, 1);
+            }
             Run(s_loads, loadMax);
             Run(s_clones, Mathf.Max(s_MaxCloneCountPreUpdate, 1));
         }

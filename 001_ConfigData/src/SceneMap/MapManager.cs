@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using AreaTriggers;
 using ConfigData;
 using GameState;
 using SceneRender;
@@ -8,7 +9,8 @@ using UnityEngine;
 namespace SceneMap
 {
     /// <summary>
-    /// The loaded map: whether it is all ready, its level of detail, the teleports of the current
+    /// The loaded map: its resource node, area triggers, obstacle and event rects, the selective
+    /// obstacles, whether it is all ready, its level of detail, the teleports of the current
     /// scene, the sound listener's place and the direction of the projector shadow.
     /// PrepareForLoading clears what belonged to the map before.
     /// </summary>
@@ -24,12 +26,68 @@ namespace SceneMap
         private List<teleportconfig> m_teleports;
         private int m_teleportsSceneID = -1;
         private Transform m_audioListener;
+        private MapResInfo m_mapResInfo;
+        private ObstacleTrigger m_obstacle;
+        private EventTrigger m_eventTrigger;
+        private List<GameObject> m_selectiveObstacles = new List<GameObject>();
 
         public void PrepareForLoading(bool isLoadFromNewMap)
         {
             IsSceneAllReady = false;
             m_teleports = null;
             m_teleportsSceneID = -1;
+            m_obstacle = null;
+            m_eventTrigger = null;
+            if (isLoadFromNewMap)
+            {
+                m_mapResInfo = null;
+            }
+        }
+
+        public void SetMapResInfo(MapResInfo mapResInfo)
+        {
+            m_mapResInfo = mapResInfo;
+        }
+
+        public AreaTriggerManager GetAreaTriggerManager()
+        {
+            AreaTriggerManager manager = GetComponent<AreaTriggerManager>();
+            if (manager == null)
+            {
+                manager = gameObject.AddComponent<AreaTriggerManager>();
+            }
+            return manager;
+        }
+
+        public void SetObstacle(ObstacleTrigger obstacle)
+        {
+            m_obstacle = obstacle;
+        }
+
+        public void SetEventTrigger(EventTrigger eventTrigger)
+        {
+            m_eventTrigger = eventTrigger;
+        }
+
+        /// <summary>
+        /// Drops the selective obstacles of the map before.
+        /// </summary>
+        public void InitSelectiveObstacle()
+        {
+            for (int i = 0; i < m_selectiveObstacles.Count; i++)
+            {
+                if (m_selectiveObstacles[i] != null)
+                {
+                    Destroy(m_selectiveObstacles[i]);
+                }
+            }
+            m_selectiveObstacles.Clear();
+        }
+
+        public void AddSelectiveObstacle(GameObject root)
+        {
+            root.transform.SetParent(transform, true);
+            m_selectiveObstacles.Add(root);
         }
 
         public void SetLOD(int lod)
