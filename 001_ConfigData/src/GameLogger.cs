@@ -46,6 +46,14 @@ public static class GameLogger
         FilePath = null;
     }
 
+    /// <summary>
+    /// An information message, kept at level 0 only.
+    /// </summary>
+    public static void LogInfo(string message)
+    {
+        Debug.Log(message);
+    }
+
     private static int Severity(LogType type)
     {
         switch (type)
