@@ -4,17 +4,26 @@ using UnityEngine;
 namespace Helpers
 {
     /// <summary>
-    /// Walkability questions on the map: a point can be walked on where the grid map finds ground
-    /// under it, and a straight way where every step along it can be.
+    /// Walkability questions on the map: a point can be walked on where the navigation grid says
+    /// so (or, with no grid, where there is ground under it), and a straight way where every step
+    /// along it can be.
     /// </summary>
     public static class MapHelper
     {
         private const float Step = 0.25f;
 
+        /// <summary>
+        /// By the map's navigation grid when it has one, else by the ground under the point.
+        /// </summary>
         public static bool CanMoveByGridMap(float x, float z)
         {
+            GridMap map = GridMap.Instance;
+            if (map.GridMapWidth > 0)
+            {
+                return map.IsWalkable(x, z);
+            }
             float y;
-            return GridMap.Instance.DetectGround(x, z, out y);
+            return map.DetectGround(x, z, out y);
         }
 
         /// <summary>
@@ -68,9 +77,10 @@ namespace Helpers
             for (float d = distance; d > 0f; d -= Step)
             {
                 Vector3 p = src + dir * d;
-                float y;
-                if (GridMap.Instance.DetectGround(p.x, p.z, out y))
+                if (CanMoveByGridMap(p.x, p.z))
                 {
+                    float y;
+                    GridMap.Instance.DetectGround(p.x, p.z, out y);
                     result = new Vector3(p.x, y, p.z);
                     return true;
                 }
