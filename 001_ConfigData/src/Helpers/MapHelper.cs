@@ -57,8 +57,8 @@ namespace Helpers
 
         /// <summary>
         /// Moves src distance away from dst (push) or towards it, never past it (pull), on the
-        /// ground plane. The result is the farthest point that can be walked on, at ground height;
-        /// false when there is none or no direction.
+        /// ground plane. The result is the farthest point that can be walked on, at ground height (0
+        /// where no ground is hit); false when there is none or no direction.
         /// </summary>
         public static bool PushOrPullPosition(Vector3 src, Vector3 dst, float distance, bool push, out Vector3 result)
         {
