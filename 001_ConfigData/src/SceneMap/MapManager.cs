@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using AreaTriggers;
 using ConfigData;
 using GameState;
+using SceneEditor;
 using SceneRender;
 using UnityCommon;
 using UnityEngine;
@@ -9,9 +10,10 @@ using UnityEngine;
 namespace SceneMap
 {
     /// <summary>
-    /// The loaded map: its resource node, area triggers, obstacle and event rects, the selective
-    /// obstacles, whether it is all ready, its level of detail, the teleports of the current
-    /// scene, the sound listener's place and the direction of the projector shadow.
+    /// The loaded map: its layers of objects shown by distance to the player, its resource node,
+    /// area triggers, obstacle and event rects, the selective obstacles, whether it is all ready,
+    /// its level of detail, the teleports of the current scene, the sound listener's place and
+    /// the direction of the projector shadow.
     /// PrepareForLoading clears what belonged to the map before.
     /// </summary>
     public class MapManager : SharedSingletonBehaviour<MapManager>
@@ -30,6 +32,7 @@ namespace SceneMap
         private ObstacleTrigger m_obstacle;
         private EventTrigger m_eventTrigger;
         private List<GameObject> m_selectiveObstacles = new List<GameObject>();
+        private List<SceneObjectLayerManager> m_layers = new List<SceneObjectLayerManager>();
 
         public void PrepareForLoading(bool isLoadFromNewMap)
         {
@@ -38,9 +41,36 @@ namespace SceneMap
             m_teleportsSceneID = -1;
             m_obstacle = null;
             m_eventTrigger = null;
+            for (int i = 0; i < m_layers.Count; i++)
+            {
+                m_layers[i].Clear();
+            }
+            m_layers.Clear();
             if (isLoadFromNewMap)
             {
                 m_mapResInfo = null;
+            }
+        }
+
+        /// <summary>
+        /// A layer of objects shown by distance to the player; objects of the full list with no
+        /// radius are loaded by the map loader itself.
+        /// </summary>
+        public void AddSceneObjectLayer(int layerID, Transform root, List<SceneObjConfig> layerConfigs, List<SceneObjConfig> allConfigs)
+        {
+            m_layers.Add(new SceneObjectLayerManager(root, layerConfigs));
+        }
+
+        void Update()
+        {
+            if (!PlayerAvatarControl.HasPlayer)
+            {
+                return;
+            }
+            Vector3 viewer = PlayerAvatarControl.PlayerAvatar.transform.position;
+            for (int i = 0; i < m_layers.Count; i++)
+            {
+                m_layers[i].UpdateVisible(viewer, Time.time);
             }
         }
 
