@@ -1,7 +1,8 @@
 using System.Collections.Generic;
+using UnityCommon;
 using UnityEngine;
 
-namespace UnityCommon
+namespace Common
 {
     /// <summary>
     /// Drives plain objects from the frame loop: each ILoopAble gets OnStart when added, then
