@@ -83,6 +83,11 @@ namespace Common
             m_values[key] = value.ToString(CultureInfo.InvariantCulture);
         }
 
+        public void SetValue(string key, string value)
+        {
+            m_values[key] = value;
+        }
+
         public void Write(string path)
         {
             StringBuilder sb = new StringBuilder();
