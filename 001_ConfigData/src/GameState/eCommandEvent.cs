@@ -1,0 +1,10 @@
+namespace GameState
+{
+    /// <summary>
+    /// Events sent to the running main command.
+    /// </summary>
+    public enum eCommandEvent
+    {
+        eHitReact,
+    }
+}
