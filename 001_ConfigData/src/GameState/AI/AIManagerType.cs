@@ -1,14 +1,16 @@
 namespace GameState.AI
 {
     /// <summary>
-    /// Indexes of a player's AI managers; eAILogic is also the number of command layers it sets up.
+    /// A player's AI managers by index, in the order PlayerAvatar adds them (use-skill, normal
+    /// attack, the state hook); eNone is no manager. eAILogic is also the number of command
+    /// layers the player sets up.
     /// </summary>
     public enum AIManagerType
     {
-        eNone,
-        eUseSkill,
-        eAttack,
-        eNormalAttack,
-        eAILogic,
+        eNone = -1,
+        eUseSkill = 0,
+        eNormalAttack = 1,
+        eAttack = 2,
+        eAILogic = 3,
     }
 }
