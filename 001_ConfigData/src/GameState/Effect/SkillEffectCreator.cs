@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Game.DebugToolft;
 using GameCore.Utils;
 using GameEffects;
 using GameLogic;
