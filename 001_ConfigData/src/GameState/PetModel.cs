@@ -3,7 +3,6 @@ using ConfigData;
 using UnityCommon;
 using UnityCommon.Pool;
 using UnityEngine;
-using TableConfig;
 using GameLogic;
 
 namespace GameState

@@ -55,10 +55,9 @@ namespace GameState
             SkillUsage usage = new SkillUsage();
             usage.ID = config.id;
             usage.config = config;
-            // Config ranges are in hundredths of a unit: 350 is 3.5.
-            usage.CastRange = config.castRange * 0.01f;
-            if (config.AITags != null)
-                usage.AITags.AddRange(config.AITags);
+            // The skill is cast from within its move distance; config distances are in hundredths
+            // of a unit, so 350 is 3.5.
+            usage.CastRange = config.moveDis * 0.01f;
             return usage;
         }
 

@@ -7,7 +7,7 @@ namespace GameState.Command
 {
     /// <summary>
     /// Casting a skill: the caster faces its target (the target creature, else the target point)
-    /// and runs the skill's behaviour; when that is done the caster is ready for its next
+    /// and runs the skill's action as a behaviour; when that is done the caster is ready for its next
     /// command. Skills that allow it (moveCast) let the caster walk meanwhile.
     /// </summary>
     public abstract class CastSkillBase : Command
@@ -32,7 +32,7 @@ namespace GameState.Command
         protected void InitSkill(Creature owner, int skillID, int skillLevel, long targetHandle, float targetX, float targetZ)
         {
             mConfig = Singleton<SkillModel>.Instance().GetSkill(skillID, true);
-            InitCommand(owner, mConfig != null ? mConfig.behavior : 0, 0);
+            InitCommand(owner, mConfig != null ? mConfig.mActionId : 0, 0);
             mSkillID = skillID;
             mSkillLevel = skillLevel;
             mTargetHandle = targetHandle;

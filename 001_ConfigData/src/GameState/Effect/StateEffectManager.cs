@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using ConfigData;
-using EntityModule;
 using GameLogic;
 using UnityEngine;
 
