@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using GameCore.Utils;
 using GameEffects;
 using GameLogic;
 using UnityCommon;
