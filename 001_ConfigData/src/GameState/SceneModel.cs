@@ -1,5 +1,6 @@
 using ConfigData;
 using GameState.Define;
+using SceneEditor;
 using UnityCommon;
 
 namespace GameState
