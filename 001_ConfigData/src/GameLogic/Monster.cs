@@ -7,7 +7,6 @@ using UnityCommon;
 
 using ConfigData;
 using GameState.Command;
-using GameState.AIParam;
 using Framework;
 using StateEffect;
 
