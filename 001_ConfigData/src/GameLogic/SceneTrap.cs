@@ -5,6 +5,7 @@ using AStarPathFinder;
 using ConfigData;
 using Framework;
 using GameEffects;
+using GameState;
 using GameState.Command;
 using NetWorkUnit;
 using StateEffect;
