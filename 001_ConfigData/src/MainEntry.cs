@@ -11,7 +11,6 @@ using ConfigJson;
 using Common;
 using Lua;
 using UpdateSystem;
-using Debugger;
 using LocalPersistences;
 using VELNOZO;
 
