@@ -4,7 +4,7 @@ using UnityEngine;
 
 namespace BehaviorDesigner.Runtime
 {
-    public abstract class ExternalBehavior : Object
+    public abstract class ExternalBehavior : ScriptableObject
     {
     }
 }
