@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using ConfigData;
 using UnityCommon;
-using UnityCommon.Pool;
 using UnityEngine;
 using GameLogic;
 
