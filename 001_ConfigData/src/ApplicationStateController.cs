@@ -1,4 +1,6 @@
 using System.Collections;
+using System.IO;
+using LuaInterface;
 using UnityEngine;
 using UpdateSystem;
 
@@ -15,6 +17,7 @@ public class ApplicationStateController : MonoBehaviour
     }
 
     private static ApplicationStateController s_instance;
+    private static LuaState s_luaState;
 
     /// <summary>
     /// False until the first ChangeState.
@@ -60,11 +63,49 @@ public class ApplicationStateController : MonoBehaviour
 
     /// <summary>
     /// Loads the shipped asset bundle list and the local version file into the UpdateManager that
-    /// the start put on the looper.
+    /// the start put on the looper, then starts the Lua side.
     /// </summary>
     private IEnumerator Loading()
     {
         yield return UpdateManager.Instance.Initialize();
         Debug.Log("Loading: asset bundle lists ready");
+        StartLua();
+    }
+
+    /// <summary>
+    /// Makes the main Lua state, registers what is bound and the delegate factories, then runs the
+    /// entry script Main.lua and its Main() from the Lua folder, when the folder holds one.
+    /// </summary>
+    private static void StartLua()
+    {
+        if (s_luaState != null)
+        {
+            s_luaState.Dispose();
+        }
+        s_luaState = new LuaState();
+        LuaState L = s_luaState;
+        L.Start();
+
+        // The wraps in the build, in the modules LuaBinder_1.cs puts them in; LuaBinder.Bind takes
+        // over once that file and the rest of the wraps are in the build.
+        L.BeginModule(null);
+        L.BeginModule("CS");
+        LocalPersistences_SystemSettingDataWrap.Register(L);
+        CommonStateCodeWrap.Register(L);
+        L.EndModule();
+        L.BeginModule("GameState");
+        GameState_SkillSlotTypeWrap.Register(L);
+        L.EndModule();
+        L.EndModule();
+        DelegateFactory.Init();
+
+        if (string.IsNullOrEmpty(LuaConst.luaDir) || !File.Exists(Path.Combine(LuaConst.luaDir, "Main.lua")))
+        {
+            Debug.Log("Loading: no Main.lua in the Lua folder '" + LuaConst.luaDir + "'; the Lua side does not start");
+            return;
+        }
+        L.DoFile("Main.lua");
+        L.GetFunction("Main").Call();
+        Debug.Log("Loading: Main.lua's Main() has run");
     }
 }

@@ -47,6 +47,69 @@ namespace Game.Tests
             }
         }
 
+        /// <summary>Enters loading on a fresh writable folder and runs frames until stop says so.</summary>
+        private static List<string> RunLoading(TempFolder dir, string luaDir, System.Func<List<string>, bool> stop)
+        {
+            List<string> log = new List<string>();
+            Application.LogCallback onLog = (condition, stack, type) => log.Add(condition);
+            Application.persistentDataPath = dir.Path;
+            Application.streamingAssetsPath = TempFolder.RepoFile("StreamingAssets");
+            GamePath.Init();
+            AssetBundleBuilder.Utility.SetupPlatformName("AssetBundles");
+            GamePath.InitAssetBundlePaths();
+            AppDataModel.SetAppConfig(PropertiesReader.LoadFormFile(TempFolder.RepoFile("StreamingAssets/AppConfig.txt"), ':'));
+            AppDataModel.sVersionConfig = null;
+            LuaInterface.LuaConst.luaDir = luaDir;
+            Application.logMessageReceived += onLog;
+            try
+            {
+                ApplicationStateController.ChangeState(ApplicationStateController.eApplicationState.eLoading);
+                for (int i = 0; i < 500 && !stop(log); i++)
+                {
+                    EngineLoop.RunFrame(0.02f);
+                    System.Threading.Thread.Sleep(2);
+                }
+            }
+            finally
+            {
+                Application.logMessageReceived -= onLog;
+                Object.DestroyImmediate(GameObject.Find("ApplicationStateController"));
+                Object.DestroyImmediate(UpdateSystem.UpdateManager.Instance.gameObject);
+                if (LuaInterface.LuaClient.GetMainState() != null)
+                {
+                    LuaInterface.LuaClient.GetMainState().Dispose();
+                }
+                LuaInterface.LuaConst.luaDir = null;
+                AppDataModel.sVersionConfig = null;
+            }
+            return log;
+        }
+
+        [Fact]
+        public void LoadingRunsMainLuaThatCallsABoundMember()
+        {
+            using (TempFolder dir = new TempFolder())
+            {
+                System.IO.Directory.CreateDirectory(dir.File("lua"));
+                System.IO.File.WriteAllText(dir.File("lua/Main.lua"),
+                    "function Main() print('Main.lua runs: ' .. tostring(CS.CommonStateCode.IntToEnum(3))) end");
+                List<string> log = RunLoading(dir, dir.File("lua"), l => l.Contains("Loading: Main.lua's Main() has run"));
+                Assert.Contains("Loading: asset bundle lists ready", log);
+                Assert.Contains("Main.lua runs: eFinish", log);
+            }
+        }
+
+        [Fact]
+        public void LoadingWithoutMainLuaSaysSoAndGoesOn()
+        {
+            using (TempFolder dir = new TempFolder())
+            {
+                List<string> log = RunLoading(dir, dir.File("nolua"), l => l.Exists(m => m.StartsWith("Loading: no Main.lua")));
+                Assert.Contains(log, m => m.StartsWith("Loading: no Main.lua"));
+                Assert.Equal(ApplicationStateController.eApplicationState.eLoading, ApplicationStateController.CurrentState);
+            }
+        }
+
         [Fact]
         public void LooperRunsItsLoopAblesEveryFrame()
         {
