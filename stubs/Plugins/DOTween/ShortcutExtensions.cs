@@ -8,16 +8,6 @@ namespace DG.Tweening
 {
     public static class ShortcutExtensions
     {
-        /// <summary>Moves the world position to endValue.</summary>
-        public static TweenerCore<Vector3, Vector3, VectorOptions> DOMove(this Transform target, Vector3 endValue, float duration, bool snapping = false)
-        {
-            Vector3 start = Vector3.zero;
-            TweenerCore<Vector3, Vector3, VectorOptions> t = new TweenerCore<Vector3, Vector3, VectorOptions>(duration,
-                () => start = target.position,
-                p => target.position = Snap(Vector3.LerpUnclamped(start, endValue, p), snapping));
-            return Run(t, target);
-        }
-
         /// <summary>Moves the world position's y to endValue.</summary>
         public static TweenerCore<Vector3, Vector3, VectorOptions> DOMoveY(this Transform target, float endValue, float duration, bool snapping = false)
         {

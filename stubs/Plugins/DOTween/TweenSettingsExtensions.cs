@@ -9,12 +9,5 @@ namespace DG.Tweening
             t.m_onComplete = action;
             return t;
         }
-
-        /// <summary>Sets the tween's ease curve.</summary>
-        public static T SetEase<T>(this T t, Ease ease) where T : Tween
-        {
-            t.m_ease = ease;
-            return t;
-        }
     }
 }
