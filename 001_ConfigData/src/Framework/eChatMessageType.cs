@@ -1,0 +1,9 @@
+namespace Framework
+{
+    public enum eChatMessageType
+    {
+        ePublic,
+        ePrivate,
+        eSystem,
+    }
+}
