@@ -1,5 +1,3 @@
-using Messenger;
-using Messenger_lua;
 using GameLogic;
 using GameEffects;
 using UnityEngine;

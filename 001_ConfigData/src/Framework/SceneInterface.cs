@@ -11,7 +11,6 @@ namespace Framework
     using GameState.Define;
     using Loaders;
     using LuaInterface;
-    using LuaScriptView;
     using PoolSystem;
     using SceneMap;
     using UnityCommon;

@@ -54,5 +54,14 @@ namespace VELNOZO
             // Shown as an ordinary log line, so showing the box never raises another error box.
             Debug.Log(string.Format("[ErrorBox {0}] {1}\n{2}", type, msg, stack));
         }
+
+        /// <summary>
+        /// A short message for the player, shown for delayTime seconds; like the error box it is
+        /// shown as a log line.
+        /// </summary>
+        public void ShowToast(string msg, float delayTime = 3.0f)
+        {
+            Debug.Log(string.Format("[Toast {0}s] {1}", delayTime, msg));
+        }
     }
 }

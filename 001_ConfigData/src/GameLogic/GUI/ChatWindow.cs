@@ -916,7 +916,7 @@ namespace GameLogic.GUI
         }
 
         [NoToLua]
-        public void LianXiRenAddRedPoint(uint actorid, Dictionary<uint, GameObject> objs)
+        public void LianXiRenAddRedPoint(uint actorid, Dictionary<uint, GameObject> objs = null)
         {
             #region
             // The contact currently open never gets an unread mark. Otherwise the dictionary
