@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 /// <summary>
 /// The head-up display of one scene object (name, HP bar and the marks the subclasses add). It
-/// follows Target at Offset; HUDCanvas hands it out.
+/// follows Target at Offset; HUDCanvas hands it out, and uses it again once it is despawned.
 /// </summary>
 public class HUDComponent : MonoBehaviour
 {
