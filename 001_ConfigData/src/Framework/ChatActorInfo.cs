@@ -4,10 +4,9 @@ namespace Framework
 {
     /// <summary>
     /// The sender or partner of a chat: identity, level, icon and job, and the private-chat stamps
-    /// of the recent list. Holders that keep one as a selection Retain it and Release it when they
-    /// let go.
+    /// of the recent list. The lists and selections that hold one keep a reference on it.
     /// </summary>
-    public class ChatActorInfo
+    public class ChatActorInfo : Common.RefObject
     {
         public uint actorID;
         public string actorName;
@@ -25,24 +24,13 @@ namespace Framework
         public float newPrivateChat_timeStamp;
         public int totalPrivateChat_Count;
 
-        private int mRefCount = 0;
-
         public static ChatActorInfo Create()
         {
             return new ChatActorInfo();
         }
 
-        public void Retain()
+        protected override void DeleteSelf()
         {
-            ++mRefCount;
-        }
-
-        public void Release()
-        {
-            if (mRefCount > 0)
-            {
-                --mRefCount;
-            }
         }
     }
 }

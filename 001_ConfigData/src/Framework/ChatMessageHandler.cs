@@ -1,4 +1,4 @@
-using UnityCommon;
+using Common;
 using VELNOZO;
 
 namespace Framework

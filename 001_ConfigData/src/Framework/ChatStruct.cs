@@ -28,5 +28,13 @@ namespace Framework
             channelID = 0;
             receiveTime = default(DateTime);
         }
+
+        protected override void DeleteSelf()
+        {
+            if (ChatInterface.Instance != null)
+            {
+                ChatInterface.Instance.Recycle(this);
+            }
+        }
     }
 }

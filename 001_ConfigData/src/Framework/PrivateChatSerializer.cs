@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using UnityCommon;
+using Common;
 
 namespace Framework
 {

@@ -19,5 +19,13 @@ namespace Framework
                 show_pos = notice.Pos;
             }
         }
+
+        protected override void DeleteSelf()
+        {
+            if (ChatInterface.Instance != null)
+            {
+                ChatInterface.Instance.Recycle(this);
+            }
+        }
     }
 }

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using UnityCommon;
+using Common;
 
 namespace Framework
 {
