@@ -7,7 +7,8 @@ namespace Framework
     /// <summary>
     /// The chat rules, read once from ChatSettings.json in StreamingAssets: for each chat tab the
     /// channels it shows, its buffer size, the level needed to speak and the cooldown between sends;
-    /// and the longest input and the most emotes one message may hold.
+    /// and the longest input and the most emotes one message may hold. The chat window needs a tab
+    /// for each of its channel buttons (eChatChannel 0 to 4, eAll and eSystem).
     /// </summary>
     public class ChatSettings
     {
