@@ -275,7 +275,7 @@ namespace ConfigData
             {
                 return 0f;
             }
-            return selfOccupation.HP * trumpRatio * 0.01f;
+            return (float)selfOccupation.HP * trumpRatio * 0.01f;
         }
 
         public static bool IsSameTeam(Avatar a, Avatar b)

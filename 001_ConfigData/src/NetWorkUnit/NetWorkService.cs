@@ -34,5 +34,13 @@ namespace NetWorkUnit
         public void OnDestroy()
         {
         }
+
+        /// <summary>
+        /// With no connection there is no one to send to: the packet is dropped.
+        /// </summary>
+        public void Send(NetPacket np)
+        {
+            UnityEngine.Debug.LogWarningFormat("channel {0} has no connection, packet {1}/{2} dropped", ChannelIndex, np.SysId, np.MsgId);
+        }
     }
 }

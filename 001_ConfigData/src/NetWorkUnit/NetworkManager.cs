@@ -3,7 +3,7 @@ namespace NetWorkUnit
     /// <summary>
     /// The game's network entry point; the start hands it the main channel.
     /// </summary>
-    public class NetworkManager
+    public class NetworkManager : NetworkManagerBase
     {
         private static NetworkManager s_instance;
 
@@ -17,13 +17,6 @@ namespace NetWorkUnit
                 }
                 return s_instance;
             }
-        }
-
-        public NetWorkService MainService { get; private set; }
-
-        public void SetNetWorkService(NetWorkService service)
-        {
-            MainService = service;
         }
     }
 }
