@@ -35,7 +35,7 @@ namespace ConfigData
         public static float FlowDropTime = 0.5f;
         public static bool ShowEmotWhenNPCDetectPlayer = true;
         public static float SceneTrapHideDelay = 1f;
-        public static int MONSTER_TYPE_BOSS = 3;
+        public static int MONSTER_TYPE_BOSS = (int)MonsterTypeEnum.TYPE_BOSS;
         public static float MOUNT_SHADOW_SCALE_FACTOR_X = 1.5f;
         public static float MOUNT_SHADOW_SCALE_FACTOR_Z = 2f;
 
