@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 namespace ConfigData
 {
    /// <summary>
@@ -22,6 +23,7 @@ namespace ConfigData
       public int disappear;
       public int disappear_time;
       public int dropDelay;
+      public List<int> falseDrop;
       public monsterconfig()
       {
       }
@@ -42,7 +44,7 @@ namespace ConfigData
       {
          get
          {
-            return 18;
+            return 19;
          }
       }
 
@@ -61,7 +63,7 @@ namespace ConfigData
       {
          get
          {
-            return "7fbf0e6f3e62d85d1fcd590a3716cbe1";
+            return "8750065601365e9f5d93056423602c16";
          }
       }
 
@@ -85,6 +87,7 @@ namespace ConfigData
                disappear = RawFileReader.intRead(file);
                disappear_time = RawFileReader.intRead(file);
                dropDelay = RawFileReader.intRead(file);
+               falseDrop = RawFileReader.List_intRead(file);
          return true;
       }
    }

@@ -12,6 +12,7 @@ namespace ConfigData
       public bool effact_reverse;
       public List<int> effpos;
       public int flySpeed;
+      public int distance;
       public List<int> ballistics;
       public int ballistics_count;
       public int ballistics_arrive_count;
@@ -45,7 +46,7 @@ namespace ConfigData
       {
          get
          {
-            return 18;
+            return 19;
          }
       }
 
@@ -64,7 +65,7 @@ namespace ConfigData
       {
          get
          {
-            return "db9d8fffbc3b0666fe27cb47eebcf42c";
+            return "8680e9e17e6ba4163093fb8553a0ec6a";
          }
       }
 
@@ -76,6 +77,7 @@ namespace ConfigData
                effact_reverse = RawFileReader.boolRead(file);
                effpos = RawFileReader.List_intRead(file);
                flySpeed = RawFileReader.intRead(file);
+               distance = RawFileReader.intRead(file);
                ballistics = RawFileReader.List_intRead(file);
                ballistics_count = RawFileReader.intRead(file);
                ballistics_arrive_count = RawFileReader.intRead(file);

@@ -19,6 +19,8 @@ namespace ConfigData
       public int specialBuffCond;
       public int triggeredSkillBehavior;
       public int AIPriority;
+      public int skillClass;
+      public int textFlow;
       public skillconfig()
       {
       }
@@ -39,7 +41,7 @@ namespace ConfigData
       {
          get
          {
-            return 13;
+            return 15;
          }
       }
 
@@ -58,7 +60,7 @@ namespace ConfigData
       {
          get
          {
-            return "d908ba6fb190ded72e60e264bff7304d";
+            return "56809f72793edae7952edabfda0bd70c";
          }
       }
 
@@ -77,6 +79,8 @@ namespace ConfigData
                specialBuffCond = RawFileReader.intRead(file);
                triggeredSkillBehavior = RawFileReader.intRead(file);
                AIPriority = RawFileReader.intRead(file);
+               skillClass = RawFileReader.intRead(file);
+               textFlow = RawFileReader.intRead(file);
          return true;
       }
 

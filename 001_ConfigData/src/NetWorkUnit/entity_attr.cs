@@ -16,6 +16,9 @@ namespace NetWorkUnit
         public int drop_money_id;
         public int drop_monster_id;
         public int human_monster_vocation;
+        public int human_monster_hair;
+        public int human_monster_wing;
+        public int human_monster_weapon;
         public int body;
         public int icon;
         public int movetype;
@@ -129,6 +132,22 @@ namespace NetWorkUnit
         }
 
         /// <summary>
+        /// The name colour of a pet, at monster_def.P_PET_COLOR.
+        /// </summary>
+        [LuaInterface.NoToLuaAttribute]
+        public uint namecolor
+        {
+            get
+            {
+                return this.GetUInt((int)monster_def.P_PET_COLOR);
+            }
+            set
+            {
+                this.SetUInt((int)monster_def.P_PET_COLOR, value, false);
+            }
+        }
+
+        /// <summary>
         /// An entity is walking while its target differs from its position.
         /// </summary>
         public bool IsMoving()
@@ -146,6 +165,9 @@ namespace NetWorkUnit
             drop_money_id = 0;
             drop_monster_id = 0;
             human_monster_vocation = 0;
+            human_monster_hair = 0;
+            human_monster_wing = 0;
+            human_monster_weapon = 0;
             body = 0;
             icon = 0;
             movetype = 0;

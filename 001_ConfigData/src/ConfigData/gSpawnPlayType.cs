@@ -1,4 +1,4 @@
-namespace Global
+namespace ConfigData
 {
     /// <summary>
     /// Who spawns an entity, given as the team of EntityManager.SpawnCreature: an entity the
