@@ -2,11 +2,12 @@ using System.Collections.Generic;
 namespace ConfigData
 {
    /// <summary>
-   /// Wing display row keyed by the model id: the four times of its show animation in milliseconds (appear, show, disappear, hide).
+   /// Wing display row keyed by the model id: the four times of its show animation in
+   /// milliseconds (appear, show, disappear, hide).
    /// </summary>
    public class wingshowconfig : RawData<int>
    {
-      public List<float> ShowTime;
+      public List<int> ShowTime;
       public wingshowconfig()
       {
       }
@@ -46,14 +47,14 @@ namespace ConfigData
       {
          get
          {
-            return "cfcf618b42f3a10c987d164a6ad6dc3c";
+            return "3f0e8ca88a6738c7caa47daa29f8fc59";
          }
       }
 
       public override bool Read(RawFile file)
       {
                id = RawFileReader.intRead(file);
-               ShowTime = RawFileReader.List_floatRead(file);
+               ShowTime = RawFileReader.List_intRead(file);
          return true;
       }
    }
