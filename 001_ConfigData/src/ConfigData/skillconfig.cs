@@ -85,8 +85,8 @@ namespace ConfigData
       }
 
       /// <summary>
-      /// Seconds the client waits before a cooldown ends: the cooldown shortened by the expected
-      /// network delay, so the client does not end it later than the server.
+      /// Seconds every cooldown is shortened by: the expected network delay, so the client's
+      /// cooldown does not end later than the server's.
       /// </summary>
       public static float s_CDLatency = 0.1f;
 
