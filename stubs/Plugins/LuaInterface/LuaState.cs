@@ -264,6 +264,15 @@ end", "=tolua");
             SetField(-2, name ?? t.Name);
         }
 
+        /// <summary>
+        /// The form a wrap calls with a typed null third argument ((Type)null): registered as the
+        /// two-type form. Generic, so that a plain null still picks the string form.
+        /// </summary>
+        public void BeginClass<TName>(Type t, Type baseType, TName name) where TName : Type
+        {
+            BeginClass(t, baseType);
+        }
+
         public void EndClass()
         {
             lua.Pop(1);
