@@ -18,12 +18,5 @@ namespace NetWorkUnit
                 return s_instance;
             }
         }
-
-        public NetWorkService MainService { get; private set; }
-
-        public void SetNetWorkService(NetWorkService service)
-        {
-            MainService = service;
-        }
     }
 }
