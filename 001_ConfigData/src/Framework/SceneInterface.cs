@@ -10,7 +10,6 @@ namespace Framework
     using GameState.Define;
     using Loaders;
     using LuaInterface;
-    using LuaScriptView;
     using PoolSystem;
     using SceneMap;
     using UnityCommon;

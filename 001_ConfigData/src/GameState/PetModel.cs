@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using ConfigData;
 using UnityCommon;
 using UnityEngine;
-using TableConfig;
 using GameLogic;
 
 namespace GameState
