@@ -3,13 +3,11 @@ using System.Collections.Generic;
 using System.Collections;
 using System.IO;
 using System;
-using GameLogic.Common;
-using GameLogic.GameState.SkillControl;
-using GameLogic.GameState;
-using GameLogic.GameState.Command;
+using GameState.SkillControl;
+using GameState.Command;
 using VELNOZO;
 using NetWorkUnit;
-using GameLogic.GameState.AI;
+using GameState.AI;
 using GameCore;
 using GameState;
 using ActorSystem;
@@ -552,7 +550,7 @@ namespace GameLogic
 
         private void InitBehaviors()
         {
-            InitialBehaviorTree(GameLogic.GameState.AI.AIManagerType.eAILogic);
+            InitialBehaviorTree(GameState.AI.AIManagerType.eAILogic);
         }
 
         public override void InitVisible()

@@ -1,0 +1,9 @@
+namespace ActorSystem
+{
+    public enum eActorPhysicType
+    {
+        eAct_NULL,
+        eBlock,
+        eTrigger,
+    }
+}
