@@ -8,6 +8,8 @@ namespace ActorSystem
     {
         HP_RH,
         HP_WING,
+        HP_HAIR,
+        HP_FLAG,
         Attachment,
         eNone,
         UNKNOWN,
