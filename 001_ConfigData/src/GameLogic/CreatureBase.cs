@@ -477,6 +477,16 @@ namespace GameLogic
         }
         #endregion
 
+        /// <summary>
+        /// Shows or hides every object flying around or following the creature.
+        /// </summary>
+        protected void EnableAllFollow(bool enable)
+        {
+            GameEffects.FlowObject[] flows = GetComponentsInChildren<GameEffects.FlowObject>(true);
+            for (int i = 0; i < flows.Length; i++)
+                flows[i].SetEnabled(enable);
+        }
+
         #region hud
         protected virtual void CreateHUD()
         {
