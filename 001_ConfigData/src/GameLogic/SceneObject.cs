@@ -21,6 +21,14 @@ namespace GameLogic
 
         public Common.TimerComponent mTimerObject;
 
+        /// <summary>
+        /// Run at start-up to load the player's default way of using skills. No code here reads a
+        /// skill-use habit, so there is nothing to load.
+        /// </summary>
+        public static void InitDefaultSkillUseUseHabit()
+        {
+        }
+
         public Transform ThisTransform
         {
             get
