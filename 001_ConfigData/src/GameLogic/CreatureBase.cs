@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Collections.Generic;
 using UnityEngine;
 using ActorSystem;
 using ConfigData;
@@ -53,6 +54,20 @@ namespace GameLogic
         protected eEntityType mEntityType;
         protected float _mDefaultAttackSpeed;
         protected Lua.LuaMethodTable _luaMethodTable;
+
+        /// <summary>
+        /// Ids of the mounts whose models are on the body now.
+        /// </summary>
+        protected List<int> BodyMountInfo = new List<int>();
+
+        /// <summary>
+        /// Set while this creature is attacking the main player.
+        /// </summary>
+        public bool AttackMainPlayer
+        {
+            get;
+            set;
+        }
 
         /// <summary>
         /// How the selection ring shows this creature to the player: 1 enemy, 2 friend, 3 neither.

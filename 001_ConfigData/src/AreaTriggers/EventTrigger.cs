@@ -1,0 +1,9 @@
+namespace AreaTriggers
+{
+    /// <summary>
+    /// The scene's rectangles that raise scene events when entered.
+    /// </summary>
+    public class EventTrigger : TriggerRectSet
+    {
+    }
+}

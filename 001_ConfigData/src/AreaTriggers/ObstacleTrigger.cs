@@ -1,0 +1,9 @@
+namespace AreaTriggers
+{
+    /// <summary>
+    /// The scene's rectangles that block walking.
+    /// </summary>
+    public class ObstacleTrigger : TriggerRectSet
+    {
+    }
+}
