@@ -1,0 +1,34 @@
+using GameCore;
+using GameState;
+using GameState.Define;
+using SceneMap;
+using UnityEngine;
+
+namespace Framework
+{
+    /// <summary>
+    /// What the game asks of the client as a whole: telling the player something, and loading the
+    /// scene the server has put the player in.
+    /// </summary>
+    public class GameInterface
+    {
+        /// <summary>
+        /// Shown as a tip on screen.
+        /// </summary>
+        public static void SendPlayerNotify(string message)
+        {
+            MsgDispatcher.SendMessage(GlobalEventType.SHOW_TIPS, message);
+        }
+
+        /// <summary>
+        /// Loads the map of the scene SceneInterface.LoadSceneMap stored, behind the loading
+        /// screen of the scene.
+        /// </summary>
+        public static void DoLoadScene()
+        {
+            SceneEnterParam param = SceneModel.Instance().CurrentSceneConfig;
+            MapLoader loader = MapLoader.Instance;
+            loader.StartCoroutine(loader.DoLoadScene(param.MapName, Object.FindObjectOfType<LoadScene>()));
+        }
+    }
+}
