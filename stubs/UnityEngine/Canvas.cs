@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Canvas: nothing is drawn; it keeps its render mode and camera.
+// Stand-in for UnityEngine.Canvas: nothing is drawn; it keeps its render mode, camera and sorting.
 namespace UnityEngine
 {
     public sealed class Canvas : Behaviour
@@ -6,5 +6,9 @@ namespace UnityEngine
         public RenderMode renderMode { get; set; }
 
         public Camera worldCamera { get; set; }
+
+        public int sortingOrder { get; set; }
+
+        public string sortingLayerName { get; set; } = "Default";
     }
 }

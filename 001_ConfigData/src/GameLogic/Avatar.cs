@@ -119,7 +119,7 @@ namespace GameLogic
             // callbacks below.
             if (!this.m_hasActor)
             {
-                this.actor = (base.gameObject.AddComponent<ActorSystem.Actor>() as ActorBaseImpl);
+                this.actor = (base.gameObject.AddComponent<ActorSystem.Actor>() as ActorSystem.Actor);
             }
             this.m_actor.SetBodyLoadCallback(new OnAttachmentSlotLoadFinish(this.OnBodyPartChanged), new OnAttachmentSlotLoadFinish(this.OnAttachmentChanged));
             this.m_actor.SetMountLoadCallBack(new OnAttachmentSlotLoadFinish(this.OnMountCallback));

@@ -25,6 +25,11 @@ namespace GameLogic
             EntityEvent_Region,
         }
 
+        /// <summary>
+        /// The animator id of moving.
+        /// </summary>
+        public const int ActorController_Move = 1;
+
         protected Actor m_actor;
 
         protected int _mCampValue;
@@ -489,6 +494,16 @@ namespace GameLogic
         #region conditions
         protected virtual void OnAbnormalEvent(int cond, bool value)
         {
+        }
+
+        /// <summary>
+        /// A skill has started: it is the creature's last used skill from now on.
+        /// </summary>
+        protected void OnSkillUseSuccess(int skillID)
+        {
+            Creature self = this as Creature;
+            if (self != null)
+                self.LastUsedSkillID = skillID;
         }
         #endregion
 
