@@ -1,0 +1,10 @@
+namespace ActorAnimator
+{
+    /// <summary>
+    /// Animation ids every actor's controller has.
+    /// </summary>
+    public enum CommonActionEnum
+    {
+        WaitAction,
+    }
+}
