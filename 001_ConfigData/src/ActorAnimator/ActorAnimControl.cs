@@ -64,7 +64,7 @@ namespace ActorAnimator
         /// <summary>
         /// Plays animationID (or what replaces it); force plays it again even when it is playing.
         /// </summary>
-        public void SetAnimator(int animationID, bool leave, float speed, bool force)
+        public void SetAnimationState(int animationID, bool leave, float speed, bool force)
         {
             mRequestedID = animationID;
             int id = Resolve(animationID);

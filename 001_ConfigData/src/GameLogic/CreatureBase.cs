@@ -158,7 +158,15 @@ namespace GameLogic
             get { return mCurrentAnimationID; }
         }
 
+        /// <summary>
+        /// The radius skills hit the creature within (RadiusForSkillCollision is the same).
+        /// </summary>
         public float CollisionRadius
+        {
+            get { return mRadiusForSkillCollision; }
+        }
+
+        public float RadiusForSkillCollision
         {
             get { return mRadiusForSkillCollision; }
         }
@@ -431,6 +439,41 @@ namespace GameLogic
                 ChangeBodyPart(eBodyParts.HP_FLAG, flagID);
         }
 
+        /// <summary>
+        /// Plays an effect at a hang point of the model; its handle, or -1 without a model.
+        /// </summary>
+        public int PlayEffect(string hangPoint, int effectID)
+        {
+            if (!m_hasActor)
+                return -1;
+            return m_actor.PlayEffect(hangPoint, effectID);
+        }
+
+        /// <summary>
+        /// Sets the shadow up again, as after the shadow options changed.
+        /// </summary>
+        public void ReSetupVisible()
+        {
+            SetupShadow();
+        }
+
+        /// <summary>
+        /// Fades the creature out (as others while a story plays) and back in.
+        /// </summary>
+        public void Fadeout()
+        {
+            Creature self = this as Creature;
+            if (self != null)
+                self.stateEffect.EnableFadeOut(0.75f, true);
+        }
+
+        public void Fadein()
+        {
+            Creature self = this as Creature;
+            if (self != null)
+                self.stateEffect.EnableFadeIn(0.5f, true);
+        }
+
         public void RunAnimator(int animationID, bool leaveState, float speed = 1f)
         {
             mCurrentAnimationID = animationID;
@@ -667,6 +710,19 @@ namespace GameLogic
         protected void DODespawnSelfImmediate()
         {
             DODespawnSelf(0f);
+        }
+
+        /// <summary>
+        /// Takes the creature out of the world, with its despawn show or at once.
+        /// </summary>
+        public void KillSelf()
+        {
+            DespawnSelf(0f);
+        }
+
+        public void KillSelfImmediate()
+        {
+            DespawnSelfImmediate();
         }
 
         protected void DeleteSelf(float delay = 0f)

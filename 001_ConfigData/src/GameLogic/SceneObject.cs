@@ -14,7 +14,7 @@ namespace GameLogic
         protected long mHandle;
         protected int mObjectType;
         protected string mEntityName = string.Empty;
-        protected NetWorkUnit.entity_attr mEntityAttr;
+        public NetWorkUnit.entity_attr mEntityAttr;
         protected Transform _mThisTransform;
         protected bool mIsKilled;
         protected bool m_hasActor;
@@ -97,6 +97,15 @@ namespace GameLogic
         public bool IsKilled
         {
             get { return mIsKilled; }
+        }
+
+        /// <summary>
+        /// The squared distance to other on the ground plane.
+        /// </summary>
+        public float Distance2DSqr(SceneObject other)
+        {
+            Vector3 offset = ThisTransform.position - other.ThisTransform.position;
+            return offset.x * offset.x + offset.z * offset.z;
         }
 
         public virtual bool StateIsMoving()
