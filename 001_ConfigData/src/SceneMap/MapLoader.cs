@@ -7,6 +7,7 @@ using AdvancedInspector;
 using UnityCommon;
 using ConfigData;
 using GameState;
+using SceneEditor;
 using AStarPathFinder;
 using Framework;
 using AssetBundleBuilder;
