@@ -1095,7 +1095,7 @@ namespace GameLogic
         {
             if ((this.ThisTransform.position - this.lastPos).sqrMagnitude > 0.0001f)
             {
-                GameLogic.SceneMap.MapManager.Instance.UpdateAudioObj(this.ThisTransform.position, 0);
+                SceneMap.MapManager.Instance.UpdateAudioObj(this.ThisTransform.position, 0);
             }
 
             this.lastPos = this.ThisTransform.position;
