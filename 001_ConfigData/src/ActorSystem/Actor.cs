@@ -127,7 +127,7 @@ namespace ActorSystem
             set { _actorPhysicType = value; }
         }
 
-        public void EnableShadow(bool cast, bool recv)
+        public void EnableShadow(bool cast, bool recv = false)
         {
             mCastShadow = cast;
             mRecvShadow = recv;

@@ -32,7 +32,7 @@ namespace Framework
             return pe != null ? pe.Handle : 0;
         }
         //XZ & height
-        public static int PlayEffect_Creature_Transform(Creature who, int id, int lodlevel, bool pooled,string HPName, bool positionOnly)
+        public static int PlayEffect_Creature_Transform(Creature who, int id, int lodlevel, bool pooled,string HPName, bool positionOnly = false)
         {
             EffectObjectBase pe = null;
             if (pooled)

@@ -1199,7 +1199,7 @@ namespace GameLogic
             return true;
         }
 
-        public virtual bool CommandTeleport(float x, float y, int extraid, int bid, int dir, bool isTeleportPoint)
+        public virtual bool CommandTeleport(float x, float y, int extraid, int bid, int dir, bool isTeleportPoint = false)
         {
             SetAbnormalCondition(eAbnormalConditions.eTeleported, true);
             GameState.Command.TeleportCommand command = GameState.Command.TeleportCommand.Create();
@@ -1225,8 +1225,8 @@ namespace GameLogic
         [LuaInterface.NoToLuaAttribute(Bridge = true)]
         public eWalkCommandResult CommandWalkXZ(float x, float y, float z, int animatorID = 1)
         {
-            // y is replaced by the ground height at (x, z) when one is found.
-            GridMap.Instance.DetectGround(x, z, ref y);
+            // y is replaced by the ground height at (x, z), 0 where no ground is found.
+            GridMap.Instance.DetectGround(x, z, out y);
             return CommandWalk(new Vector3(x, y, z), animatorID);
         }
 
@@ -1320,7 +1320,7 @@ namespace GameLogic
             StopMove(true, true);
         }
 
-        public virtual void StopCommand(int commandLayer, GameState.Command.Command stopByCommand)
+        public virtual void StopCommand(int commandLayer, GameState.Command.Command stopByCommand = null)
         {
             if (mCommandLayers == null)
                 return;
@@ -1475,7 +1475,7 @@ namespace GameLogic
             return true;
         }
 
-        public virtual bool CommandAny(int id, int p, GameState.Command.AnyCommand.UpdateCallback updatecallback = null, GameState.Command.AnyCommand.CompleteCallback endcallback = null, GameState.Command.AnyCommand.CompleteCallback completecallback = null)
+        public virtual bool CommandAny(int id, int p = 0, GameState.Command.AnyCommand.UpdateCallback updatecallback = null, GameState.Command.AnyCommand.CompleteCallback endcallback = null, GameState.Command.AnyCommand.CompleteCallback completecallback = null)
         {
             GameState.Command.AnyCommand command = GameState.Command.AnyCommand.Create();
             command.Init(this, id, p, 0);
@@ -1499,7 +1499,7 @@ namespace GameLogic
         }
 
         [LuaInterface.NoToLuaAttribute(Bridge = true)]
-        public virtual void CommandHitReact(bool hitFlow)
+        public virtual void CommandHitReact(bool hitFlow = false)
         {
             // While a main command is running, the hit reaction is forwarded to it as an event
             // instead of replacing it with a HitReactCommand.

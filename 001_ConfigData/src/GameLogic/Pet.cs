@@ -41,7 +41,7 @@ namespace GameLogic
         {
             int priority = (int)eCommandPriority.eCP_2; // 站立
             AnyCommand cmd = AnyCommand.Create();
-            cmd.Init(this, priority, (int)eActorAction.AC_SPAWN, 0);
+            cmd.Init(this, (int)eActorAction.AC_SPAWN, priority, 0);
             return cmd;
         }
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Collections;
 using System.IO;
 using System;
-using GameState.SkillControl;
+using static GameState.SkillControl;
 using GameState.Command;
 using VELNOZO;
 using NetWorkUnit;
@@ -12,7 +12,6 @@ using GameCore;
 using GameState;
 using ActorSystem;
 using LConfigData = ConfigData;
-using Behavior;
 using SceneRender;
 using Random = UnityEngine.Random;
 using Framework;
@@ -550,7 +549,7 @@ namespace GameLogic
 
         private void InitBehaviors()
         {
-            InitialBehaviorTree(GameState.AI.AIManagerType.eAILogic);
+            InitialBehaviorTree((int)GameState.AI.AIManagerType.eAILogic);
         }
 
         public override void InitVisible()

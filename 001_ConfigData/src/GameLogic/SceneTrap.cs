@@ -229,7 +229,7 @@ namespace GameLogic
                 Vector3 lastPos = new Vector3(PathStart.x + Path.points[0].position.x, 0, PathStart.y + Path.points[0].position.y);
                 if (map != null)
                 {
-                    map.DetectGround(lastPos.x, lastPos.z, ref lastPos.y);
+                    map.DetectGround(lastPos.x, lastPos.z, out lastPos.y);
 
                 }
 
@@ -242,14 +242,14 @@ namespace GameLogic
                     Vector3 lastTarget = new Vector3(PathStart.x + lastSource.position.x, 0, PathStart.y + lastSource.position.y);
                     if (map != null)
                     {
-                        map.DetectGround(lastTarget.x, lastTarget.z, ref lastTarget.y);
+                        map.DetectGround(lastTarget.x, lastTarget.z, out lastTarget.y);
 
                     }
 
                     Vector3 target = new Vector3(PathStart.x + source.position.x, 0, PathStart.y + source.position.y);
                     if (map != null)
                     {
-                        map.DetectGround(target.x, target.z, ref target.y);
+                        map.DetectGround(target.x, target.z, out target.y);
                     }
 
                     Gizmos.color = Color.yellow;

@@ -114,7 +114,7 @@ namespace GameState
             return string.Format("icon_head_{0}", headIcon);
         }
         
-        public petaiconfig GetAIConfig(int id, int defaultid)
+        public petaiconfig GetAIConfig(int id, int defaultid = 0)
         {
             // Loads the whole table first. A missing id then falls back to the default row.
             mPetaiconfig.ReadAll();

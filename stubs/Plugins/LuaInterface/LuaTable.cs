@@ -23,5 +23,21 @@ namespace LuaInterface
             l.SetTop(top);
             return func;
         }
+
+        /// <summary>Calls the function at this[name] with two arguments; nothing where there is none.</summary>
+        public void Call<T1, T2>(string name, T1 arg1, T2 arg2)
+        {
+            LuaFunction func = GetLuaFunction(name);
+            if (func == null)
+            {
+                return;
+            }
+            func.BeginPCall();
+            func.Push(arg1);
+            func.Push(arg2);
+            func.PCall();
+            func.EndPCall();
+            func.Dispose();
+        }
     }
 }
