@@ -270,7 +270,7 @@ namespace ActorSystem
             }
         }
 
-        public void SetAnimator(int animationID, float speed, bool leave, bool forceChange)
+        public void SetAnimator(int animationID, float speed, bool leave, bool forceChange = false)
         {
             _modelBuilder.SetAnimator(animationID, leave, speed, forceChange);
             if (mActiveMountActor != null)
@@ -847,7 +847,7 @@ namespace ActorSystem
                     parent = _modelBuilder.transform;
                 }
             }
-            GameEffects.EffectObject effect = GameEffects.GameEffectMgr.Instance.PlayEffect(effectID);
+            GameEffects.EffectObject effect = GameEffects.GameEffectMgr.Instance.PlayEffect(effectID, 0);
             if (effect != null)
             {
                 if (attach)
@@ -873,7 +873,7 @@ namespace ActorSystem
             {
                 parent = _modelBuilder.transform;
             }
-            GameEffects.EffectObject effect = GameEffects.GameEffectMgr.Instance.PlayEffect(effectID);
+            GameEffects.EffectObject effect = GameEffects.GameEffectMgr.Instance.PlayEffect(effectID, 0);
             if (effect != null)
             {
                 effect.transform.SetParent(parent, false);
