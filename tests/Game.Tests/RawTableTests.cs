@@ -95,5 +95,36 @@ namespace Game.Tests
                 Assert.Equal("relation_0", Language.Get("relation_0"));
             }
         }
+
+        [Fact]
+        public void ModelRowPairsEachEffectWithItsNode()
+        {
+            using (TempFolder dir = new TempFolder())
+            {
+                RawFile file = new RawFile();
+                file.StartWrite();
+                WriteHeader(file, charModelInfo.MAXKEY, charModelInfo.CRC, 1);
+                RawFileWritter.Write(file, 7);
+                RawFileWritter.Write(file, "model_wing7");
+                RawFileWritter.Write(file, "skin_wing7");
+                RawFileWritter.Write(file, "HP_BACK");
+                RawFileWritter.Write(file, "HP_FLAG");
+                RawFileWritter.WriteList(file, new List<string> { "Bip01" });
+                RawFileWritter.WriteList(file, new List<int> { 501, 502 });
+                file.EndWrite(dir.File("wings.data"));
+
+                RawDataConfig.s_RootPath = dir.Path + "/";
+                charModelInfo row = charModelInfo.CreateRawDataIntDictionary("wings").Get(7);
+
+                Assert.Equal("model_wing7", row.GetABName());
+                Assert.Equal("skin_wing7", row.GetSkinName());
+                Assert.Equal("HP_BACK", row.GetHPName());
+                Assert.Equal(2, row.GetEffects().Count);
+                Assert.Equal("Bip01", row.GetEffects()[0].sval);
+                Assert.Equal(501, row.GetEffects()[0].ival);
+                Assert.Equal(string.Empty, row.GetEffects()[1].sval);
+                Assert.Equal(502, row.GetEffects()[1].ival);
+            }
+        }
     }
 }
