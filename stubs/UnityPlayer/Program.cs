@@ -59,7 +59,7 @@ public static class Program
         Application.persistentDataPath = Path.GetFullPath(persistent);
         Application.dataPath = repo;
         Application.temporaryCachePath = Path.Combine(Application.persistentDataPath, "cache");
-        LuaInterface.LuaConst.luaDir = lua == null ? null : Path.GetFullPath(lua);
+        LuaConst.luaDir = lua == null ? null : Path.GetFullPath(lua);
         foreach ((string name, int layer) in s_layers)
         {
             LayerMask.SetLayer(name, layer);

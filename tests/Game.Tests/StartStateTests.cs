@@ -59,7 +59,7 @@ namespace Game.Tests
             GamePath.InitAssetBundlePaths();
             AppDataModel.SetAppConfig(PropertiesReader.LoadFormFile(TempFolder.RepoFile("StreamingAssets/AppConfig.txt"), ':'));
             AppDataModel.sVersionConfig = null;
-            LuaInterface.LuaConst.luaDir = luaDir;
+            LuaConst.luaDir = luaDir;
             Application.logMessageReceived += onLog;
             try
             {
@@ -79,7 +79,7 @@ namespace Game.Tests
                 {
                     LuaInterface.LuaClient.GetMainState().Dispose();
                 }
-                LuaInterface.LuaConst.luaDir = null;
+                LuaConst.luaDir = null;
                 AppDataModel.sVersionConfig = null;
             }
             return log;

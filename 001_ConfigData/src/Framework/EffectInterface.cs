@@ -180,7 +180,7 @@ namespace Framework
 
             // The height is filled from the ground under (x, z). If nothing is detected, y stays
             // 0.
-            AStarPathFinder.GridMap.Instance.DetectGround(x, z, ref pp.y);
+            AStarPathFinder.GridMap.Instance.DetectGround(x, z, out pp.y);
 
             EffectObject obj = SharedSingletonBehaviour<GameEffects.GameEffectMgr>.Instance.PlayEffect(id, lod, 0, eParticleLifeEndEvent.eDestroy, null, true, AssetBundleBuilder.eABLoadPriority.eMid);
             if (obj != null)

@@ -1,10 +1,10 @@
 namespace Framework
 {
     using ActorSystem;
-    using AI;
+    using GameState.AI;
     using VELNOZO;
     using CustomShaders;
-    using Effect;
+    using GameState.Effect;
     using GameLogic;
     using GameState;
     using GameState.Define;

@@ -1475,7 +1475,7 @@ namespace GameLogic
             return true;
         }
 
-        public virtual bool CommandAny(int id, int p, GameState.Command.AnyCommand.UpdateCallback updatecallback = null, GameState.Command.AnyCommand.CompleteCallback endcallback = null, GameState.Command.AnyCommand.CompleteCallback completecallback = null)
+        public virtual bool CommandAny(int id, int p = 0, GameState.Command.AnyCommand.UpdateCallback updatecallback = null, GameState.Command.AnyCommand.CompleteCallback endcallback = null, GameState.Command.AnyCommand.CompleteCallback completecallback = null)
         {
             GameState.Command.AnyCommand command = GameState.Command.AnyCommand.Create();
             command.Init(this, id, p, 0);
