@@ -25,6 +25,11 @@ namespace ActionSystem
         }
 
         /// <summary>
+        /// When the running behaviour was started (Time.time); a resume keeps it.
+        /// </summary>
+        public float EnableTime { get; private set; }
+
+        /// <summary>
         /// Installs a behaviour, stopping the one running.
         /// </summary>
         public void Setup(common_behavior_config behavior, float duration)
@@ -51,6 +56,7 @@ namespace ActionSystem
                 return;
             }
             mElapsed = 0f;
+            EnableTime = Time.time;
             mStatus = ActionStatus.Running;
             Creature owner = GetComponent<Creature>();
             if (owner != null && mBehavior.animator > 0)

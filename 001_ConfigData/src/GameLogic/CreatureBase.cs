@@ -126,6 +126,7 @@ namespace GameLogic
         public int TeamID
         {
             get { return _mTeamID; }
+            set { _mTeamID = value; }
         }
 
         public int CampValue
@@ -198,6 +199,7 @@ namespace GameLogic
         public virtual bool IsVisible
         {
             get { return true; }
+            set { }
         }
 
         public virtual bool IsNetworkStateBattle
@@ -713,11 +715,11 @@ namespace GameLogic
         }
 
         /// <summary>
-        /// Takes the creature out of the world, with its despawn show or at once.
+        /// Takes the creature out of the world, with its despawn show, after delay seconds.
         /// </summary>
-        public void KillSelf()
+        public void KillSelf(float delay = 0f)
         {
-            DespawnSelf(0f);
+            DespawnSelf(delay);
         }
 
         public void KillSelfImmediate()

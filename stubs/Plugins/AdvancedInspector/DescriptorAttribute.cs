@@ -8,6 +8,7 @@ namespace AdvancedInspector
     {
         public string Name;
         public string Comment;
+        public string Description;
 
         public DescriptorAttribute()
         {

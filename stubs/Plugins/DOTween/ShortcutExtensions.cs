@@ -23,6 +23,16 @@ namespace DG.Tweening
             return Run(t, target);
         }
 
+        /// <summary>Moves the world position to endValue.</summary>
+        public static TweenerCore<Vector3, Vector3, VectorOptions> DOMove(this Transform target, Vector3 endValue, float duration, bool snapping = false)
+        {
+            Vector3 start = Vector3.zero;
+            TweenerCore<Vector3, Vector3, VectorOptions> t = new TweenerCore<Vector3, Vector3, VectorOptions>(duration,
+                () => start = target.position,
+                p => target.position = Snap(Vector3.LerpUnclamped(start, endValue, p), snapping));
+            return Run(t, target);
+        }
+
         /// <summary>
         /// Shakes the local position along punch and back: vibrato swings that fade out over the
         /// duration; a swing against the punch reaches elasticity (0 to 1) of the one with it. The

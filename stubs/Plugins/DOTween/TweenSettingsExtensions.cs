@@ -9,5 +9,12 @@ namespace DG.Tweening
             t.m_onComplete = action;
             return t;
         }
+
+        /// <summary>Sets the curve the tween follows from start to end.</summary>
+        public static T SetEase<T>(this T t, Ease ease) where T : Tween
+        {
+            t.m_ease = ease;
+            return t;
+        }
     }
 }

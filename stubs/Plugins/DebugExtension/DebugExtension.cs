@@ -7,6 +7,10 @@ public static class DebugExtension
     {
     }
 
+    public static void DrawCircle(Vector3 position, Color color, float radius)
+    {
+    }
+
     public static void DrawFan(Vector3 position, Vector3 forward, Color color, float radius, float angle)
     {
     }
