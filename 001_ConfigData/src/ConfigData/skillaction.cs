@@ -12,6 +12,7 @@ namespace ConfigData
       public bool effact_reverse;
       public List<int> effpos;
       public int flySpeed;
+      public int delayFly;
       public int distance;
       public List<int> ballistics;
       public int ballistics_count;
@@ -46,7 +47,7 @@ namespace ConfigData
       {
          get
          {
-            return 19;
+            return 20;
          }
       }
 
@@ -65,7 +66,7 @@ namespace ConfigData
       {
          get
          {
-            return "8680e9e17e6ba4163093fb8553a0ec6a";
+            return "8c9f6f086dbdbc47d7dc80a0c33de4e6";
          }
       }
 
@@ -77,6 +78,7 @@ namespace ConfigData
                effact_reverse = RawFileReader.boolRead(file);
                effpos = RawFileReader.List_intRead(file);
                flySpeed = RawFileReader.intRead(file);
+               delayFly = RawFileReader.intRead(file);
                distance = RawFileReader.intRead(file);
                ballistics = RawFileReader.List_intRead(file);
                ballistics_count = RawFileReader.intRead(file);

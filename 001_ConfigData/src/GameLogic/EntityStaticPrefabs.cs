@@ -10,6 +10,7 @@ namespace GameLogic
     {
         public ShadowNode[] ShadowNodePrefabs = new ShadowNode[0];
         public GameObject DirectionalEffectPrefab;
+        public ClientDropObject ClientDropObjectPrefab;
 
         /// <summary>
         /// Null for a type without a prefab.
@@ -32,6 +33,16 @@ namespace GameLogic
                 holder = go.AddComponent<GameEffects.RefHolderParticle>();
             holder.Prefab = DirectionalEffectPrefab;
             return holder;
+        }
+
+        /// <summary>
+        /// A copy of the client drop prefab, or a blank one when the scene sets none.
+        /// </summary>
+        public ClientDropObject CreateClientDropObject(int id)
+        {
+            if (ClientDropObjectPrefab != null)
+                return Instantiate(ClientDropObjectPrefab);
+            return new GameObject("ClientDropObject").AddComponent<ClientDropObject>();
         }
     }
 }
