@@ -15,7 +15,18 @@ namespace Framework
         private static RawDataIntDictionary<entityscriptoptions> s_entityScriptOptions;
         private static RawDataIntDictionary<entity_attr_desc> s_entityAttrDesc;
         private static RawDataIntDictionary<pathconfig> s_pathConfig;
+        private static RawDataIntDictionary<common_config> s_commonConfig;
         private static Dictionary<int, PathInfomation> s_paths = new Dictionary<int, PathInfomation>();
+
+        /// <summary>
+        /// The shared settings: row 0 of common_config.
+        /// </summary>
+        public static common_config GetConfig(bool warning)
+        {
+            if (s_commonConfig == null)
+                s_commonConfig = common_config.CreateRawDataIntDictionary(null);
+            return s_commonConfig.Get(0, warning);
+        }
 
         public static dropobject_outfit_config GetDropOutfitConfig(int id)
         {
