@@ -12,12 +12,7 @@ namespace Game.Tests
         {
             RawFile file = new RawFile();
             file.StartWrite();
-            RawFileWritter.Write(file, 1);
-            RawFileWritter.Write(file, 20261214);
-            RawFileWritter.Write(file, 0);
-            RawFileWritter.Write(file, maxKeys);
-            RawFileWritter.Write(file, crc);
-            RawFileWritter.Write(file, entries);
+            RawTableTests.WriteHeader(file, maxKeys, crc, entries);
             return file;
         }
 

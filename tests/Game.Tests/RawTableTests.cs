@@ -7,7 +7,7 @@ namespace Game.Tests
 {
     public class RawTableTests
     {
-        private static void WriteHeader(RawFile file, int maxKeys, string crc, int entries)
+        internal static void WriteHeader(RawFile file, int maxKeys, string crc, int entries)
         {
             RawFileWritter.Write(file, 1);
             RawFileWritter.Write(file, 20261213);
