@@ -51,6 +51,14 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void UIHelperRunsItsChunkInTheMainState()
+        {
+            // DropObjectInterface asks Lua this way to set the bag-full flag before a pickup.
+            UIHelper.DoLuaStr("BagMaxState = 40 + 2");
+            Assert.Equal(42.0, Call<int, double>("function ReadBagMaxState(x) return BagMaxState end", "ReadBagMaxState", 0));
+        }
+
+        [Fact]
         public void LuaReadsAndWritesWrappedMembers()
         {
             SystemSettingData settings = new SystemSettingData();
