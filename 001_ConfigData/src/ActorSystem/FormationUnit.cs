@@ -1,6 +1,6 @@
 using UnityEngine;
 
-namespace GameLogic
+namespace ActorSystem
 {
     /// <summary>
     /// One place in a formation: its offset from the leader (x to the right, z ahead), the kind of

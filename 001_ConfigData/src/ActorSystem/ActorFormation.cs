@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-namespace GameLogic
+namespace ActorSystem
 {
     /// <summary>
     /// The formation around a leader: the places are added once (AddPoint, then DoneAddPoint), and
