@@ -1,5 +1,6 @@
 using System;
 using LuaInterface;
+using GameEffects;
 
 /// <summary>
 /// Lua binding for GameLogic.Avatar. Each wrapper reads arguments from the Lua stack at fixed
