@@ -1,0 +1,9 @@
+namespace Framework
+{
+    /// <summary>
+    /// The message calls that Lua makes through its binding.
+    /// </summary>
+    public static class MessageInterface
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Lua
+{
+    /// <summary>
+    /// Helpers that Lua calls through its binding.
+    /// </summary>
+    public static class LuaHelper
+    {
+    }
+}

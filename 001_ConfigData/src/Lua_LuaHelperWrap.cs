@@ -1,0 +1,8 @@
+public class Lua_LuaHelperWrap
+{
+	public static void Register(LuaInterface.LuaState L)
+	{
+		L.BeginStaticLibs("LuaHelper");
+		L.EndStaticLibs();
+	}
+}

@@ -1,0 +1,8 @@
+public class Lua_TimerManagerBaseWrap
+{
+	public static void Register(LuaInterface.LuaState L)
+	{
+		L.BeginClass(typeof(Lua.TimerManagerBase), typeof(UnityEngine.MonoBehaviour), null);
+		L.EndClass();
+	}
+}

@@ -1,0 +1,8 @@
+public class Lua_UIHelperWrap
+{
+	public static void Register(LuaInterface.LuaState L)
+	{
+		L.BeginStaticLibs("UIHelper");
+		L.EndStaticLibs();
+	}
+}

@@ -1,0 +1,8 @@
+public class UnityEngine_QualitySettingsWrap
+{
+	public static void Register(LuaInterface.LuaState L)
+	{
+		L.BeginStaticLibs("QualitySettings");
+		L.EndStaticLibs();
+	}
+}

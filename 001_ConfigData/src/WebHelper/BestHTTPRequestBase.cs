@@ -1,0 +1,9 @@
+namespace WebHelper
+{
+    /// <summary>
+    /// The base of the HTTP requests; Lua reaches it through its binding.
+    /// </summary>
+    public class BestHTTPRequestBase
+    {
+    }
+}

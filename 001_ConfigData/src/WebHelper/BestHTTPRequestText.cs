@@ -1,0 +1,9 @@
+namespace WebHelper
+{
+    /// <summary>
+    /// An HTTP request whose answer is text; Lua reaches it through its binding.
+    /// </summary>
+    public class BestHTTPRequestText : BestHTTPRequestBase
+    {
+    }
+}

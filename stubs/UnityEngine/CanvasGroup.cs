@@ -1,0 +1,7 @@
+// Stand-in for UnityEngine.CanvasGroup (registered for Lua by LuaBinder).
+namespace UnityEngine
+{
+    public class CanvasGroup : Behaviour
+    {
+    }
+}
