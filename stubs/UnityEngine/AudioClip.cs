@@ -3,6 +3,9 @@ namespace UnityEngine
 {
     public sealed class AudioClip : Object
     {
+        public delegate void PCMReaderCallback(float[] data);
+        public delegate void PCMSetPositionCallback(int position);
+
         private float[] m_data = new float[0];
         private int m_channels;
 

@@ -3,6 +3,8 @@ namespace UnityEngine
 {
     public sealed class Canvas : Behaviour
     {
+        public delegate void WillRenderCanvases();
+
         public RenderMode renderMode { get; set; }
 
         public Camera worldCamera { get; set; }

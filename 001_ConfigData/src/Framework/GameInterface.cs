@@ -12,6 +12,11 @@ namespace Framework
     /// </summary>
     public class GameInterface
     {
+        public delegate void PlayerUserSkillRequest(int skillId);
+        public delegate void PlayerUserSkillResponse(int skillId);
+        public delegate void EntityUserSkillRequest(long entityId, int skillId);
+        public delegate void EntityUserSkillResponse(long entityId, int skillId);
+
         /// <summary>
         /// Shown as a tip on screen.
         /// </summary>

@@ -9,6 +9,11 @@ namespace Framework
     /// </summary>
     public static class SkillInterface
     {
+        public delegate void PlayerUserSkillRequest(int skillId);
+        public delegate void PlayerUserSkillResponse(int skillId);
+        public delegate void EntityUserSkillRequest(long entityId, int skillId);
+        public delegate void EntityUserSkillResponse(long entityId, int skillId);
+
         /// <summary>
         /// One skill of an entity's skill list: { skill id, level, cooldown in ms (0: the
         /// config's), usable, slot type }, read in the order Creature.SetupSkillUsage takes them.

@@ -6,5 +6,8 @@ namespace Helpers
     /// </summary>
     public class ResourceHelper
     {
+        public delegate void OnDownloadCallback(CommonStateCode code, string url);
+        public delegate void OnHttpReceivedCallback(CommonStateCode code, string text);
+
     }
 }

@@ -9,6 +9,10 @@ namespace NetWorkUnit
     /// </summary>
     public class NetworkManagerBase
     {
+        public delegate void OnSocketCommunicateDelegate();
+        public delegate void OnSocketErrorEventDelegate(string error);
+        public delegate void OnSocketTimeoutDelegate();
+
         public delegate void OnSocketReceviePacketHandler(NetPacket np);
 
         Dictionary<ushort, OnSocketReceviePacketHandler> m_Handlers = new Dictionary<ushort, OnSocketReceviePacketHandler>();

@@ -7,5 +7,7 @@ namespace VELNOZO
     /// </summary>
     public class BaseScrollView : MonoBehaviour
     {
+        public delegate void BindDataDelegate(GameObject item, int index);
+
     }
 }

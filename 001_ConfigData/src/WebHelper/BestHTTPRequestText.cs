@@ -5,5 +5,7 @@ namespace WebHelper
     /// </summary>
     public class BestHTTPRequestText : BestHTTPRequestBase
     {
+        public delegate void OnReceivedCallback(string text);
+
     }
 }

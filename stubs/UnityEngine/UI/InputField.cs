@@ -3,6 +3,8 @@ namespace UnityEngine.UI
 {
     public class InputField : Selectable
     {
+        public delegate char OnValidateInput(string text, int charIndex, char addedChar);
+
         public string text { get; set; } = string.Empty;
 
         public int caretPosition { get; set; }

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace VELNOZO
+{
+    /// <summary>
+    /// What a slot calls back with the slot's object.
+    /// </summary>
+    public delegate void OnSlotEventDelegate(GameObject slot);
+}
