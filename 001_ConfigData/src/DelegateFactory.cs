@@ -1,4 +1,7 @@
 using System;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Reflection;
 using LuaInterface;
 
 public partial class DelegateFactory {
@@ -18,6 +21,7 @@ public partial class DelegateFactory {
     /// LuaBinder factories use), its type check to TypeTraits and its push to StackTraits.
     /// </summary>
     public static void Register() {
+        RegisterLuaBinderDelegates();
         Register<HedgehogTeam.EasyTouch.EasyTouch.TouchStart2FingersHandler>(null, factory.Check_HedgehogTeam_EasyTouch_EasyTouch_TouchStart2FingersHandler, factory.Push_HedgehogTeam_EasyTouch_EasyTouch_TouchStart2FingersHandler);
         Register<HedgehogTeam.EasyTouch.EasyTouch.TouchDown2FingersHandler>(factory.HedgehogTeam_EasyTouch_EasyTouch_TouchDown2FingersHandler, factory.Check_HedgehogTeam_EasyTouch_EasyTouch_TouchDown2FingersHandler, factory.Push_HedgehogTeam_EasyTouch_EasyTouch_TouchDown2FingersHandler);
         Register<HedgehogTeam.EasyTouch.EasyTouch.TouchUp2FingersHandler>(factory.HedgehogTeam_EasyTouch_EasyTouch_TouchUp2FingersHandler, factory.Check_HedgehogTeam_EasyTouch_EasyTouch_TouchUp2FingersHandler, factory.Push_HedgehogTeam_EasyTouch_EasyTouch_TouchUp2FingersHandler);
@@ -33,6 +37,208 @@ public partial class DelegateFactory {
         Register<HedgehogTeam.EasyTouch.EasyTouch.PinchOutHandler>(factory.HedgehogTeam_EasyTouch_EasyTouch_PinchOutHandler, factory.Check_HedgehogTeam_EasyTouch_EasyTouch_PinchOutHandler, factory.Push_HedgehogTeam_EasyTouch_EasyTouch_PinchOutHandler);
         Register<HedgehogTeam.EasyTouch.EasyTouch.PinchEndHandler>(factory.HedgehogTeam_EasyTouch_EasyTouch_PinchEndHandler, factory.Check_HedgehogTeam_EasyTouch_EasyTouch_PinchEndHandler, factory.Push_HedgehogTeam_EasyTouch_EasyTouch_PinchEndHandler);
         Register<HedgehogTeam.EasyTouch.EasyTouch.DragStart2FingersHandler>(factory.HedgehogTeam_EasyTouch_EasyTouch_DragStart2FingersHandler, factory.Check_HedgehogTeam_EasyTouch_EasyTouch_DragStart2FingersHandler, factory.Push_HedgehogTeam_EasyTouch_EasyTouch_DragStart2FingersHandler);
+    }
+
+    /// <summary>
+    /// The delegate types that LuaBinder builds from Lua functions, each with the general factory;
+    /// a type with a factory of its own above registers it after these.
+    /// </summary>
+    static void RegisterLuaBinderDelegates() {
+        Register<Common.Scheduler.OnTimeEvent>();
+        Register<Common.TimerComponent.TimeDelegate>();
+        Register<DG.Tweening.Core.DOGetter<UnityEngine.Color>>();
+        Register<DG.Tweening.Core.DOGetter<UnityEngine.Quaternion>>();
+        Register<DG.Tweening.Core.DOGetter<UnityEngine.Rect>>();
+        Register<DG.Tweening.Core.DOGetter<UnityEngine.RectOffset>>();
+        Register<DG.Tweening.Core.DOGetter<UnityEngine.Vector2>>();
+        Register<DG.Tweening.Core.DOGetter<UnityEngine.Vector3>>();
+        Register<DG.Tweening.Core.DOGetter<UnityEngine.Vector4>>();
+        Register<DG.Tweening.Core.DOGetter<double>>();
+        Register<DG.Tweening.Core.DOGetter<float>>();
+        Register<DG.Tweening.Core.DOGetter<int>>();
+        Register<DG.Tweening.Core.DOGetter<long>>();
+        Register<DG.Tweening.Core.DOGetter<string>>();
+        Register<DG.Tweening.Core.DOGetter<uint>>();
+        Register<DG.Tweening.Core.DOGetter<ulong>>();
+        Register<DG.Tweening.Core.DOSetter<UnityEngine.Color>>();
+        Register<DG.Tweening.Core.DOSetter<UnityEngine.Quaternion>>();
+        Register<DG.Tweening.Core.DOSetter<UnityEngine.Rect>>();
+        Register<DG.Tweening.Core.DOSetter<UnityEngine.RectOffset>>();
+        Register<DG.Tweening.Core.DOSetter<UnityEngine.Vector2>>();
+        Register<DG.Tweening.Core.DOSetter<UnityEngine.Vector3>>();
+        Register<DG.Tweening.Core.DOSetter<UnityEngine.Vector4>>();
+        Register<DG.Tweening.Core.DOSetter<double>>();
+        Register<DG.Tweening.Core.DOSetter<float>>();
+        Register<DG.Tweening.Core.DOSetter<int>>();
+        Register<DG.Tweening.Core.DOSetter<long>>();
+        Register<DG.Tweening.Core.DOSetter<string>>();
+        Register<DG.Tweening.Core.DOSetter<uint>>();
+        Register<DG.Tweening.Core.DOSetter<ulong>>();
+        Register<DG.Tweening.TweenCallback>();
+        Register<EnhancedUI.EnhancedScroller.CellViewVisibilityChangedDelegate>();
+        Register<EnhancedUI.EnhancedScroller.CellViewWillRecycleDelegate>();
+        Register<EnhancedUI.EnhancedScroller.ScrollerScrolledDelegate>();
+        Register<EnhancedUI.EnhancedScroller.ScrollerScrollingChangedDelegate>();
+        Register<EnhancedUI.EnhancedScroller.ScrollerSnappedDelegate>();
+        Register<EnhancedUI.EnhancedScroller.ScrollerTweeningChangedDelegate>();
+        Register<Framework.ChatInterface.OnRecvPublicChatStruct>();
+        Register<Framework.ChatInterface.OnRecvSystemMessage>();
+        Register<Framework.DropObjectInterface.OnRecvDropObjectPickup>();
+        Register<Framework.GameInterface.EntityUserSkillRequest>();
+        Register<Framework.GameInterface.EntityUserSkillResponse>();
+        Register<Framework.GameInterface.PlayerUserSkillRequest>();
+        Register<Framework.GameInterface.PlayerUserSkillResponse>();
+        Register<Framework.SkillInterface.EntityUserSkillRequest>();
+        Register<Framework.SkillInterface.EntityUserSkillResponse>();
+        Register<Framework.SkillInterface.PlayerUserSkillRequest>();
+        Register<Framework.SkillInterface.PlayerUserSkillResponse>();
+        Register<GameCore.MsgDispatcher.EventHandler>();
+        Register<GameLogic.MovableSceneObject.MoveSpeedChangeCallback>();
+        Register<GameLogic.PlayerAvatar.EntityFilter>();
+        Register<GameState.Command.AnyCommand.CompleteCallback>();
+        Register<GameState.Command.AnyCommand.UpdateCallback>();
+        Register<GameState.GameModeManager.WaitPlayerInitDelegate>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.Cancel2FingersHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.DoubleTap2FingersHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.DoubleTapHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.Drag2FingersHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.DragEnd2FingersHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.DragEndHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.DragHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.DragStart2FingersHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.DragStartHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.EasyTouchIsReadyHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.LongTap2FingersHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.LongTapEnd2FingersHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.LongTapEndHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.LongTapHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.LongTapStart2FingersHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.LongTapStartHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.OverUIElementHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.PinchEndHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.PinchHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.PinchInHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.PinchOutHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.SimpleTap2FingersHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.SimpleTapHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.Swipe2FingersHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.SwipeEnd2FingersHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.SwipeEndHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.SwipeHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.SwipeStart2FingersHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.SwipeStartHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.TouchCancelHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.TouchDown2FingersHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.TouchDownHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.TouchStart2FingersHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.TouchStartHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.TouchUp2FingersHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.TouchUpHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.TwistEndHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.TwistHandler>();
+        Register<HedgehogTeam.EasyTouch.EasyTouch.UIElementTouchUpHandler>();
+        Register<Helpers.ResourceHelper.OnDownloadCallback>();
+        Register<Helpers.ResourceHelper.OnHttpReceivedCallback>();
+        Register<Loaders.LoadAssetCallback<UnityEngine.GameObject>>();
+        Register<Loaders.LoadAssetRefCallback<UnityEngine.GameObject>>();
+        Register<Loaders.LoadAssetRefCallback<UnityEngine.Sprite>>();
+        Register<Loaders.LoadSpawnPoolCallback>();
+        Register<Loaders.NeedDownloadCallback>();
+        Register<NetWorkUnit.NetworkManagerBase.OnSocketCommunicateDelegate>();
+        Register<NetWorkUnit.NetworkManagerBase.OnSocketErrorEventDelegate>();
+        Register<NetWorkUnit.NetworkManagerBase.OnSocketTimeoutDelegate>();
+        Register<PointerDelegate>();
+        Register<System.Action>();
+        Register<System.Action<Framework.StorySystem.eStoryState>>();
+        Register<System.Action<UnityEngine.GameObject>>();
+        Register<System.Action<float, string, float>>();
+        Register<System.Action<int, int>>();
+        Register<System.Action<int>>();
+        Register<System.Action<string, int, int>>();
+        Register<System.Action<string, int>>();
+        Register<System.Action<string, string>>();
+        Register<System.Action<string>>();
+        Register<System.Comparison<int>>();
+        Register<System.Predicate<int>>();
+        Register<UnityEngine.Application.AdvertisingIdentifierCallback>();
+        Register<UnityEngine.Application.LogCallback>();
+        Register<UnityEngine.AudioClip.PCMReaderCallback>();
+        Register<UnityEngine.AudioClip.PCMSetPositionCallback>();
+        Register<UnityEngine.Canvas.WillRenderCanvases>();
+        Register<UnityEngine.Events.UnityAction>();
+        Register<UnityEngine.Events.UnityAction<UnityEngine.GameObject>>();
+        Register<UnityEngine.Events.UnityAction<bool>>();
+        Register<UnityEngine.Events.UnityAction<float>>();
+        Register<UnityEngine.Events.UnityAction<int, int, int>>();
+        Register<UnityEngine.Events.UnityAction<int, long, long>>();
+        Register<UnityEngine.Events.UnityAction<int, uint, uint>>();
+        Register<UnityEngine.Events.UnityAction<int, ulong, ulong>>();
+        Register<UnityEngine.Events.UnityAction<int>>();
+        Register<UnityEngine.Events.UnityAction<string, string>>();
+        Register<UnityEngine.RectTransform.ReapplyDrivenProperties>();
+        Register<UnityEngine.UI.InputField.OnValidateInput>();
+        Register<VELNOZO.BaseScrollView.BindDataDelegate>();
+        Register<VELNOZO.OnPointerEventDelegate>();
+        Register<VELNOZO.OnSlotEventDelegate>();
+        Register<VELNOZO.UIMapSystem.UIAreaMapItem.OnFlyBtnClickDelegate>();
+        Register<WebHelper.BestHTTPRequestText.OnReceivedCallback>();
+        Register<WebHelper.OnProgressDelegate>();
+    }
+
+    static void Register<T>() where T : Delegate {
+        Register<T>(Create<T>, (L, pos) => TypeChecker.CheckDelegateType(typeof(T), L, pos), (L, o) => ToLua.Push(L, (Delegate)o));
+    }
+
+    /// <summary>
+    /// Builds a T that calls func with its arguments (after self, when flag is set) and returns the
+    /// function's first result as T's return type. A null func gives a T that does nothing.
+    /// </summary>
+    static T Create<T>(LuaFunction func, LuaTable self, bool flag) where T : Delegate {
+        MethodInfo invoke = typeof(T).GetMethod("Invoke");
+        ParameterExpression[] parameters = invoke.GetParameters().Select(p => Expression.Parameter(p.ParameterType, p.Name)).ToArray();
+        if (func == null) {
+            return Expression.Lambda<T>(Expression.Default(invoke.ReturnType), parameters).Compile();
+        }
+        LuaEvent target = new LuaEvent(func, flag ? self : null);
+        Expression args = Expression.NewArrayInit(typeof(object), parameters.Select(p => Expression.Convert(p, typeof(object))));
+        Expression call = invoke.ReturnType == typeof(void)
+            ? Expression.Call(Expression.Constant(target), "Call", null, args)
+            : Expression.Call(Expression.Constant(target), "Invoke", new[] { invoke.ReturnType }, args);
+        T d = Expression.Lambda<T>(call, parameters).Compile();
+        target.method = d.Method;
+        return d;
+    }
+
+    /// <summary>
+    /// What a delegate from the general factory calls: the function with the arguments, or, with
+    /// self bound, the function as a method of that table.
+    /// </summary>
+    class LuaEvent : LuaDelegate {
+        public LuaEvent(LuaFunction func, LuaTable self) : base(func, self) { }
+
+        public void Call(object[] args) {
+            Begin(args);
+            func.PCall();
+            func.EndPCall();
+        }
+
+        public R Invoke<R>(object[] args) {
+            Begin(args);
+            func.PCall();
+            R result = func.CheckValue<R>();
+            func.EndPCall();
+            return result;
+        }
+
+        void Begin(object[] args) {
+            func.BeginPCall();
+            if (self != null) {
+                func.Push(self);
+            }
+            foreach (object arg in args) {
+                func.Push(arg);
+            }
+        }
     }
 
     static void Register<T>(DelegateTraits<T>.DelegateCreate create, Func<IntPtr, int, bool> check, Action<IntPtr, T> push) {

@@ -136,6 +136,17 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void DelegateOfABoundTypeWithoutItsOwnFactoryPassesArgumentsAndResult()
+        {
+            // Comparison<int> is one of the types LuaBinder builds through the general factory.
+            L.DoString("function Compare(a, b) return b - a end");
+
+            Comparison<int> compare = DelegateTraits<Comparison<int>>.Create(L.GetFunction("Compare"));
+
+            Assert.Equal(5, compare(2, 7));
+        }
+
+        [Fact]
         public void NullFunctionGivesAHandlerThatDoesNothing()
         {
             EasyTouch.TwistHandler handler = DelegateTraits<EasyTouch.TwistHandler>.Create(null);

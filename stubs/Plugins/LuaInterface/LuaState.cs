@@ -318,6 +318,27 @@ end", "=tolua");
             lua.Pop(1);
         }
 
+        /// <summary>What a preload function opens: the module name under the global table.</summary>
+        public void BeginPreModule(string name)
+        {
+            lua.PushGlobalTable();
+            BeginModule(name);
+        }
+
+        /// <summary>The registry reference of t's class table, made by its wrap's Register.</summary>
+        public int GetMetaReference(Type t)
+        {
+            int reference;
+            return classRefs.TryGetValue(t, out reference) ? reference : 0;
+        }
+
+        /// <summary>Closes what BeginPreModule opened and leaves the class table as require's result.</summary>
+        public void EndPreModule(IntPtr L, int reference)
+        {
+            lua.Pop(2);
+            lua.RawGetInteger(LuaRegistry.Index, reference);
+        }
+
         public void RegFunction(string name, LuaCSFunction func)
         {
             PushCSFunction(func);
