@@ -51,7 +51,7 @@ namespace Lua
             }
         }
 
-        public int GetNumberOfCells(EnhancedScroller scroller)
+        public virtual int GetNumberOfCells(EnhancedScroller scroller)
         {
             return NumberOfCells;
         }
@@ -64,7 +64,7 @@ namespace Lua
         /// <summary>
         /// Null without a CellViewPrefab, and the scroller then leaves the cell empty.
         /// </summary>
-        public EnhancedScrollerCellView GetCellView(EnhancedScroller scroller, int dataIndex, int cellIndex)
+        public virtual EnhancedScrollerCellView GetCellView(EnhancedScroller scroller, int dataIndex, int cellIndex)
         {
             if (CellViewPrefab == null)
             {
