@@ -160,6 +160,7 @@ public partial class DelegateFactory {
         Register<System.Action<string>>();
         Register<System.Comparison<int>>();
         Register<System.Predicate<int>>();
+        Register<TouchEvent.TouchEventListener>();
         Register<UnityEngine.Application.AdvertisingIdentifierCallback>();
         Register<UnityEngine.Application.LogCallback>();
         Register<UnityEngine.AudioClip.PCMReaderCallback>();
