@@ -1,4 +1,5 @@
 using System;
+using ConfigData;
 using Framework;
 using HedgehogTeam.EasyTouch;
 using LocalPersistences;
@@ -25,6 +26,7 @@ namespace Game.Tests
             L.BeginModule("CS");
             LocalPersistences_SystemSettingDataWrap.Register(L);
             CommonStateCodeWrap.Register(L);
+            ConfigData_EntityDefinesWrap.Register(L);
             L.EndModule();
             L.EndModule();
             DelegateFactory.Init();
@@ -114,6 +116,29 @@ namespace Game.Tests
 
             Assert.Equal("true false", result);
             Assert.Equal(CommonStateCode.eCRCError, read);
+        }
+
+        [Fact]
+        public void LuaRedefinesACampAndTheEnemyRuleFollows()
+        {
+            try
+            {
+                string result = Call<int, string>(@"
+                    function MakeNpcsEnemies(npc)
+                        local defines = CS.EntityDefines
+                        local player = 1
+                        local before = defines.IsEnemy(player, npc)
+                        defines.DefineEntityEnemyCamp(player, defines.GetEntityEnemyCamp(player) | (1 << npc))
+                        return tostring(before) .. ' ' .. tostring(defines.IsEnemy(player, npc)) .. ' ' ..
+                            tostring(defines.IsEnemy(npc, player)) .. ' ' .. tostring(defines.IsEnemy(player, 3))
+                    end", "MakeNpcsEnemies", (int)eEntityType.EntityType_Npc);
+
+                Assert.Equal("false true false true", result);
+            }
+            finally
+            {
+                EntityDefines.Init();
+            }
         }
 
         [Fact]
