@@ -266,10 +266,58 @@ namespace UnityEngine
             m_destroyed = true;
         }
 
-        /// <summary>Copies this object, its components and its children; used by Instantiate.</summary>
+        /// <summary>Copies this object, its components and its children; used by Instantiate. As in
+        /// Unity, a copied field (or array element) that points into the copied tree points to the
+        /// copy.</summary>
         internal GameObject CloneTree(Transform parent, bool top)
         {
+            Dictionary<Object, Object> copies = new Dictionary<Object, Object>();
+            GameObject clone = CloneTree(parent, top, copies);
+            if (top)
+            {
+                foreach (Object copy in copies.Values)
+                {
+                    if (copy is Component && !(copy is Transform)) RemapFields(copy, copies);
+                }
+                foreach (Component c in clone.GetComponentsInChildren(typeof(Component), true))
+                {
+                    EngineLoop.OnComponentAdded(c);
+                }
+            }
+            return clone;
+        }
+
+        private static void RemapFields(Object copy, Dictionary<Object, Object> copies)
+        {
+            for (Type t = copy.GetType(); t != typeof(Component) && t != null; t = t.BaseType)
+            {
+                foreach (System.Reflection.FieldInfo f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+                {
+                    object value = f.GetValue(copy);
+                    Object mapped;
+                    if (value is Object && copies.TryGetValue((Object)value, out mapped))
+                    {
+                        f.SetValue(copy, mapped);
+                    }
+                    else if (value is Array && typeof(Object).IsAssignableFrom(value.GetType().GetElementType()))
+                    {
+                        Array array = (Array)((Array)value).Clone();
+                        for (int i = 0; i < array.Length; i++)
+                        {
+                            Object item = array.GetValue(i) as Object;
+                            if (item != null && copies.TryGetValue(item, out mapped)) array.SetValue(mapped, i);
+                        }
+                        f.SetValue(copy, array);
+                    }
+                }
+            }
+        }
+
+        private GameObject CloneTree(Transform parent, bool top, Dictionary<Object, Object> copies)
+        {
             GameObject clone = new GameObject(top ? name + "(Clone)" : name);
+            copies[this] = clone;
+            copies[m_transform] = clone.m_transform;
             clone.tag = tag;
             clone.layer = layer;
             clone.m_activeSelf = m_activeSelf;
@@ -288,19 +336,13 @@ namespace UnityEngine
             {
                 if (c is Transform || c.m_destroyed) continue;
                 Component copy = c.CloneFor(clone);
+                copies[c] = copy;
                 clone.m_components.Add(copy);
                 added.Add(copy);
             }
             for (int i = 0; i < m_transform.childCount; i++)
             {
-                m_transform.GetChild(i).gameObject.CloneTree(ct, false);
-            }
-            if (top)
-            {
-                foreach (Component c in clone.GetComponentsInChildren(typeof(Component), true))
-                {
-                    EngineLoop.OnComponentAdded(c);
-                }
+                m_transform.GetChild(i).gameObject.CloneTree(ct, false, copies);
             }
             return clone;
         }

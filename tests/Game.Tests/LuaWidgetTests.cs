@@ -1,0 +1,146 @@
+using System;
+using EnhancedUI.EnhancedScroller;
+using Lua;
+using LuaInterface;
+using NetWorkUnit;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// UI widgets as Lua drives them through their wraps: Lua sets their handlers and calls their
+    /// members, and the widgets answer Lua.
+    /// </summary>
+    public sealed class LuaWidgetTests : IDisposable
+    {
+        private readonly LuaState L;
+        private readonly GameObject m_root = new GameObject("root");
+
+        public LuaWidgetTests()
+        {
+            L = new LuaState();
+            L.Start();
+            L.BeginModule(null);
+            TouchEventWrap.Register(L);
+            L.BeginModule("Lua");
+            Lua_EnhancedScrollerGridLuaWrap.Register(L);
+            L.EndModule();
+            L.EndModule();
+            DelegateFactory.Init();
+        }
+
+        public void Dispose()
+        {
+            UnityEngine.Object.DestroyImmediate(m_root);
+            L.Dispose();
+        }
+
+        private void CallLua(string chunk, string name, object arg)
+        {
+            L.DoString(chunk);
+            LuaFunction func = L.GetFunction(name);
+            func.Call(arg);
+            func.Dispose();
+        }
+
+        private string Seen()
+        {
+            L.DoString("function Seen() return table.concat(seen, ',') end");
+            LuaFunction func = L.GetFunction("Seen");
+            string seen = func.Invoke<int, string>(0);
+            func.Dispose();
+            return seen;
+        }
+
+        [Fact]
+        public void TouchEventTellsLuaAClickOrALongPress()
+        {
+            TouchEvent touch = new GameObject("button").AddComponent<TouchEvent>();
+            touch.transform.SetParent(m_root.transform, false);
+            CallLua(@"
+                seen = {}
+                function Watch(ev)
+                    ev.LongKeyOfTime = 0.5
+                    ev.OnClickListen = function(go) seen[#seen + 1] = 'click' end
+                    ev.OnLongKeyListen = function(go) seen[#seen + 1] = 'long' end
+                end", "Watch", touch);
+
+            touch.OnPointerDown(new PointerEventData());
+            EngineLoop.RunFrame(0.2f);
+            touch.OnPointerUp(new PointerEventData());
+            touch.OnPointerDown(new PointerEventData());
+            EngineLoop.RunFrame(0.3f);
+            EngineLoop.RunFrame(0.3f);
+            touch.OnPointerUp(new PointerEventData());
+
+            Assert.Equal("click,long", Seen());
+        }
+
+        [Fact]
+        public void BuffListKeepsOneItemABuffByItsHandle()
+        {
+            GameObject prefab = new GameObject("item");
+            prefab.transform.SetParent(m_root.transform, false);
+            BuffItemShowList list = new GameObject("buffs").AddComponent<BuffItemShowList>();
+            list.transform.SetParent(m_root.transform, false);
+            list.m_IteamPrefab = prefab;
+            list.m_GridRoot = (RectTransform)new GameObject("grid", typeof(RectTransform)).transform;
+            list.m_GridRoot.SetParent(list.transform, false);
+
+            list.OnInitBuff(new System.Collections.Generic.List<otherPlayerbufferStruct> { Buff(1, 301), Buff(2, 302) });
+            list.OnUpdateBuff(Buff(2, 305));
+            list.OnRemoveBuff(Buff(1, 0));
+            EngineLoop.RunFrame(0.02f);
+
+            Assert.Equal(1, list.m_GridRoot.childCount);
+        }
+
+        private static otherPlayerbufferStruct Buff(long handle, int id)
+        {
+            otherPlayerbufferStruct buff = new otherPlayerbufferStruct();
+            buff.buff_handle = handle;
+            buff.id = id;
+            return buff;
+        }
+
+        [Fact]
+        public void GridScrollerLaysItemsInLinesOfColumns()
+        {
+            EnhancedScrollerGridColumn linePrefab = new GameObject("line").AddComponent<EnhancedScrollerGridColumn>();
+            linePrefab.transform.SetParent(m_root.transform, false);
+            linePrefab.Cells = new EnhancedScrollerCellViewLua[3];
+            for (int i = 0; i < 3; ++i)
+            {
+                linePrefab.Cells[i] = new GameObject("cell" + i).AddComponent<EnhancedScrollerCellViewLua>();
+                linePrefab.Cells[i].transform.SetParent(linePrefab.transform, false);
+            }
+            EnhancedScrollerGridLua grid = new GameObject("grid").AddComponent<EnhancedScrollerGridLua>();
+            grid.transform.SetParent(m_root.transform, false);
+            RectTransform view = (RectTransform)new GameObject("scroller", typeof(RectTransform)).transform;
+            view.sizeDelta = new Vector2(100f, 100f);
+            view.SetParent(grid.transform, false);
+            EnhancedScroller scroller = view.gameObject.AddComponent<EnhancedScroller>();
+            grid.Scroller = scroller;
+            scroller.Delegate = grid;
+            grid.CellViewPrefab = linePrefab;
+            grid.InitData(7, 10f);
+            grid.Columns = 3;
+            grid.DoReloadData(0);
+
+            L.DoString(@"
+                function Probe(g)
+                    return g:GetActiveCellView(g.Columns + 2)
+                end");
+            LuaFunction probe = L.GetFunction("Probe");
+            EnhancedScrollerCellViewLua cell = probe.Invoke<EnhancedScrollerGridLua, EnhancedScrollerCellViewLua>(grid);
+            probe.Dispose();
+
+            Assert.Equal(3, scroller.NumberOfCells);
+            Assert.Equal(5, cell.dataIndex);
+            Assert.False(((EnhancedScrollerGridColumn)scroller.GetCellViewAtDataIndex(2)).Cells[1].gameObject.activeSelf);
+        }
+    }
+}
