@@ -181,7 +181,9 @@ public partial class DelegateFactory {
         Register<VELNOZO.BaseScrollView.BindDataDelegate>();
         Register<VELNOZO.OnPointerEventDelegate>();
         Register<VELNOZO.OnSlotEventDelegate>();
+        Register<VELNOZO.UIMapSystem.SingleItem.OnBtnClickDelegate>();
         Register<VELNOZO.UIMapSystem.UIAreaMapItem.OnFlyBtnClickDelegate>();
+        Register<VELNOZO.VELNOZOEntityBufferListenerBase.OnBuffClick>();
         Register<WebHelper.BestHTTPRequestText.OnReceivedCallback>();
         Register<WebHelper.OnProgressDelegate>();
     }
