@@ -28,6 +28,9 @@ namespace Game.Tests
             L.BeginModule("Lua");
             Lua_EnhancedScrollerGridLuaWrap.Register(L);
             L.EndModule();
+            L.BeginModule("VELNOZO");
+            VELNOZO_VELNOZOManagerWrap.Register(L);
+            L.EndModule();
             L.EndModule();
             DelegateFactory.Init();
         }
@@ -77,6 +80,42 @@ namespace Game.Tests
             touch.OnPointerUp(new PointerEventData());
 
             Assert.Equal("click,long", Seen());
+        }
+
+        [Fact]
+        public void ManagerShowsWindowsByNameAndMasksTouchesBelowALayer()
+        {
+            VELNOZO.VELNOZOManager manager = m_root.AddComponent<VELNOZO.VELNOZOManager>();
+            GraphicRaycaster[] layers = new GraphicRaycaster[2];
+            for (int i = 0; i < 2; ++i)
+            {
+                GameObject layer = new GameObject("layer" + i);
+                layer.AddComponent<Canvas>();
+                layers[i] = layer.AddComponent<GraphicRaycaster>();
+                layer.transform.SetParent(m_root.transform, false);
+            }
+            GameObject bag = new GameObject("Bag");
+            bag.SetActive(false);
+            bag.transform.SetParent(layers[1].transform, false);
+            manager.Initialize();
+
+            L.DoString(@"
+                function Open(m)
+                    local shown = m:ShowWindow('Bag')
+                    local missing = m:ShowWindow('Shop')
+                    local mask = m:MaskWindow(0)
+                    return tostring(shown) .. ' ' .. tostring(missing) .. ' ' .. mask
+                end");
+            LuaFunction open = L.GetFunction("Open");
+            string answer = open.Invoke<VELNOZO.VELNOZOManager, string>(manager);
+            open.Dispose();
+
+            Assert.Equal("true false 1", answer);
+            Assert.True(bag.activeSelf);
+            Assert.False(layers[0].enabled);
+            Assert.True(layers[1].enabled);
+            manager.UnMaskWindow(1);
+            Assert.True(layers[0].enabled);
         }
 
         [Fact]
