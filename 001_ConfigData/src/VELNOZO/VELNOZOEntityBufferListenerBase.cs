@@ -35,10 +35,7 @@ namespace VELNOZO
             if (m_listening)
             {
                 m_listening = false;
-                if (EntityBuffManager.Instance != null)
-                {
-                    EntityBuffManager.Instance.RemoveEntityBuffEventListener(m_targetHandle, this);
-                }
+                EntityBuffManager.Instance.RemoveEntityBuffEventListener(m_targetHandle, this);
             }
             m_onBuffClick = null;
             OnClearBuff(false);
