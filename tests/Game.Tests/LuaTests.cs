@@ -3,6 +3,7 @@ using ConfigData;
 using Framework;
 using HedgehogTeam.EasyTouch;
 using LocalPersistences;
+using Lua;
 using LuaInterface;
 using UnityCommon;
 using UpdateSystem;
