@@ -16,5 +16,9 @@ namespace UnityEngine
                 return (int)hash;
             }
         }
+
+        public void Play(string stateName)
+        {
+        }
     }
 }
