@@ -3,5 +3,6 @@ namespace UnityEngine
 {
     public class CanvasGroup : Behaviour
     {
+        public float alpha { get; set; } = 1f;
     }
 }

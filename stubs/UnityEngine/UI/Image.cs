@@ -7,6 +7,8 @@ namespace UnityEngine.UI
 
         public Sprite overrideSprite { get; set; }
 
+        public float fillAmount { get; set; } = 1f;
+
         /// <summary>Unity sizes the rectangle to the sprite; sprites have no size in this stand-in.</summary>
         public virtual void SetNativeSize() { }
     }
