@@ -30,6 +30,8 @@ namespace Game.Tests
             L.EndModule();
             L.BeginModule("VELNOZO");
             VELNOZO_VELNOZOManagerWrap.Register(L);
+            VELNOZO_VELNOZOProgressbarBaseWrap.Register(L);
+            VELNOZO_VELNOZOProgressbarWrap.Register(L);
             L.EndModule();
             L.EndModule();
             DelegateFactory.Init();
@@ -180,6 +182,27 @@ namespace Game.Tests
             Assert.Equal(3, scroller.NumberOfCells);
             Assert.Equal(5, cell.dataIndex);
             Assert.False(((EnhancedScrollerGridColumn)scroller.GetCellViewAtDataIndex(2)).Cells[1].gameObject.activeSelf);
+        }
+
+        [Fact]
+        public void ProgressbarRunsToTheValueLuaSetsAtItsSpeed()
+        {
+            VELNOZO.VELNOZOProgressbar bar = new GameObject("bar").AddComponent<VELNOZO.VELNOZOProgressbar>();
+            bar.transform.SetParent(m_root.transform, false);
+            bar.progressImage = bar.gameObject.AddComponent<Image>();
+            CallLua(@"
+                function Fill(bar)
+                    bar.Max = 100
+                    bar.Speed = 40
+                    bar.Value = 60
+                end", "Fill", bar);
+
+            EngineLoop.RunFrame(1f);
+            Assert.Equal(0.4f, bar.progressImage.fillAmount, 3);
+            Assert.True(bar.IsAnimationRun);
+            EngineLoop.RunFrame(1f);
+            Assert.Equal(0.6f, bar.progressImage.fillAmount, 3);
+            Assert.False(bar.IsAnimationRun);
         }
     }
 }
