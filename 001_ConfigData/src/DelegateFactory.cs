@@ -179,11 +179,15 @@ public partial class DelegateFactory {
         Register<UnityEngine.RectTransform.ReapplyDrivenProperties>();
         Register<UnityEngine.UI.InputField.OnValidateInput>();
         Register<VELNOZO.BaseScrollView.BindDataDelegate>();
+        Register<VELNOZO.CSUISkillSlot.OnCoolDownEndHandler>();
         Register<VELNOZO.OnPointerEventDelegate>();
         Register<VELNOZO.OnSlotEventDelegate>();
         Register<VELNOZO.UIMapSystem.SingleItem.OnBtnClickDelegate>();
         Register<VELNOZO.UIMapSystem.UIAreaMapItem.OnFlyBtnClickDelegate>();
         Register<VELNOZO.VELNOZOEntityBufferListenerBase.OnBuffClick>();
+        Register<VELNOZO.VELNOZOProgressbarBase.OnFinishDelegate>();
+        Register<VELNOZO.VELNOZOProgressbarBase.OnSlowBarProcessFinishedDelegate>();
+        Register<VELNOZO.VELNOZOProgressbarBase.OnValueChangeDelegate>();
         Register<WebHelper.BestHTTPRequestText.OnReceivedCallback>();
         Register<WebHelper.OnProgressDelegate>();
     }

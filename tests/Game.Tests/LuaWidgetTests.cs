@@ -185,13 +185,15 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void ProgressbarRunsToTheValueLuaSetsAtItsSpeed()
+        public void ProgressbarRunsToTheValueLuaSetsAtItsSpeedThenCallsLuaBack()
         {
             VELNOZO.VELNOZOProgressbar bar = new GameObject("bar").AddComponent<VELNOZO.VELNOZOProgressbar>();
             bar.transform.SetParent(m_root.transform, false);
             bar.progressImage = bar.gameObject.AddComponent<Image>();
             CallLua(@"
+                seen = {}
                 function Fill(bar)
+                    bar:SetSlowBarProcessFinishedDelegate(function() seen[#seen + 1] = 'done' end)
                     bar.Max = 100
                     bar.Speed = 40
                     bar.Value = 60
@@ -200,9 +202,11 @@ namespace Game.Tests
             EngineLoop.RunFrame(1f);
             Assert.Equal(0.4f, bar.progressImage.fillAmount, 3);
             Assert.True(bar.IsAnimationRun);
+            Assert.Equal(string.Empty, Seen());
             EngineLoop.RunFrame(1f);
             Assert.Equal(0.6f, bar.progressImage.fillAmount, 3);
             Assert.False(bar.IsAnimationRun);
+            Assert.Equal("done", Seen());
         }
     }
 }

@@ -14,6 +14,9 @@ namespace VELNOZO
 
         public delegate void OnValueChangeDelegate(int value);
 
+        /// <summary>The delegate type LuaBinder lets Lua build for a bar's end.</summary>
+        public delegate void OnFinishDelegate();
+
         public float Speed = 1f;
         public int Max = 100;
         public int MinValueOfChangeSize;
