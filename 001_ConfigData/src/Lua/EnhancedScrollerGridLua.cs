@@ -35,7 +35,7 @@ namespace Lua
         /// <summary>
         /// The cell view that shows the item now, or null when its line is out of view.
         /// </summary>
-        public EnhancedScrollerCellViewLua GetActiveCellView(int dataIndex)
+        public override EnhancedScrollerCellViewLua GetActiveCellView(int dataIndex)
         {
             if (Scroller == null)
             {
