@@ -144,6 +144,10 @@ public partial class DelegateFactory {
         Register<Loaders.LoadAssetRefCallback<UnityEngine.Sprite>>();
         Register<Loaders.LoadSpawnPoolCallback>();
         Register<Loaders.NeedDownloadCallback>();
+        Register<Lua.EnhancedScrollerLua.GetCellHeight>();
+        Register<Lua.EnhancedScrollerLua.GetPrefabIndex>();
+        Register<Lua.UIManager.GameObjectLoaded>();
+        Register<Lua.UIManager.VELNOZOWindowLuaLoaded>();
         Register<NetWorkUnit.NetworkManagerBase.OnSocketCommunicateDelegate>();
         Register<NetWorkUnit.NetworkManagerBase.OnSocketErrorEventDelegate>();
         Register<NetWorkUnit.NetworkManagerBase.OnSocketTimeoutDelegate>();
@@ -184,6 +188,8 @@ public partial class DelegateFactory {
         Register<VELNOZO.UIMapSystem.SingleItem.OnBtnClickDelegate>();
         Register<VELNOZO.UIMapSystem.UIAreaMapItem.OnFlyBtnClickDelegate>();
         Register<VELNOZO.VELNOZOEntityBufferListenerBase.OnBuffClick>();
+        Register<VELNOZO.VELNOZOListView.OnItemClippedDelegate>();
+        Register<VELNOZO.VELNOZOListView.OnItemRefreshDelegate>();
         Register<WebHelper.BestHTTPRequestText.OnReceivedCallback>();
         Register<WebHelper.OnProgressDelegate>();
     }

@@ -315,7 +315,17 @@ namespace UnityEngine
 
         private GameObject CloneTree(Transform parent, bool top, Dictionary<Object, Object> copies)
         {
-            GameObject clone = new GameObject(top ? name + "(Clone)" : name);
+            RectTransform rect = m_transform as RectTransform;
+            GameObject clone = rect != null ? new GameObject(top ? name + "(Clone)" : name, typeof(RectTransform)) : new GameObject(top ? name + "(Clone)" : name);
+            if (rect != null)
+            {
+                RectTransform cr = (RectTransform)clone.m_transform;
+                cr.anchorMin = rect.anchorMin;
+                cr.anchorMax = rect.anchorMax;
+                cr.pivot = rect.pivot;
+                cr.sizeDelta = rect.sizeDelta;
+                cr.anchoredPosition = rect.anchoredPosition;
+            }
             copies[this] = clone;
             copies[m_transform] = clone.m_transform;
             clone.tag = tag;

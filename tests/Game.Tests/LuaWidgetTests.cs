@@ -26,10 +26,18 @@ namespace Game.Tests
             L.BeginModule(null);
             TouchEventWrap.Register(L);
             L.BeginModule("Lua");
+            Lua_VELNOZOWindowLuaWrap.Register(L);
+            Lua_EnhancedScrollerLuaWrap.Register(L);
             Lua_EnhancedScrollerGridLuaWrap.Register(L);
             L.EndModule();
             L.BeginModule("VELNOZO");
             VELNOZO_VELNOZOManagerWrap.Register(L);
+            VELNOZO_VELNOZOWidgetBaseWrap.Register(L);
+            VELNOZO_VELNOZOSlotItemBaseWrap.Register(L);
+            VELNOZO_BagGridItemWrap.Register(L);
+            VELNOZO_VELNOZOListClipperWrap.Register(L);
+            VELNOZO_VELNOZOChatBoxBaseWrap.Register(L);
+            VELNOZO_VELNOZOChatBoxListWrap.Register(L);
             L.EndModule();
             L.EndModule();
             DelegateFactory.Init();
@@ -180,6 +188,90 @@ namespace Game.Tests
             Assert.Equal(3, scroller.NumberOfCells);
             Assert.Equal(5, cell.dataIndex);
             Assert.False(((EnhancedScrollerGridColumn)scroller.GetCellViewAtDataIndex(2)).Cells[1].gameObject.activeSelf);
+        }
+
+        [Fact]
+        public void BagItemCallsLuaBackOnClickAndShowsItsLock()
+        {
+            VELNOZO.BagGridItem item = new GameObject("slot").AddComponent<VELNOZO.BagGridItem>();
+            item.transform.SetParent(m_root.transform, false);
+            item.lockPanel = new GameObject("lock");
+            item.unlockPanel = new GameObject("unlock");
+            CallLua(@"
+                seen = {}
+                function Fill(it)
+                    it:SetItemID(1201)
+                    it:SetIsLock(true)
+                    it:SetClickDownEvent(function(ev) seen[#seen + 1] = 'down' end)
+                    it:SetClickEvent(function(ev) seen[#seen + 1] = 'click ' .. it:GetItemID() end)
+                end", "Fill", item);
+
+            item.OnPointerDown(new PointerEventData());
+            item.OnPointerUp(new PointerEventData());
+
+            Assert.Equal("down,click 1201", Seen());
+            Assert.True(item.isLock);
+            Assert.True(item.lockPanel.activeSelf);
+            Assert.False(item.unlockPanel.activeSelf);
+        }
+
+        [Fact]
+        public void ChatListHidesLinesOutOfViewButKeepsTheNewest()
+        {
+            VELNOZO.VELNOZOChatBoxList list = new GameObject("chat").AddComponent<VELNOZO.VELNOZOChatBoxList>();
+            list.transform.SetParent(m_root.transform, false);
+            list.ViewPort = (RectTransform)new GameObject("view", typeof(RectTransform)).transform;
+            list.ViewPort.sizeDelta = new Vector2(100f, 30f);
+            list.Content = (RectTransform)new GameObject("content", typeof(RectTransform)).transform;
+            list.Content.SetParent(list.transform, false);
+            list.ItemPrefab = new GameObject("line", typeof(RectTransform)).AddComponent<VELNOZO.VELNOZOChatBoxBase>();
+            list.ItemPrefab.transform.SetParent(m_root.transform, false);
+            ((RectTransform)list.ItemPrefab.transform).sizeDelta = new Vector2(100f, 20f);
+            CallLua(@"
+                seen = {}
+                function Chat(l)
+                    VELNOZO.VELNOZOChatBoxList.NotRecycle = 1
+                    for i = 1, 4 do
+                        l:AppendText(1, 'line' .. i, '', '')
+                    end
+                    seen[1] = l:AppendText(1, 'hi', 'Ann', 'ff0000').text
+                end", "Chat", list);
+            for (int i = 0; i < list.Content.childCount; ++i)
+            {
+                ((RectTransform)list.Content.GetChild(i)).anchoredPosition = new Vector2(0f, -20f * i);
+            }
+            CallLua("function Clip(l) l:RefreshVisible() end", "Clip", list);
+
+            bool[] shown = new bool[list.Content.childCount];
+            for (int i = 0; i < shown.Length; ++i)
+            {
+                shown[i] = list.Content.GetChild(i).gameObject.activeSelf;
+            }
+            VELNOZO.VELNOZOChatBoxList.NotRecycle = 0;
+            Assert.Equal("<color=#ff0000>Ann</color>: hi", Seen());
+            Assert.Equal(new[] { true, true, false, false, true }, shown);
+        }
+
+        [Fact]
+        public void ScrollerTakesEachCellsHeightFromLua()
+        {
+            EnhancedScrollerLua window = new GameObject("window").AddComponent<EnhancedScrollerLua>();
+            window.transform.SetParent(m_root.transform, false);
+            RectTransform view = (RectTransform)new GameObject("scroller", typeof(RectTransform)).transform;
+            view.sizeDelta = new Vector2(100f, 50f);
+            view.SetParent(window.transform, false);
+            window.Scroller = view.gameObject.AddComponent<EnhancedScroller>();
+            window.Scroller.Delegate = window;
+            CallLua(@"
+                function Init(w)
+                    w.GetCellHeightCallback = Lua.EnhancedScrollerLua.GetCellHeight(function(i) return 10 * (i + 1) end)
+                    w:InitData(4, 99)
+                    w:DoReloadData(0)
+                    w:JumpToDataIndex(2)
+                end", "Init", window);
+
+            Assert.Equal(30f, window.Scroller.GetScrollPositionForDataIndex(2));
+            Assert.Equal(2, window.GetCellViewCurIndex());
         }
     }
 }
