@@ -1,8 +1,8 @@
 namespace GameLogic
 {
     /// <summary>
-    /// The train a story has the player ride (Creature.EnableTrain puts its rider on it); Lua hands
-    /// it to StorySystem.SetTrain.
+    /// The train a story has the player ride (Creature.EnableTrain marks a creature as on a train);
+    /// Lua hands it to StorySystem.SetTrain.
     /// </summary>
     public class Train
     {
