@@ -139,6 +139,7 @@ public partial class DelegateFactory {
         Register<HedgehogTeam.EasyTouch.EasyTouch.UIElementTouchUpHandler>();
         Register<Helpers.ResourceHelper.OnDownloadCallback>();
         Register<Helpers.ResourceHelper.OnHttpReceivedCallback>();
+        Register<Loaders.LoadAssetCallback<SpriteAnimation>>();
         Register<Loaders.LoadAssetCallback<UnityEngine.GameObject>>();
         Register<Loaders.LoadAssetRefCallback<UnityEngine.GameObject>>();
         Register<Loaders.LoadAssetRefCallback<UnityEngine.Sprite>>();
@@ -183,7 +184,6 @@ public partial class DelegateFactory {
         Register<UnityEngine.RectTransform.ReapplyDrivenProperties>();
         Register<UnityEngine.UI.InputField.OnValidateInput>();
         Register<VELNOZO.BaseScrollView.BindDataDelegate>();
-        Register<VELNOZO.CSUISkillSlot.OnCoolDownEndHandler>();
         Register<VELNOZO.OnPointerEventDelegate>();
         Register<VELNOZO.OnSlotEventDelegate>();
         Register<VELNOZO.UIMapSystem.SingleItem.OnBtnClickDelegate>();

@@ -1555,6 +1555,28 @@ public static partial class LuaBinder {
 	}
 
 	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int Loaders_LoadAssetCallback_SpriteAnimation(System.IntPtr L) {
+		try {
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
+			LuaInterface.LuaFunction func = LuaInterface.ToLua.CheckLuaFunction(L, 1);
+			System.Delegate arg0;
+
+			if (count == 1) {
+				arg0 = LuaInterface.DelegateTraits<Loaders.LoadAssetCallback<SpriteAnimation>>.Create(func);
+				LuaInterface.ToLua.Push(L, arg0);
+			} else {
+				LuaInterface.LuaTable self = LuaInterface.ToLua.CheckLuaTable(L, 2);
+				arg0 = LuaInterface.DelegateTraits<Loaders.LoadAssetCallback<SpriteAnimation>>.Create(func, self);
+				LuaInterface.ToLua.Push(L, arg0);
+			}
+			return 1;
+		}
+		catch (System.Exception e) {
+			return LuaInterface.LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
 	static int Loaders_LoadAssetCallback_UnityEngine_GameObject(System.IntPtr L) {
 		try {
 			int count = LuaInterface.LuaDLL.lua_gettop(L);
@@ -1655,6 +1677,94 @@ public static partial class LuaBinder {
 			} else {
 				LuaInterface.LuaTable self = LuaInterface.ToLua.CheckLuaTable(L, 2);
 				arg0 = LuaInterface.DelegateTraits<Loaders.NeedDownloadCallback>.Create(func, self);
+				LuaInterface.ToLua.Push(L, arg0);
+			}
+			return 1;
+		}
+		catch (System.Exception e) {
+			return LuaInterface.LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int Lua_EnhancedScrollerLua_GetCellHeight(System.IntPtr L) {
+		try {
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
+			LuaInterface.LuaFunction func = LuaInterface.ToLua.CheckLuaFunction(L, 1);
+			System.Delegate arg0;
+
+			if (count == 1) {
+				arg0 = LuaInterface.DelegateTraits<Lua.EnhancedScrollerLua.GetCellHeight>.Create(func);
+				LuaInterface.ToLua.Push(L, arg0);
+			} else {
+				LuaInterface.LuaTable self = LuaInterface.ToLua.CheckLuaTable(L, 2);
+				arg0 = LuaInterface.DelegateTraits<Lua.EnhancedScrollerLua.GetCellHeight>.Create(func, self);
+				LuaInterface.ToLua.Push(L, arg0);
+			}
+			return 1;
+		}
+		catch (System.Exception e) {
+			return LuaInterface.LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int Lua_EnhancedScrollerLua_GetPrefabIndex(System.IntPtr L) {
+		try {
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
+			LuaInterface.LuaFunction func = LuaInterface.ToLua.CheckLuaFunction(L, 1);
+			System.Delegate arg0;
+
+			if (count == 1) {
+				arg0 = LuaInterface.DelegateTraits<Lua.EnhancedScrollerLua.GetPrefabIndex>.Create(func);
+				LuaInterface.ToLua.Push(L, arg0);
+			} else {
+				LuaInterface.LuaTable self = LuaInterface.ToLua.CheckLuaTable(L, 2);
+				arg0 = LuaInterface.DelegateTraits<Lua.EnhancedScrollerLua.GetPrefabIndex>.Create(func, self);
+				LuaInterface.ToLua.Push(L, arg0);
+			}
+			return 1;
+		}
+		catch (System.Exception e) {
+			return LuaInterface.LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int Lua_UIManager_GameObjectLoaded(System.IntPtr L) {
+		try {
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
+			LuaInterface.LuaFunction func = LuaInterface.ToLua.CheckLuaFunction(L, 1);
+			System.Delegate arg0;
+
+			if (count == 1) {
+				arg0 = LuaInterface.DelegateTraits<Lua.UIManager.GameObjectLoaded>.Create(func);
+				LuaInterface.ToLua.Push(L, arg0);
+			} else {
+				LuaInterface.LuaTable self = LuaInterface.ToLua.CheckLuaTable(L, 2);
+				arg0 = LuaInterface.DelegateTraits<Lua.UIManager.GameObjectLoaded>.Create(func, self);
+				LuaInterface.ToLua.Push(L, arg0);
+			}
+			return 1;
+		}
+		catch (System.Exception e) {
+			return LuaInterface.LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int Lua_UIManager_VELNOZOWindowLuaLoaded(System.IntPtr L) {
+		try {
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
+			LuaInterface.LuaFunction func = LuaInterface.ToLua.CheckLuaFunction(L, 1);
+			System.Delegate arg0;
+
+			if (count == 1) {
+				arg0 = LuaInterface.DelegateTraits<Lua.UIManager.VELNOZOWindowLuaLoaded>.Create(func);
+				LuaInterface.ToLua.Push(L, arg0);
+			} else {
+				LuaInterface.LuaTable self = LuaInterface.ToLua.CheckLuaTable(L, 2);
+				arg0 = LuaInterface.DelegateTraits<Lua.UIManager.VELNOZOWindowLuaLoaded>.Create(func, self);
 				LuaInterface.ToLua.Push(L, arg0);
 			}
 			return 1;
@@ -2447,6 +2557,116 @@ public static partial class LuaBinder {
 			} else {
 				LuaInterface.LuaTable self = LuaInterface.ToLua.CheckLuaTable(L, 2);
 				arg0 = LuaInterface.DelegateTraits<VELNOZO.VELNOZOEntityBufferListenerBase.OnBuffClick>.Create(func, self);
+				LuaInterface.ToLua.Push(L, arg0);
+			}
+			return 1;
+		}
+		catch (System.Exception e) {
+			return LuaInterface.LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int VELNOZO_VELNOZOListView_OnItemClippedDelegate(System.IntPtr L) {
+		try {
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
+			LuaInterface.LuaFunction func = LuaInterface.ToLua.CheckLuaFunction(L, 1);
+			System.Delegate arg0;
+
+			if (count == 1) {
+				arg0 = LuaInterface.DelegateTraits<VELNOZO.VELNOZOListView.OnItemClippedDelegate>.Create(func);
+				LuaInterface.ToLua.Push(L, arg0);
+			} else {
+				LuaInterface.LuaTable self = LuaInterface.ToLua.CheckLuaTable(L, 2);
+				arg0 = LuaInterface.DelegateTraits<VELNOZO.VELNOZOListView.OnItemClippedDelegate>.Create(func, self);
+				LuaInterface.ToLua.Push(L, arg0);
+			}
+			return 1;
+		}
+		catch (System.Exception e) {
+			return LuaInterface.LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int VELNOZO_VELNOZOListView_OnItemRefreshDelegate(System.IntPtr L) {
+		try {
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
+			LuaInterface.LuaFunction func = LuaInterface.ToLua.CheckLuaFunction(L, 1);
+			System.Delegate arg0;
+
+			if (count == 1) {
+				arg0 = LuaInterface.DelegateTraits<VELNOZO.VELNOZOListView.OnItemRefreshDelegate>.Create(func);
+				LuaInterface.ToLua.Push(L, arg0);
+			} else {
+				LuaInterface.LuaTable self = LuaInterface.ToLua.CheckLuaTable(L, 2);
+				arg0 = LuaInterface.DelegateTraits<VELNOZO.VELNOZOListView.OnItemRefreshDelegate>.Create(func, self);
+				LuaInterface.ToLua.Push(L, arg0);
+			}
+			return 1;
+		}
+		catch (System.Exception e) {
+			return LuaInterface.LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int VELNOZO_VELNOZOProgressbarBase_OnFinishDelegate(System.IntPtr L) {
+		try {
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
+			LuaInterface.LuaFunction func = LuaInterface.ToLua.CheckLuaFunction(L, 1);
+			System.Delegate arg0;
+
+			if (count == 1) {
+				arg0 = LuaInterface.DelegateTraits<VELNOZO.VELNOZOProgressbarBase.OnFinishDelegate>.Create(func);
+				LuaInterface.ToLua.Push(L, arg0);
+			} else {
+				LuaInterface.LuaTable self = LuaInterface.ToLua.CheckLuaTable(L, 2);
+				arg0 = LuaInterface.DelegateTraits<VELNOZO.VELNOZOProgressbarBase.OnFinishDelegate>.Create(func, self);
+				LuaInterface.ToLua.Push(L, arg0);
+			}
+			return 1;
+		}
+		catch (System.Exception e) {
+			return LuaInterface.LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int VELNOZO_VELNOZOProgressbarBase_OnSlowBarProcessFinishedDelegate(System.IntPtr L) {
+		try {
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
+			LuaInterface.LuaFunction func = LuaInterface.ToLua.CheckLuaFunction(L, 1);
+			System.Delegate arg0;
+
+			if (count == 1) {
+				arg0 = LuaInterface.DelegateTraits<VELNOZO.VELNOZOProgressbarBase.OnSlowBarProcessFinishedDelegate>.Create(func);
+				LuaInterface.ToLua.Push(L, arg0);
+			} else {
+				LuaInterface.LuaTable self = LuaInterface.ToLua.CheckLuaTable(L, 2);
+				arg0 = LuaInterface.DelegateTraits<VELNOZO.VELNOZOProgressbarBase.OnSlowBarProcessFinishedDelegate>.Create(func, self);
+				LuaInterface.ToLua.Push(L, arg0);
+			}
+			return 1;
+		}
+		catch (System.Exception e) {
+			return LuaInterface.LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int VELNOZO_VELNOZOProgressbarBase_OnValueChangeDelegate(System.IntPtr L) {
+		try {
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
+			LuaInterface.LuaFunction func = LuaInterface.ToLua.CheckLuaFunction(L, 1);
+			System.Delegate arg0;
+
+			if (count == 1) {
+				arg0 = LuaInterface.DelegateTraits<VELNOZO.VELNOZOProgressbarBase.OnValueChangeDelegate>.Create(func);
+				LuaInterface.ToLua.Push(L, arg0);
+			} else {
+				LuaInterface.LuaTable self = LuaInterface.ToLua.CheckLuaTable(L, 2);
+				arg0 = LuaInterface.DelegateTraits<VELNOZO.VELNOZOProgressbarBase.OnValueChangeDelegate>.Create(func, self);
 				LuaInterface.ToLua.Push(L, arg0);
 			}
 			return 1;
