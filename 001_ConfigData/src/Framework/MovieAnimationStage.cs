@@ -12,6 +12,12 @@ namespace Framework
     /// </summary>
     public class MovieAnimationStage : MovieStage
     {
+        /// <summary>A playback function: gets a scheduled command.</summary>
+        public delegate void PlaybackDelegate(object[] command);
+
+        /// <summary>A function called with nothing, such as the battle-complete one.</summary>
+        public delegate void VoidDelegate();
+
         private struct ScheduledInput
         {
             public object[] command;
