@@ -69,14 +69,15 @@ public class ApplicationStateController : MonoBehaviour
     {
         yield return UpdateManager.Instance.Initialize();
         Debug.Log("Loading: asset bundle lists ready");
-        StartLua();
+        yield return StartLua();
     }
 
     /// <summary>
-    /// Makes the main Lua state, registers what is bound and the delegate factories, then runs the
-    /// entry script Main.lua and its Main() from the Lua folder, when the folder holds one.
+    /// Makes the main Lua state, registers what is bound (LuaBinder.Bind, run to its end over a few
+    /// frames) and the delegate factories, then runs the entry script Main.lua and its Main() from
+    /// the Lua folder, when the folder holds one.
     /// </summary>
-    private static void StartLua()
+    private static IEnumerator StartLua()
     {
         if (s_luaState != null)
         {
@@ -86,23 +87,13 @@ public class ApplicationStateController : MonoBehaviour
         LuaState L = s_luaState;
         L.Start();
 
-        // The wraps in the build, in the modules LuaBinder_1.cs puts them in; LuaBinder.Bind takes
-        // over once that file and the rest of the wraps are in the build.
-        L.BeginModule(null);
-        L.BeginModule("CS");
-        LocalPersistences_SystemSettingDataWrap.Register(L);
-        CommonStateCodeWrap.Register(L);
-        L.EndModule();
-        L.BeginModule("GameState");
-        GameState_SkillSlotTypeWrap.Register(L);
-        L.EndModule();
-        L.EndModule();
+        yield return LuaBinder.Bind(L);
         DelegateFactory.Init();
 
         if (string.IsNullOrEmpty(LuaConst.luaDir) || !File.Exists(Path.Combine(LuaConst.luaDir, "Main.lua")))
         {
             Debug.Log("Loading: no Main.lua in the Lua folder '" + LuaConst.luaDir + "'; the Lua side does not start");
-            return;
+            yield break;
         }
         L.DoFile("Main.lua");
         L.GetFunction("Main").Call();

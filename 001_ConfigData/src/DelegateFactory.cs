@@ -88,6 +88,8 @@ public partial class DelegateFactory {
         Register<Framework.GameInterface.EntityUserSkillResponse>();
         Register<Framework.GameInterface.PlayerUserSkillRequest>();
         Register<Framework.GameInterface.PlayerUserSkillResponse>();
+        Register<Framework.MovieAnimationStage.PlaybackDelegate>();
+        Register<Framework.MovieAnimationStage.VoidDelegate>();
         Register<Framework.SkillInterface.EntityUserSkillRequest>();
         Register<Framework.SkillInterface.EntityUserSkillResponse>();
         Register<Framework.SkillInterface.PlayerUserSkillRequest>();

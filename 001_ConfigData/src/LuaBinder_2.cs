@@ -433,6 +433,50 @@ public static partial class LuaBinder {
 	}
 
 	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int Framework_MovieAnimationStage_PlaybackDelegate(System.IntPtr L) {
+		try {
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
+			LuaInterface.LuaFunction func = LuaInterface.ToLua.CheckLuaFunction(L, 1);
+			System.Delegate arg0;
+
+			if (count == 1) {
+				arg0 = LuaInterface.DelegateTraits<Framework.MovieAnimationStage.PlaybackDelegate>.Create(func);
+				LuaInterface.ToLua.Push(L, arg0);
+			} else {
+				LuaInterface.LuaTable self = LuaInterface.ToLua.CheckLuaTable(L, 2);
+				arg0 = LuaInterface.DelegateTraits<Framework.MovieAnimationStage.PlaybackDelegate>.Create(func, self);
+				LuaInterface.ToLua.Push(L, arg0);
+			}
+			return 1;
+		}
+		catch (System.Exception e) {
+			return LuaInterface.LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
+	static int Framework_MovieAnimationStage_VoidDelegate(System.IntPtr L) {
+		try {
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
+			LuaInterface.LuaFunction func = LuaInterface.ToLua.CheckLuaFunction(L, 1);
+			System.Delegate arg0;
+
+			if (count == 1) {
+				arg0 = LuaInterface.DelegateTraits<Framework.MovieAnimationStage.VoidDelegate>.Create(func);
+				LuaInterface.ToLua.Push(L, arg0);
+			} else {
+				LuaInterface.LuaTable self = LuaInterface.ToLua.CheckLuaTable(L, 2);
+				arg0 = LuaInterface.DelegateTraits<Framework.MovieAnimationStage.VoidDelegate>.Create(func, self);
+				LuaInterface.ToLua.Push(L, arg0);
+			}
+			return 1;
+		}
+		catch (System.Exception e) {
+			return LuaInterface.LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
 	static int Framework_SkillInterface_EntityUserSkillRequest(System.IntPtr L) {
 		try {
 			int count = LuaInterface.LuaDLL.lua_gettop(L);

@@ -173,6 +173,32 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void BoundDelegateNameBuildsADelegateFromALuaFunction()
+        {
+            // LuaBinder.Bind, run to its end as the loading state does, registers DOTween's getter
+            // names; the delegate built in Lua returns the function's result to C#.
+            LuaState bound = new LuaState();
+            try
+            {
+                bound.Start();
+                System.Collections.IEnumerator bind = LuaBinder.Bind(bound);
+                while (bind.MoveNext())
+                {
+                }
+                bound.DoString("Getter = DG.Tweening.Core.DOGetter_float(function() return 2.5 end) function Read() return Getter end");
+                LuaFunction read = bound.GetFunction("Read");
+                DG.Tweening.Core.DOGetter<float> getter = read.Invoke<int, DG.Tweening.Core.DOGetter<float>>(0);
+                read.Dispose();
+
+                Assert.Equal(2.5f, getter());
+            }
+            finally
+            {
+                bound.Dispose();
+            }
+        }
+
+        [Fact]
         public void NullFunctionGivesAHandlerThatDoesNothing()
         {
             EasyTouch.TwistHandler handler = DelegateTraits<EasyTouch.TwistHandler>.Create(null);
