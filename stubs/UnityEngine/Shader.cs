@@ -40,7 +40,5 @@ namespace UnityEngine
         public static void EnableKeyword(string keyword) { s_keywords.Add(keyword); }
 
         public static void DisableKeyword(string keyword) { s_keywords.Remove(keyword); }
-
-        public static bool IsKeywordEnabled(string keyword) { return s_keywords.Contains(keyword); }
     }
 }
