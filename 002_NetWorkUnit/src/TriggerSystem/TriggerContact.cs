@@ -46,6 +46,22 @@ namespace TriggerSystem
             }
         }
 
+
+        /// Each frame touches the triggers present that no LocalTriggerGroup holds (a group
+        /// passes touches on to its own children).
+        void Update()
+        {
+            LocalTriggerBase[] triggers = FindObjectsOfType<LocalTriggerBase>();
+            for (int i = 0; i < triggers.Length; i++)
+            {
+                Transform parent = triggers[i].transform.parent;
+                if (parent == null || parent.GetComponent<LocalTriggerGroup>() == null)
+                {
+                    triggers[i].OnTouching(this);
+                }
+            }
+        }
+
         
     }
 }
