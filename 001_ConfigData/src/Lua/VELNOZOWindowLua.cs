@@ -74,6 +74,7 @@ namespace Lua
                 m_LuaTable.Dispose();
                 m_LuaTable = null;
             }
+            GameCore.MsgDispatcher.SendMessage(GameCore.GlobalEventType.UIWindowDestroy);
         }
     }
 }
