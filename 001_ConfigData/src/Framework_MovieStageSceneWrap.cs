@@ -56,9 +56,9 @@ public class Framework_MovieStageSceneWrap
 			Framework.MovieStageScene obj = (Framework.MovieStageScene)LuaInterface.ToLua.CheckObject<Framework.MovieStageScene>(L, 1);
 			string arg0 = LuaInterface.ToLua.CheckString(L, 2);
 			string arg1 = LuaInterface.ToLua.CheckString(L, 3);
-			// The Lua function is turned into a UnityAction, so the completion callback runs later
-			// from C#, after this wrapper has already returned.
-			UnityEngine.Events.UnityAction arg2 = (UnityEngine.Events.UnityAction)LuaInterface.ToLua.CheckDelegate<UnityEngine.Events.UnityAction>(L, 4);
+			// The Lua function is turned into a UnityAction<bool> (whether both loaded), so the
+			// completion callback runs later from C#, after this wrapper has already returned.
+			UnityEngine.Events.UnityAction<bool> arg2 = (UnityEngine.Events.UnityAction<bool>)LuaInterface.ToLua.CheckDelegate<UnityEngine.Events.UnityAction<bool>>(L, 4);
 			obj.Load(arg0, arg1, arg2);
 			return 0;
 		}

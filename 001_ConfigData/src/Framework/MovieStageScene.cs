@@ -7,7 +7,7 @@ namespace Framework
     /// <summary>
     /// The scene a movie plays in: a root placed where Lua says, holding a background and a stage
     /// each loaded from its bundle; the stage's MovieAnimationStage is what Lua then plays. The
-    /// load's callback runs once both are in.
+    /// load's callback runs once both are tried, told whether both are in.
     /// </summary>
     public class MovieStageScene : Common.Scheduler
     {
@@ -24,7 +24,7 @@ namespace Framework
             return go.AddComponent<MovieStageScene>();
         }
 
-        public void Load(string bgBundle, string stageBundle, UnityAction onLoaded)
+        public void Load(string bgBundle, string stageBundle, UnityAction<bool> onLoaded)
         {
             AssetLoader.LoadAssetAsGameObject(null, bgBundle, null, false, 0, delegate (object[] bgArgs, GameObject bg, IAssetRef bgRef)
             {
@@ -37,7 +37,7 @@ namespace Framework
                     m_Stage = Place(stage);
                     m_StageRef = Keep(stageRef);
                     if (onLoaded != null)
-                        onLoaded();
+                        onLoaded(m_BG != null && m_Stage != null);
                 });
             });
         }
