@@ -63,12 +63,15 @@ public class ApplicationStateController : MonoBehaviour
 
     /// <summary>
     /// Loads the shipped asset bundle list and the local version file into the UpdateManager that
-    /// the start put on the looper, then starts the Lua side.
+    /// the start put on the looper, reads the shipped sprite atlas and animation lookups, then
+    /// starts the Lua side.
     /// </summary>
     private IEnumerator Loading()
     {
         yield return UpdateManager.Instance.Initialize();
         Debug.Log("Loading: asset bundle lists ready");
+        SpriteConfig.Instance().ReadSpriteAtlas(Application.streamingAssetsPath, "config/spriteatlas.bytes");
+        SpriteConfig.Instance().ReadSpriteAnimation(Application.streamingAssetsPath, "config/spriteanimation.bytes");
         yield return StartLua();
     }
 

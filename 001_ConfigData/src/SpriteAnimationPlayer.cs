@@ -78,13 +78,17 @@ public class SpriteAnimationPlayer : AssetRefLoaderGenericMono<SpriteAnimation>
         }
     }
 
-    /// <summary>Loads the animation the sprite animation lookup names anim in its bundle.</summary>
+    /// <summary>Loads the animation the sprite animation lookup names anim in its bundle; logs an unknown one.</summary>
     public void Load(string anim)
     {
         SpriteAnimationLookupData data = Singleton<SpriteConfig>.Instance().LookupSpriteAnimation(anim);
         if (data != null)
         {
             Load(data.assetbundlename, anim);
+        }
+        else
+        {
+            Debug.LogWarningFormat("No sprite animation {0} in the sprite animation lookup", anim);
         }
     }
 

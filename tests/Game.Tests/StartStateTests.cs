@@ -48,7 +48,7 @@ namespace Game.Tests
         }
 
         /// <summary>Enters loading on a fresh writable folder and runs frames until stop says so.</summary>
-        private static List<string> RunLoading(TempFolder dir, string luaDir, System.Func<List<string>, bool> stop)
+        internal static List<string> RunLoading(TempFolder dir, string luaDir, System.Func<List<string>, bool> stop)
         {
             List<string> log = new List<string>();
             Application.LogCallback onLog = (condition, stack, type) => log.Add(condition);
