@@ -1,12 +1,13 @@
 namespace Framework
 {
     /// <summary>
-    /// The map event control of the camera's animation for the entity: it plays when the map asks
-    /// for it and stops when the effect config is reset.
+    /// The map event control of the camera's animation for the entity: the map's effect object
+    /// Ground_CameraEffect shows on the entity when the map asks for the animation and goes when
+    /// the effect config is reset.
     /// </summary>
     public class Ground_CameraEffectControl : MapEventControlerBase
     {
-        private bool m_Playing;
+        public const string EffectName = "Ground_CameraEffect";
 
         public Ground_CameraEffectControl(long handle)
             : base(handle)
@@ -15,12 +16,7 @@ namespace Framework
 
         public void PlayAnimation()
         {
-            m_Playing = true;
-        }
-
-        public override void ResetEffectConfig()
-        {
-            m_Playing = false;
+            ShowEffect(EffectName);
         }
     }
 }

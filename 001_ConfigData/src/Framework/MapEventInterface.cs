@@ -40,7 +40,7 @@ namespace Framework
 
         public void Add(MapEventControlerBase control)
         {
-            if (!m_Controls.Contains(control))
+            if (control != null && !m_Controls.Contains(control))
                 m_Controls.Add(control);
         }
 
@@ -49,10 +49,16 @@ namespace Framework
             m_Controls.Remove(control);
         }
 
-        /// <summary>Drops every control made for the entity.</summary>
+        /// <summary>Drops every control made for the entity, and what it shows.</summary>
         public void RemovePlayerEffect(long handle)
         {
-            m_Controls.RemoveAll(c => c.Handle == handle);
+            m_Controls.RemoveAll(c =>
+            {
+                if (c.Handle != handle)
+                    return false;
+                c.ResetEffectConfig();
+                return true;
+            });
         }
 
         public void ResetAllEffectConfig()
