@@ -1,5 +1,10 @@
 using System.Collections.Generic;
+using ConfigData;
 using Framework;
+using GameEffects;
+using GameLogic;
+using UnityCommon;
+using UnityEngine;
 using Xunit;
 
 namespace Game.Tests
@@ -23,6 +28,76 @@ namespace Game.Tests
             story.SetStoryState(StorySystem.eStoryState.eFail);
             Assert.Equal(new[] { StorySystem.eStoryState.eSuccess }, told);
             Assert.False(story.IsPlayStory() || story.IsPlayJump());
+        }
+
+        /// <summary>One effect row (id 501), as GameEffectMgr.LoadConfigs reads the effect table.</summary>
+        private static void WriteEffectTable(TempFolder dir)
+        {
+            RawFile file = new RawFile();
+            file.StartWrite();
+            RawFileWritter.Write(file, 1);
+            RawFileWritter.Write(file, 0);
+            RawFileWritter.Write(file, 0);
+            RawFileWritter.Write(file, effectconfig.MAXKEY);
+            RawFileWritter.Write(file, effectconfig.CRC);
+            RawFileWritter.Write(file, 1);
+            RawFileWritter.Write(file, 501);
+            RawFileWritter.Write(file, "effects/story");
+            RawFileWritter.Write(file, "");
+            RawFileWritter.Write(file, "");
+            RawFileWritter.Write(file, false);
+            RawFileWritter.Write(file, true);
+            RawFileWritter.Write(file, 0);
+            RawFileWritter.WriteList(file, new List<float>());
+            RawFileWritter.WriteList(file, new List<float> { 0, 1, 0 });
+            RawFileWritter.WriteList(file, new List<float> { 0, 0, 0 });
+            System.IO.Directory.CreateDirectory(dir.File("config/rawdata"));
+            file.EndWrite(dir.File("config/rawdata/effectconfig.data"));
+        }
+
+        [Fact]
+        public void AStoryEndShowsWhatItHidAndStopsWhatItPlayed()
+        {
+            using (TempFolder dir = new TempFolder())
+            {
+                WriteEffectTable(dir);
+                System.IO.File.WriteAllText(dir.File("story"), "");
+                Loaders.AssetLoader.GetInstance();
+                AssetBundle bundle = AssetBundle.LoadFromFile(dir.File("story"));
+                bundle.LoadAsset<GameObject>("story").AddComponent<GameEffects.ParticleSystemController>();
+                PoolSystem.AssetCacheManager.CachingAsset("effects/story", 0, new AssetBundleBuilder.AssetBundleRef("effects/story", bundle));
+                RawDataConfig.s_RootPath = dir.Path + "/";
+                SharedSingletonBehaviour<GameEffectMgr>.Instance.LoadConfigs();
+                GameObject managers = new GameObject("EntityManager");
+                managers.AddComponent<EntityManager>();
+                typeof(PoolSystem.ContainerObjectPoolManager).GetField("EffectObjectPool", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .SetValue(managers.AddComponent<PoolSystem.ContainerObjectPoolManager>(), managers.AddComponent<PoolSystem.TransformIntKeyPool>());
+                Creature npc = new GameObject("npc").AddComponent<NPC>();
+                npc.OnCreate(8, (int)eEntityType.EntityType_Npc);
+                EntityManager.Instance.Entities.Add(8, npc);
+                StorySystem story = new StorySystem();
+                List<StorySystem.eStoryState> told = new List<StorySystem.eStoryState>();
+                try
+                {
+                    story.StoryStart(null, 1, told.Add);
+                    story.HideEntity(eEntityType.EntityType_Npc);
+                    story.AddEffectID(501);
+                    Assert.False(npc.IsVisible);
+                    Assert.Single(GameEffectMgr.Root.GetComponentsInChildren<EffectObject>());
+
+                    story.SetStoryState(StorySystem.eStoryState.eFail);
+                    EngineLoop.RunFrame(0.02f);
+                    Assert.True(npc.IsVisible);
+                    Assert.Empty(GameEffectMgr.Root.GetComponentsInChildren<EffectObject>());
+                    Assert.Equal(new[] { StorySystem.eStoryState.eFail }, told);
+                }
+                finally
+                {
+                    RawDataConfig.s_RootPath = string.Empty;
+                    Object.DestroyImmediate(npc.gameObject);
+                    Object.DestroyImmediate(managers);
+                }
+            }
         }
     }
 }

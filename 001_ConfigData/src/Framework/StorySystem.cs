@@ -1,14 +1,18 @@
 using System;
 using System.Collections.Generic;
 using GameLogic;
+using GameState;
 using UnityEngine;
+using UnityEngine.UI;
+using VELNOZO;
 
 namespace Framework
 {
     /// <summary>
     /// The story (scripted scene) being played, which Lua starts and steps through its states:
     /// while one plays (or its jump part plays) the player's input and the actors' own animation
-    /// wait for it. Ending it in any other state tells the starter's callback.
+    /// wait for it. Ending it in any other state undoes what it hid, played and put up, and tells the
+    /// starter's callback that state.
     /// </summary>
     public class StorySystem
     {
@@ -39,10 +43,11 @@ namespace Framework
         private readonly List<int> mEffectIDs = new List<int>();
         private readonly List<Creature> mHiddenEntities = new List<Creature>();
         private Train mTrain;
+        private GameObject mRoot;
+        private GameObject mBlackSide;
         private Vector3 mJumpPosition;
         private bool mInStoryEnv;
         private bool mShowNormals = true;
-        private bool mBlackSide;
 
         /// <summary>The mask value the jump's block UI shows with.</summary>
         public int JumpUIMaskValue;
@@ -56,6 +61,7 @@ namespace Framework
 
         public void StoryStart(GameObject root, int storyID, Action<eStoryState> callback)
         {
+            mRoot = root;
             StoryID = storyID;
             mStoryCallback = callback;
             CurrentStoryState = eStoryState.ePlaying;
@@ -64,7 +70,13 @@ namespace Framework
         public void SetStoryState(eStoryState state)
         {
             CurrentStoryState = state;
-            if (state != eStoryState.ePlaying && state != eStoryState.eJump && mStoryCallback != null)
+            if (state == eStoryState.ePlaying || state == eStoryState.eJump)
+                return;
+            ShowEnity();
+            ClearEffects();
+            EndBlackSide(0f, true);
+            StartBlockUI(false);
+            if (mStoryCallback != null)
             {
                 Action<eStoryState> callback = mStoryCallback;
                 mStoryCallback = null;
@@ -88,10 +100,16 @@ namespace Framework
             mInStoryEnv = enter;
         }
 
-        /// <summary>Keeps an effect the story played, to stop it with ClearEffects.</summary>
+        /// <summary>
+        /// Plays the effect of that id where the story's root stands (the world's origin without
+        /// one) and keeps it, to stop it with ClearEffects.
+        /// </summary>
         public void AddEffectID(int effectID)
         {
-            mEffectIDs.Add(effectID);
+            Transform root = mRoot != null ? mRoot.transform : null;
+            int handle = EffectInterface.PlayEffect_World(effectID, root != null ? root.position : Vector3.zero, root != null ? root.eulerAngles : Vector3.zero);
+            if (handle != 0)
+                mEffectIDs.Add(handle);
         }
 
         public void ClearEffects()
@@ -134,15 +152,37 @@ namespace Framework
             mHiddenEntities.Clear();
         }
 
-        /// <summary>Brings in the black bars of the story over time.</summary>
+        /// <summary>
+        /// Puts up the story's black bars at the top and bottom of the UI's top layer (at once: no
+        /// tween runs them in).
+        /// </summary>
         public void StartBlackSide(float time, bool top, bool bottom)
         {
-            mBlackSide = top || bottom;
+            if (mBlackSide == null)
+            {
+                mBlackSide = new GameObject("StoryBlackSide");
+                BlackBar("Top");
+                BlackBar("Bottom");
+                VELNOZOManager ui = VELNOZOManager.Instance;
+                if (ui != null && ui.UICanvas.Count > 0)
+                    ui.AddUIToCanvas(mBlackSide.transform, ui.UICanvas.Count - 1);
+            }
+            mBlackSide.transform.Find("Top").gameObject.SetActive(top);
+            mBlackSide.transform.Find("Bottom").gameObject.SetActive(bottom);
+            mBlackSide.SetActive(top || bottom);
+        }
+
+        private void BlackBar(string name)
+        {
+            GameObject bar = new GameObject(name);
+            bar.transform.SetParent(mBlackSide.transform, false);
+            bar.AddComponent<Image>().color = Color.black;
         }
 
         public void EndBlackSide(float time, bool immediately)
         {
-            mBlackSide = false;
+            if (mBlackSide != null)
+                mBlackSide.SetActive(false);
         }
 
         /// <summary>Shows or hides the normal (non-story) GUI.</summary>
@@ -168,16 +208,27 @@ namespace Framework
             mJumpPosition = new Vector3(x, y, z);
         }
 
-        /// <summary>Leaves the train the story rode.</summary>
+        /// <summary>Leaves the train the story rode: its rider gets off.</summary>
         public void SetTrain()
         {
+            if (mTrain != null && mTrain.Rider != null)
+            {
+                mTrain.Rider.EnableTrain(false);
+                mTrain.Rider = null;
+            }
             mTrain = null;
         }
 
-        /// <summary>Keeps the train the story rides.</summary>
+        /// <summary>The train the story rides, with the main player on it.</summary>
         public void SetTrain(Train train)
         {
+            SetTrain();
             mTrain = train;
+            if (train != null && PlayerAvatarControl.PlayerAvatar != null)
+            {
+                train.Rider = PlayerAvatarControl.PlayerAvatar;
+                train.Rider.EnableTrain(true);
+            }
         }
 
         /// <summary>Ends the train ride at once.</summary>
@@ -186,9 +237,19 @@ namespace Framework
             SetTrain();
         }
 
-        /// <summary>Puts up or takes down the block UI of the jump.</summary>
+        /// <summary>
+        /// Puts up or takes down the block UI of the jump: a touch mask over every UI layer, whose
+        /// id JumpUIMaskValue keeps.
+        /// </summary>
         public void StartBlockUI(bool show)
         {
+            VELNOZOManager ui = VELNOZOManager.Instance;
+            if (show == mIsShowJumpBlockUI || ui == null || ui.UICanvas.Count == 0)
+                return;
+            if (show)
+                JumpUIMaskValue = ui.MaskWindow(ui.UICanvas.Count - 1);
+            else
+                ui.UnMaskWindow(JumpUIMaskValue);
             mIsShowJumpBlockUI = show;
         }
     }

@@ -6,5 +6,7 @@ namespace GameLogic
     /// </summary>
     public class Train
     {
+        /// <summary>Who rides it (StorySystem.SetTrain puts the main player on).</summary>
+        public Creature Rider;
     }
 }
