@@ -1,0 +1,193 @@
+using System.Collections.Generic;
+using AssetBundleBuilder;
+using ConfigData;
+using Framework;
+using GameLogic;
+using GameState;
+using Loaders;
+using Lua;
+using LuaInterface;
+using PoolSystem;
+using SceneEditor;
+using TriggerSystem;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The scene's systems as the frames and Lua drive them: triggers, map events, the movie
+    /// scene's load, the sprite lookups that loading reads and the release on a window's end.
+    /// </summary>
+    public class SceneSystemsTests
+    {
+        private static LuaState Lua(params System.Action<LuaState>[] wraps)
+        {
+            LuaState state = new LuaState();
+            state.Start();
+            state.BeginModule(null);
+            foreach (System.Action<LuaState> register in wraps)
+            {
+                register(state);
+            }
+            state.EndModule();
+            DelegateFactory.Init();
+            return state;
+        }
+
+        private static T Answer<T>(LuaState state, string name)
+        {
+            LuaFunction func = state.GetFunction(name);
+            T result = func.Invoke<int, T>(0);
+            func.Dispose();
+            return result;
+        }
+
+        [Fact]
+        public void AContactEntersATriggerInItsRadiusAndLeavesItWithTheGroupsChild()
+        {
+            GameObject group = new GameObject("group");
+            LocalTrigger child = new GameObject("child").AddComponent<LocalTrigger>();
+            child.transform.SetParent(group.transform, false);
+            child.transform.localPosition = new Vector3(5, 0, 0);
+            LocalTriggerGroup groupTrigger = group.AddComponent<LocalTriggerGroup>();
+            groupTrigger.TriggerRadius = 10;
+            TriggerContact contact = new GameObject("contact").AddComponent<TriggerContact>();
+            contact.mContactRadius = 0.5f;
+            try
+            {
+                contact.transform.position = new Vector3(-5, 0, 0);
+                EngineLoop.RunFrame(0.02f);
+                Assert.True(groupTrigger.WasEntered(contact));
+                Assert.False(child.WasEntered(contact));
+
+                contact.transform.position = new Vector3(5, 0, 1);
+                EngineLoop.RunFrame(0.02f);
+                Assert.True(child.WasEntered(contact));
+
+                contact.transform.position = new Vector3(30, 0, 0);
+                EngineLoop.RunFrame(0.02f);
+                Assert.False(groupTrigger.WasEntered(contact));
+                Assert.False(child.WasEntered(contact));
+            }
+            finally
+            {
+                Object.DestroyImmediate(group);
+                Object.DestroyImmediate(contact.gameObject);
+            }
+        }
+
+        [Fact]
+        public void ARunEffectControlShowsTheMapsEffectOnItsEntityUntilItsEffectsAreRemoved()
+        {
+            using (TempFolder dir = new TempFolder())
+            {
+                System.IO.File.WriteAllText(dir.File("ground_run"), "");
+                AssetLoader.GetInstance();
+                AssetCacheManager.CachingAsset("effects/ground_run", 0, new AssetBundleRef("effects/ground_run", AssetBundle.LoadFromFile(dir.File("ground_run"))));
+                SESceneData scene = new SESceneData();
+                scene.SceneEffectList = new List<SceneObjConfig> { new SceneObjConfig { name = "Ground_RunEffect", assetBundleName = "effects/ground_run" } };
+                SceneModel.Instance().OnSceneDataLoad(scene);
+                GameObject managers = new GameObject("EntityManager");
+                managers.AddComponent<EntityManager>();
+                Creature npc = new GameObject("npc").AddComponent<NPC>();
+                npc.OnCreate(7, (int)eEntityType.EntityType_Npc);
+                EntityManager.Instance.Entities.Add(7, npc);
+                LuaState state = Lua(Framework_MapEventInterfaceWrap.Register);
+                try
+                {
+                    MapEventInterface.Instance.Add(null);
+                    state.DoString("MapEventInterface.Create_Ground_RunEffectControl(7)");
+                    Assert.NotNull(npc.transform.Find("Ground_RunEffect"));
+
+                    state.DoString("MapEventInterface.Instance:RemovePlayerEffect(7) MapEventInterface.Instance:ResetAllEffectConfig()");
+                    EngineLoop.RunFrame(0.02f);
+                    Assert.Null(npc.transform.Find("Ground_RunEffect"));
+                }
+                finally
+                {
+                    state.Dispose();
+                    SceneModel.Instance().OnSceneDataLoad(null);
+                    Object.DestroyImmediate(npc.gameObject);
+                    Object.DestroyImmediate(managers);
+                }
+            }
+        }
+
+        [Fact]
+        public void AMissingBundleReachesTheMovieScenesLoadedCallbackAsAFailure()
+        {
+            LuaState state = Lua(Framework_MovieStageSceneWrap.Register);
+            MovieStageScene scene = MovieStageScene.Create(Vector3.zero, Vector3.zero);
+            try
+            {
+                state.DoString(@"
+                    function Load(scene) scene:Load('movie/no_bg', 'movie/no_stage', function(ok) loaded = tostring(ok) end) end
+                    function Loaded() return tostring(loaded) end");
+                LuaFunction load = state.GetFunction("Load");
+                load.Call(scene);
+                load.Dispose();
+                for (int i = 0; i < 5; i++)
+                {
+                    EngineLoop.RunFrame(0.02f);
+                }
+                Assert.Equal("false", Answer<string>(state, "Loaded"));
+            }
+            finally
+            {
+                Object.DestroyImmediate(scene.gameObject);
+                state.Dispose();
+            }
+        }
+
+        [Fact]
+        public void LoadingReadsTheShippedSpriteLookups()
+        {
+            using (TempFolder dir = new TempFolder())
+            {
+                StartStateTests.RunLoading(dir, dir.File("nolua"), l => l.Exists(m => m.StartsWith("Loading: no Main.lua")));
+            }
+            Assert.Equal("atlas/icon_item", SpriteConfig.Instance().LookupSprite("icon_item_1002"));
+            Assert.Equal("spriteanimation/1001", SpriteConfig.Instance().LookupSpriteAnimation("1001").assetbundlename);
+            Assert.Null(SpriteConfig.Instance().LookupSprite("icon_none"));
+            Assert.Null(SpriteConfig.Instance().LookupSpriteAnimation("9999"));
+
+            List<string> log = new List<string>();
+            Application.LogCallback onLog = (condition, stack, type) => log.Add(condition);
+            Application.logMessageReceived += onLog;
+            GameObject go = new GameObject("anim");
+            try
+            {
+                go.AddComponent<SpriteAnimationPlayer>().SetAnimationID(9999);
+            }
+            finally
+            {
+                Application.logMessageReceived -= onLog;
+                Object.DestroyImmediate(go);
+            }
+            Assert.Contains(log, m => m.Contains("No sprite animation 9999"));
+        }
+
+        [Fact]
+        public void DestroyingALuaWindowRunsTheCloseWindowRelease()
+        {
+            ReleaseManagerFace face = new GameObject("release").AddComponent<ReleaseManagerFace>();
+            face.isOnReleaseByTime = false;
+            face.isOnReleaseByNotInput = false;
+            try
+            {
+                EngineLoop.RunFrame(0.02f);
+                Assert.True(face.releaseAssetController.isCanRelease);
+
+                Object.Destroy(new GameObject("window").AddComponent<VELNOZOWindowLua>().gameObject);
+                EngineLoop.RunFrame(0.02f);
+                Assert.False(face.releaseAssetController.isCanRelease);
+                Assert.True(face.releaseAssetController.isEnterInterval);
+            }
+            finally
+            {
+                Object.DestroyImmediate(face.gameObject);
+            }
+        }
+    }
+}
