@@ -70,8 +70,8 @@ public class ApplicationStateController : MonoBehaviour
     {
         yield return UpdateManager.Instance.Initialize();
         Debug.Log("Loading: asset bundle lists ready");
-        SpriteConfig.Instance().ReadSpriteAtlas(Application.streamingAssetsPath, "config/spriteatlas.bytes");
-        SpriteConfig.Instance().ReadSpriteAnimation(Application.streamingAssetsPath, "config/spriteanimation.bytes");
+        SpriteConfig.Instance().ReadSpriteAtlas(Application.streamingAssetsPath, "config/rawsetting/spriteatlas.bytes");
+        SpriteConfig.Instance().ReadSpriteAnimation(Application.streamingAssetsPath, "config/rawsetting/spriteanimation.bytes");
         yield return StartLua();
     }
 
