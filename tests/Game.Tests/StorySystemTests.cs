@@ -56,7 +56,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void AStoryEndShowsWhatItHidAndStopsWhatItPlayed()
+        public void AStoryEndUndoesWhatItHidPlayedAndPutUp()
         {
             using (TempFolder dir = new TempFolder())
             {
@@ -75,27 +75,35 @@ namespace Game.Tests
                 Creature npc = new GameObject("npc").AddComponent<NPC>();
                 npc.OnCreate(8, (int)eEntityType.EntityType_Npc);
                 EntityManager.Instance.Entities.Add(8, npc);
+                managers.AddComponent<VELNOZO.VELNOZOManager>();
                 StorySystem story = new StorySystem();
                 List<StorySystem.eStoryState> told = new List<StorySystem.eStoryState>();
+                GameObject bars = null;
                 try
                 {
                     story.StoryStart(null, 1, told.Add);
                     story.HideEntity(eEntityType.EntityType_Npc);
                     story.AddEffectID(501);
+                    story.StartBlackSide(0.5f, true, true);
+                    story.StartBlockUI(true);
                     Assert.False(npc.IsVisible);
                     Assert.Single(GameEffectMgr.Root.GetComponentsInChildren<EffectObject>());
+                    bars = GameObject.Find("StoryBlackSide");
+                    Assert.True(story.mIsShowJumpBlockUI);
 
                     story.SetStoryState(StorySystem.eStoryState.eFail);
                     EngineLoop.RunFrame(0.02f);
                     Assert.True(npc.IsVisible);
                     Assert.Empty(GameEffectMgr.Root.GetComponentsInChildren<EffectObject>());
                     Assert.Equal(new[] { StorySystem.eStoryState.eFail }, told);
+                    Assert.False(bars.activeSelf || story.mIsShowJumpBlockUI);
                 }
                 finally
                 {
                     RawDataConfig.s_RootPath = string.Empty;
                     Object.DestroyImmediate(npc.gameObject);
                     Object.DestroyImmediate(managers);
+                    Object.DestroyImmediate(bars);
                 }
             }
         }

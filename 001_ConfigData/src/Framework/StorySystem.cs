@@ -244,7 +244,7 @@ namespace Framework
         public void StartBlockUI(bool show)
         {
             VELNOZOManager ui = VELNOZOManager.Instance;
-            if (show == mIsShowJumpBlockUI || ui == null || ui.UICanvas.Count == 0)
+            if (show == mIsShowJumpBlockUI || ui == null)
                 return;
             if (show)
                 JumpUIMaskValue = ui.MaskWindow(ui.UICanvas.Count - 1);
