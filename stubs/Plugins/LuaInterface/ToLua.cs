@@ -264,6 +264,11 @@ namespace LuaInterface
             return CheckArray(L, pos, (l, i) => (T)CheckObject(l, i, typeof(T)));
         }
 
+        public static string[] CheckStringArray(IntPtr L, int pos)
+        {
+            return CheckArray(L, pos, CheckString);
+        }
+
         public static T[] CheckNumberArray<T>(IntPtr L, int pos)
         {
             return CheckArray(L, pos, (l, i) => (T)ChangeType(LuaDLL.luaL_checknumber(l, i), typeof(T)));
