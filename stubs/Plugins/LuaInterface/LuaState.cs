@@ -15,13 +15,14 @@ namespace LuaInterface
         static readonly Dictionary<IntPtr, LuaState> stateMap = new Dictionary<IntPtr, LuaState>();
 
         // A class table is also the metatable of its objects. Members live in it raw, property
-        // getters and setters in its GET and SET tables, and BASE points to the base class table.
+        // getters and setters in its GET and SET tables, BASE points to the base class table and
+        // TYPE holds its System.Type, which typeof(class) answers.
         // A C# function is called through a Lua closure: when it answers ERR and a message, the
         // closure raises that message as a Lua error, so no error jumps over C# frames.
         const string Bootstrap = @"
 local ERR, gc, tostr = ...
 local rawget, rawset, rawequal, error, setmetatable = rawget, rawset, rawequal, error, setmetatable
-local GET, SET, BASE = '.get', '.set', '.base'
+local GET, SET, BASE, TYPE = '.get', '.set', '.base', '.type'
 local function check(first, ...)
     if rawequal(first, ERR) then error((...), 0) end
     return first, ...
@@ -59,7 +60,23 @@ local function newclass(c)
         __newindex = function(t, k, v) newindex(c, t, k, v) end })
 end
 local function get(t, k) return t[k] end
-return wrap, newclass, get
+function typeof(c)
+    local t = type(c) == 'table' and rawget(c, TYPE)
+    if not t then error('typeof: a bound class expected, got ' .. type(c), 2) end
+    return t
+end
+-- Number keys of the class's objects go to geti and seti (arrays: 0-based, as in C#).
+local function indexer(c, geti, seti)
+    local get, set = rawget(c, '__index'), rawget(c, '__newindex')
+    rawset(c, '__index', function(obj, k)
+        if type(k) == 'number' then return geti(obj, k) end
+        return get(obj, k)
+    end)
+    rawset(c, '__newindex', function(obj, k, v)
+        if type(k) == 'number' then seti(obj, k, v) else set(obj, k, v) end
+    end)
+end
+return wrap, newclass, get, indexer
 ";
 
         internal readonly Lua lua;
@@ -70,7 +87,7 @@ return wrap, newclass, get
         // Keeps each function handed to native Lua alive as long as the state.
         readonly List<KeraLua.LuaFunction> functions = new List<KeraLua.LuaFunction>();
         readonly Dictionary<Type, int> classRefs = new Dictionary<Type, int>();
-        readonly HashSet<Type> registered = new HashSet<Type>();
+        internal readonly HashSet<Type> registered = new HashSet<Type>();
 
         public LuaState()
         {
@@ -100,10 +117,44 @@ return wrap, newclass, get
             lua.RawGetInteger(LuaRegistry.Index, errRef);
             lua.PushCFunction(Keep(Collect));
             lua.PushCFunction(Keep(ptr => Invoke(ToLua.op_ToString, ptr)));
-            lua.Call(3, 3);
+            lua.Call(3, 4);
+            int indexerRef = lua.Ref(LuaRegistry.Index);
             getRef = lua.Ref(LuaRegistry.Index);
             newClassRef = lua.Ref(LuaRegistry.Index);
             wrapRef = lua.Ref(LuaRegistry.Index);
+
+            // Arrays that reach Lua: Length, and items by 0-based index.
+            registered.Add(typeof(Array));
+            PushClass(typeof(Array));
+            SetAccessor(".get", "Length", ArrayLength);
+            lua.RawGetInteger(LuaRegistry.Index, indexerRef);
+            lua.PushCopy(-2);
+            PushCSFunction(GetItem);
+            PushCSFunction(SetItem);
+            lua.Call(3, 0);
+            lua.Pop(1);
+            lua.Unref(LuaRegistry.Index, indexerRef);
+        }
+
+        static int ArrayLength(IntPtr L)
+        {
+            ToLua.Push(L, ((Array)ToLua.ToObject(L, 1)).Length);
+            return 1;
+        }
+
+        static int GetItem(IntPtr L)
+        {
+            Array array = (Array)ToLua.ToObject(L, 1);
+            ToLua.Push(L, array.GetValue((int)LuaDLL.luaL_checknumber(L, 2)));
+            return 1;
+        }
+
+        static int SetItem(IntPtr L)
+        {
+            Array array = (Array)ToLua.ToObject(L, 1);
+            object value = ToLua.ChangeType(ToLua.ToVarObject(L, 3), array.GetType().GetElementType());
+            array.SetValue(value, (int)LuaDLL.luaL_checknumber(L, 2));
+            return 0;
         }
 
         /// <summary>The state that L (its main thread or a coroutine of it) belongs to.</summary>
@@ -395,6 +446,9 @@ end", "=tolua");
             NewClass();
             lua.PushCopy(-1);
             classRefs[t] = lua.Ref(LuaRegistry.Index);
+            lua.PushString(".type");
+            PushUserData(L, t);
+            lua.RawSet(-3);
         }
 
         internal void PushCSFunction(LuaCSFunction func)

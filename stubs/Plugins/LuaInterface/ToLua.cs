@@ -155,6 +155,10 @@ namespace LuaInterface
             {
                 return null;
             }
+            if (TypeChecker.IsUnregisteredEnumNumber(type, L, pos))
+            {
+                return Enum.ToObject(type, LuaDLL.tolua_toint64(L, pos));
+            }
             object o = ToObject(L, pos);
             if (o == null || !type.IsInstanceOfType(o))
             {

@@ -21,10 +21,16 @@ namespace LuaInterface
             return TypeTraits<T1>.Check(L, pos) && TypeTraits<T2>.Check(L, pos + 1) && TypeTraits<T3>.Check(L, pos + 2);
         }
 
+        /// <summary>A value of the enum type, or its number when no wrap registers the enum for Lua.</summary>
         public static bool CheckEnumType(Type type, IntPtr L, int pos)
         {
             object o = ToLua.ToObject(L, pos);
-            return o != null && o.GetType() == type;
+            return (o != null && o.GetType() == type) || IsUnregisteredEnumNumber(type, L, pos);
+        }
+
+        internal static bool IsUnregisteredEnumNumber(Type type, IntPtr L, int pos)
+        {
+            return type.IsEnum && Lua.FromIntPtr(L).Type(pos) == LuaType.Number && !LuaState.Get(L).registered.Contains(type);
         }
 
         public static bool CheckDelegateType(Type type, IntPtr L, int pos)
