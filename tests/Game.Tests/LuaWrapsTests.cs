@@ -1,0 +1,109 @@
+using System;
+using System.Collections;
+using System.IO;
+using LuaInterface;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The first-commit classes' wraps as Lua calls them: from the start with a Main.lua, and on a
+    /// state that LuaBinder.Bind has registered whole, as loading binds it.
+    /// </summary>
+    public sealed class LuaWrapsTests : IDisposable
+    {
+        private readonly LuaState L;
+
+        public LuaWrapsTests()
+        {
+            L = new LuaState();
+            L.Start();
+            IEnumerator bind = LuaBinder.Bind(L);
+            while (bind.MoveNext())
+            {
+            }
+            DelegateFactory.Init();
+        }
+
+        public void Dispose()
+        {
+            GameObject made = GameObject.Find("delay host");
+            if (made != null)
+            {
+                UnityEngine.Object.DestroyImmediate(made);
+            }
+            L.Dispose();
+        }
+
+        private string CallLua(string chunk, string name)
+        {
+            L.DoString(chunk);
+            LuaFunction func = L.GetFunction(name);
+            try
+            {
+                return func.Invoke<int, string>(0);
+            }
+            finally
+            {
+                func.Dispose();
+            }
+        }
+
+        [Fact]
+        public void AppConfigFromLuaAnswersTheShippedValuesAndTheDefaultForAMissingKey()
+        {
+            using (TempFolder dir = new TempFolder())
+            {
+                string lua = Path.Combine(dir.Path, "lua");
+                Directory.CreateDirectory(lua);
+                File.WriteAllText(Path.Combine(lua, "Main.lua"), @"
+                    function Main()
+                        local A = CS.AppDataModel
+                        print('config: ' .. table.concat({A.AppConfig_GetString('assetBundlePath', 'none'), A.AppConfig_GetInt('log', 5),
+                            tostring(A.AppConfig_GetBool('updateManager.logWWW', false)), A.AppConfig_GetString('no.such.key', 'fallback'),
+                            A.AppConfig_GetInt('no.such.key', 7), tostring(A.AppConfig_GetBool('no.such.key', true))}, ' '))
+                    end");
+
+                string output = StartTests.RunPlayer("--persistent", Path.Combine(dir.Path, "persistent"), "--lua", lua, "--frames", "120");
+
+                Assert.Contains("config: AssetBundles 1 true fallback 7 true", output);
+            }
+        }
+
+        [Fact]
+        public void DelayedCallFromLuaRunsAfterTheDelayAndNotBefore()
+        {
+            L.DoString(@"
+                fired = 0
+                function Arm()
+                    local stage = UnityEngine.GameObject.New('delay host'):AddComponent(typeof(CS.MovieStageScene))
+                    stage:AddDelayCallback(0.5, function() fired = fired + 1 end)
+                    return ''
+                end");
+            CallLua("", "Arm");
+
+            EngineLoop.RunFrame(0.2f);
+            EngineLoop.RunFrame(0.2f);
+            Assert.Equal("0", CallLua("function Fired() return tostring(fired) end", "Fired"));
+            EngineLoop.RunFrame(0.2f);
+            EngineLoop.RunFrame(0.2f);
+            Assert.Equal("1", CallLua("", "Fired"));
+        }
+
+        [Fact]
+        public void CallsThatFitNoOverloadAreLuaErrorsThatPcallCatches()
+        {
+            string errors = CallLua(@"
+                function Errors()
+                    local _, wrongType = pcall(CS.AppDataModel.AppConfig_GetBool, 'log', 1)
+                    local _, noOverload = pcall(CS.AppDataModel.GetVersionJsonByKey)
+                    local _, noObject = pcall(function() return CS.Creature.BodySpeedWeight end)
+                    return table.concat({wrongType, noOverload, noObject}, '|')
+                end", "Errors");
+
+            Assert.Equal("bad argument #2 (boolean expected, got number)|invalid arguments to method: AppDataModel.GetVersionJsonByKey"
+                + "|attempt to index BodySpeedWeight on a nil value", errors);
+        }
+    }
+}
