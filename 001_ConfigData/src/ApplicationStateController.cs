@@ -1,5 +1,6 @@
 using System.Collections;
 using System.IO;
+using Framework;
 using LuaInterface;
 using UnityEngine;
 using UpdateSystem;
@@ -74,13 +75,14 @@ public class ApplicationStateController : MonoBehaviour
 
     /// <summary>
     /// Makes the main Lua state, registers what is bound (LuaBinder.Bind, run to its end over a few
-    /// frames) and the delegate factories, then runs the entry script Main.lua and its Main() from
-    /// the Lua folder, when the folder holds one.
+    /// frames) and the delegate factories, attaches the state to the ILuaReference singletons, then
+    /// runs the entry script Main.lua and its Main() from the Lua folder, when the folder holds one.
     /// </summary>
     private static IEnumerator StartLua()
     {
         if (s_luaState != null)
         {
+            ScriptEventInterface.Instance().DestroyLuaReference();
             s_luaState.Dispose();
         }
         s_luaState = new LuaState();
@@ -89,6 +91,7 @@ public class ApplicationStateController : MonoBehaviour
 
         yield return LuaBinder.Bind(L);
         DelegateFactory.Init();
+        ScriptEventInterface.Instance().AttachLuaReference(L);
 
         if (string.IsNullOrEmpty(LuaConst.luaDir) || !File.Exists(Path.Combine(LuaConst.luaDir, "Main.lua")))
         {

@@ -12,7 +12,7 @@ namespace Game.Tests
     /// </summary>
     public class StartTests
     {
-        private static string RunPlayer(params string[] args)
+        internal static string RunPlayer(params string[] args)
         {
             DirectoryInfo output = new DirectoryInfo(AppContext.BaseDirectory.TrimEnd('/'));
             string player = TempFolder.RepoFile(Path.Combine("stubs", "UnityPlayer", "bin", output.Parent.Name, output.Name, "UnityPlayer.dll"));

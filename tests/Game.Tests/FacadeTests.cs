@@ -1,0 +1,82 @@
+using System.IO;
+using Cdn;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// Lua's facades from the start: the player runs a Main.lua that calls ApplicationInterface and
+    /// ResourceHelper through their bindings.
+    /// </summary>
+    public class FacadeTests
+    {
+        [Fact]
+        public void SettingsSavedFromLuaAreLoadedByTheNextRun()
+        {
+            using (TempFolder dir = new TempFolder())
+            {
+                Directory.CreateDirectory(dir.File("lua"));
+                File.WriteAllText(dir.File("lua/Main.lua"), @"
+                    function Main()
+                        local s = CS.ApplicationInterface.GetSystemSettingData()
+                        print('settings: ' .. tostring(s.openMusic) .. ' ' .. s.graphicsQuality)
+                        s.openMusic = true
+                        s.graphicsQuality = 2
+                        CS.ApplicationInterface.SetDBData(s)
+                        CS.ApplicationInterface.SaveData()
+                    end");
+                string[] args = { "--persistent", dir.File("writable"), "--lua", dir.File("lua"), "--frames", "40", "--fps", "240" };
+
+                Assert.Contains("settings: false 0", StartTests.RunPlayer(args));
+                Assert.Contains("settings: true 2", StartTests.RunPlayer(args));
+            }
+        }
+
+        /// <summary>
+        /// stubs/Cdn/sample's list holds group 1, twelve bundles; one at a time they take long
+        /// enough (frames of 0.1 s) for the one-second progress reports.
+        /// </summary>
+        [Fact]
+        public void LuaDownloadsAGroupWithItsProgressAndResults()
+        {
+            using (TempFolder dir = new TempFolder())
+            using (CdnServer cdn = new CdnServer(TempFolder.RepoFile("stubs/Cdn/sample"), 0))
+            {
+                Directory.CreateDirectory(dir.File("lua"));
+                File.WriteAllText(dir.File("lua/Main.lua"), "local cdn = '" + cdn.BaseURL + @"'
+                    Progress = {}
+                    function Progress:onDownloadGroupProgress(group, bytes)
+                        print('progress ' .. group .. ' ' .. bytes)
+                    end
+                    local R = CS.ResourceHelper
+                    local function show(name)
+                        return function(code, message) print(name .. ': ' .. tostring(code) .. ' ' .. tostring(message)) end
+                    end
+                    function Main()
+                        CS.ApplicationInterface.SetTable('Progress')
+                        R.SetCDNBaseURL(cdn)
+                        R.DownloadFileListManifest(cdn .. '/missing.bytes', show('missing list'))
+                        R.DownloadFileListManifest(cdn .. '/assetbundleServerInfo.bytes', function(code, latest)
+                            print('list: ' .. tostring(code) .. ' ' .. latest)
+                            R.DownloadGroup(1, true, 1, Helpers.ResourceHelper.OnDownloadCallback(function(code, message)
+                                print('group 1: ' .. tostring(code) .. ' ' .. tostring(message))
+                                R.DownloadGroup(1, true, 1, show('group 1 again'))
+                                R.DownloadGroup(42, true, 1, show('group 42'))
+                            end))
+                        end)
+                    end");
+
+                string output = StartTests.RunPlayer("--persistent", dir.File("writable"), "--lua", dir.File("lua"), "--frames", "80", "--fps", "10");
+
+                Assert.Contains("missing list: eError 404 Not Found", output);
+                Assert.Contains("list: eFinish 2", output);
+                Assert.Matches("progress 1 [1-9]", output);
+                Assert.Contains("group 1: eFinish nil", output);
+                Assert.True(output.IndexOf("progress 1 ") < output.IndexOf("group 1: eFinish"));
+                Assert.Contains("group 1 again: eFinish nil", output);
+                Assert.Contains("group 42: eFileNotInCDNDict nil", output);
+                Assert.Equal("blank bundle ui/panel12\n", File.ReadAllText(dir.File("writable/ui/panel12.ab")));
+            }
+        }
+    }
+}
