@@ -34,16 +34,18 @@ namespace Game.Tests
 
         /// <summary>
         /// stubs/Cdn/sample's list holds group 1, twelve bundles; one at a time they take long
-        /// enough (frames of 0.1 s) for the one-second progress reports.
+        /// enough (frames of 0.1 s) for the one-second progress reports. An empty CDN has none of
+        /// the files.
         /// </summary>
         [Fact]
         public void LuaDownloadsAGroupWithItsProgressAndResults()
         {
             using (TempFolder dir = new TempFolder())
             using (CdnServer cdn = new CdnServer(TempFolder.RepoFile("stubs/Cdn/sample"), 0))
+            using (CdnServer empty = new CdnServer(dir.Path, 0))
             {
                 Directory.CreateDirectory(dir.File("lua"));
-                File.WriteAllText(dir.File("lua/Main.lua"), "local cdn = '" + cdn.BaseURL + @"'
+                File.WriteAllText(dir.File("lua/Main.lua"), "local cdn, empty = '" + cdn.BaseURL + "', '" + empty.BaseURL + @"'
                     Progress = {}
                     function Progress:onDownloadGroupProgress(group, bytes)
                         print('progress ' .. group .. ' ' .. bytes)
@@ -54,15 +56,19 @@ namespace Game.Tests
                     end
                     function Main()
                         CS.ApplicationInterface.SetTable('Progress')
-                        R.SetCDNBaseURL(cdn)
+                        R.SetCDNBaseURL(empty)
                         R.DownloadFileListManifest(cdn .. '/missing.bytes', show('missing list'))
                         R.DownloadFileListManifest(cdn .. '/assetbundleServerInfo.bytes', function(code, latest)
                             print('list: ' .. tostring(code) .. ' ' .. latest)
-                            R.DownloadGroup(1, true, 1, Helpers.ResourceHelper.OnDownloadCallback(function(code, message)
-                                print('group 1: ' .. tostring(code) .. ' ' .. tostring(message))
-                                R.DownloadGroup(1, true, 1, show('group 1 again'))
-                                R.DownloadGroup(42, true, 1, show('group 42'))
-                            end))
+                            R.DownloadGroup(1, true, 1, function(code, message)
+                                print('group 1 from the empty CDN: ' .. tostring(code) .. ' ' .. message)
+                                R.SetCDNBaseURL(cdn)
+                                R.DownloadGroup(1, true, 1, Helpers.ResourceHelper.OnDownloadCallback(function(code, message)
+                                    print('group 1: ' .. tostring(code) .. ' ' .. tostring(message))
+                                    R.DownloadGroup(1, true, 1, show('group 1 again'))
+                                    R.DownloadGroup(42, true, 1, show('group 42'))
+                                end))
+                            end)
                         end)
                     end");
 
@@ -70,6 +76,7 @@ namespace Game.Tests
 
                 Assert.Contains("missing list: eError 404 Not Found", output);
                 Assert.Contains("list: eFinish 2", output);
+                Assert.Contains("group 1 from the empty CDN: eError ui/panel12.ab;404 Not Found", output);
                 Assert.Matches("progress 1 [1-9]", output);
                 Assert.Contains("group 1: eFinish nil", output);
                 Assert.True(output.IndexOf("progress 1 ") < output.IndexOf("group 1: eFinish"));
