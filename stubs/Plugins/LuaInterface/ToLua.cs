@@ -155,6 +155,10 @@ namespace LuaInterface
             {
                 return null;
             }
+            if (TypeChecker.IsUnregisteredEnumNumber(type, L, pos))
+            {
+                return Enum.ToObject(type, LuaDLL.tolua_toint64(L, pos));
+            }
             object o = ToObject(L, pos);
             if (o == null || !type.IsInstanceOfType(o))
             {
@@ -262,6 +266,11 @@ namespace LuaInterface
         public static T[] CheckObjectArray<T>(IntPtr L, int pos)
         {
             return CheckArray(L, pos, (l, i) => (T)CheckObject(l, i, typeof(T)));
+        }
+
+        public static string[] CheckStringArray(IntPtr L, int pos)
+        {
+            return CheckArray(L, pos, CheckString);
         }
 
         public static T[] CheckNumberArray<T>(IntPtr L, int pos)
