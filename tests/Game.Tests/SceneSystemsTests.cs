@@ -135,6 +135,10 @@ namespace Game.Tests
             }
             finally
             {
+                // The bundle search made the update manager and bundle cache that the start puts
+                // on the looper; later tests make their own.
+                Object.DestroyImmediate(GameObject.Find("UpdateManager"));
+                Object.DestroyImmediate(GameObject.Find("AssetBundleCacheManager"));
                 Object.DestroyImmediate(scene.gameObject);
                 state.Dispose();
             }
