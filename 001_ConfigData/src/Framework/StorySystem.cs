@@ -11,8 +11,8 @@ namespace Framework
     /// <summary>
     /// The story (scripted scene) being played, which Lua starts and steps through its states:
     /// while one plays (or its jump part plays) the player's input and the actors' own animation
-    /// wait for it. Ending it in any other state undoes what it hid, played and put up, and tells the
-    /// starter's callback that state.
+    /// wait for it. Ending it in any other state undoes what it hid, played and put up, and tells
+    /// the starter's callback that state.
     /// </summary>
     public class StorySystem
     {
