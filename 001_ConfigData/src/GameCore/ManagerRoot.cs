@@ -1,12 +1,26 @@
+using System.IO;
+using System.Reflection;
+using Framework;
+using GameLogic;
+using GameState;
+using PoolSystem;
 using UnityEngine;
 
 namespace GameCore
 {
     /// <summary>
-    /// The object that holds the game's managers; made once and kept across scene loads.
+    /// The object that holds the game's managers; made once and kept across scene loads. It holds
+    /// what the game scene held: each manager that takes its static Instance in Awake, with the
+    /// values the scene set on it, and they wake together once those values are in place.
     /// </summary>
     public class ManagerRoot : MonoBehaviour
     {
+        /// <summary>
+        /// EntityManager's body part load config (EntityBodyPartLoadConfig as JSON), shipped in
+        /// StreamingAssets.
+        /// </summary>
+        public const string BODY_PART_LOAD_CONFIG = "EntityBodyPartLoadConfig.json";
+
         public static ManagerRoot Instance { get; private set; }
 
         public static ManagerRoot Create()
@@ -15,9 +29,55 @@ namespace GameCore
             {
                 GameObject go = new GameObject("ManagerRoot");
                 DontDestroyOnLoad(go);
+                go.SetActive(false);
                 Instance = go.AddComponent<ManagerRoot>();
+
+                EntityManager entities = go.AddComponent<EntityManager>();
+                string config = Path.Combine(Application.streamingAssetsPath, BODY_PART_LOAD_CONFIG);
+                if (File.Exists(config))
+                {
+                    entities.m_loadConfigTextAsset = new TextAsset(File.ReadAllBytes(config));
+                }
+                else
+                {
+                    Debug.LogErrorFormat("unable to load the body part load config {0}", config);
+                }
+                GameObject plane = new GameObject("MainPlayerPlane");
+                plane.transform.SetParent(go.transform, false);
+                entities.m_inputMainPlane = plane.AddComponent<BoxCollider>();
+
+                ContainerObjectPoolManager pools = go.AddComponent<ContainerObjectPoolManager>();
+                SetSceneValue(pools, "EntityPool", new GameObject("EntityPool").AddComponent<EntityPool>());
+                SetSceneValue(pools, "EffectObjectPool", new GameObject("EffectObjectPool").AddComponent<TransformIntKeyPool>());
+
+                ChatInterface chat = go.AddComponent<ChatInterface>();
+                go.AddComponent<DropObjectInterface>();
+                go.AddComponent<RichTextInterface>();
+                go.AddComponent<GameEffectPoolStateChecker>();
+                go.AddComponent<ReleaseManagerFace>();
+                go.AddComponent<PlayerInput>();
+                go.AddComponent<XunFeiCompoment>();
+                go.SetActive(true);
+
+                // ChatInterface is a control of the game state like EntityManager and
+                // DropObjectInterface, which register themselves in Awake; its Awake does not.
+                GameModeManager.Instance.RegisterControl(chat);
+
+                // The grid map is one object made on first use and kept for the whole run, so the
+                // collision hooks on its ground detection are set once, before any entity is made.
+                DLLLoader.Initialize();
             }
             return Instance;
+        }
+
+        /// <summary>
+        /// Sets a value the scene's serializer sets on a manager: a pool object the scene held,
+        /// kept under the root.
+        /// </summary>
+        private static void SetSceneValue(Component manager, string field, Component value)
+        {
+            value.transform.SetParent(manager.transform, false);
+            manager.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(manager, value);
         }
     }
 }

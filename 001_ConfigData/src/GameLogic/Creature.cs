@@ -2232,6 +2232,8 @@ namespace GameLogic
 
         public override void InitComponents(int behaviorCount, bool collider2D, bool collider3D)
         {
+            // A creature walks by command along the path FindPath computes.
+            InitNavMeshAgent();
             if (behaviorCount > 0)
                 InitialBehaviorTree(behaviorCount);
             if (collider2D)
