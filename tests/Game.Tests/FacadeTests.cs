@@ -25,7 +25,7 @@ namespace Game.Tests
                         CS.ApplicationInterface.SetDBData(s)
                         CS.ApplicationInterface.SaveData()
                     end");
-                string[] args = { "--persistent", dir.File("writable"), "--lua", dir.File("lua"), "--frames", "40", "--fps", "240" };
+                string[] args = { "--persistent", dir.File("writable"), "--lua", dir.File("lua"), "--frames", "120", "--fps", "240" };
 
                 Assert.Contains("settings: false 0", StartTests.RunPlayer(args));
                 Assert.Contains("settings: true 2", StartTests.RunPlayer(args));
