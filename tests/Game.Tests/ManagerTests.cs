@@ -1,0 +1,134 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Text.RegularExpressions;
+using ConfigData;
+using Framework;
+using GameCore;
+using GameLogic;
+using LuaInterface;
+using NetWorkUnit;
+using PoolSystem;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The game's managers that the start puts on ManagerRoot, and the entities Lua makes through
+    /// EntityInterface from the start.
+    /// </summary>
+    public class ManagerTests
+    {
+        [Fact]
+        public void TheStartsManagersTakeAPublicChatPacketToChatInterface()
+        {
+            Application.streamingAssetsPath = TempFolder.RepoFile("StreamingAssets");
+            RawDataConfig.s_RootPath = TempFolder.RepoFile("StreamingAssets") + "/";
+            ManagerRoot.Create();
+            Assert.NotNull(EntityManager.Instance);
+            Assert.NotNull(DropObjectInterface.Instance);
+            Assert.NotNull(RichTextInterface.Instance);
+            Assert.NotNull(ContainerObjectPoolManager.GetEffectObjectPool());
+            Assert.NotNull(GameEffectPoolStateChecker.Instance);
+            Assert.NotNull(PlayerInput.Instance);
+            Assert.NotNull(Object.FindObjectOfType<ReleaseManagerFace>());
+            Assert.True(EasyCollider2D.EasyCollider2DUtils.IsInitialized);
+
+            List<string> log = new List<string>();
+            Application.LogCallback onLog = (condition, stack, type) => log.Add(condition);
+            LuaState L = new LuaState();
+            Application.logMessageReceived += onLog;
+            try
+            {
+                L.Start();
+                L.DoString("Chat = {} function Chat:OnPublicReceive(ret, channel, flag, id, name, msg) print('public ' .. channel .. ' ' .. name .. ': ' .. msg) end");
+                ChatInterface.Initialize();
+                ChatInterface.BindLua("Chat");
+                actor_attr player = new actor_attr();
+                player.handle = 7;
+                player.type = (int)eEntityType.EntityType_AvatarOwn;
+                player.job = 1;
+                player.level = 10;
+                Lua.EntityInterface.CreatePlayer(player);
+
+                NetPacket np = NetworkManager.Instance.CreatePacket(9, 1);
+                np.WriteUShort(0);
+                np.WriteByte(1);
+                np.WriteByte(0);
+                np.WriteUInt(42);
+                np.WriteInt(1);
+                np.WriteString("Ann");
+                np.WriteUShort(5);
+                np.WriteByte(1);
+                np.WriteByte(0);
+                np.WriteString("hello");
+                np.Unwind();
+
+                Assert.True(NetworkManager.Instance.Dispatch(np));
+                Assert.Contains("public 1 Ann: hello", log);
+            }
+            finally
+            {
+                Application.logMessageReceived -= onLog;
+                Lua.EntityInterface.KillAllEntities();
+                ChatInterface.UnBindLua();
+                L.Dispose();
+            }
+        }
+
+        private static string RunMain(TempFolder dir, string main)
+        {
+            Directory.CreateDirectory(dir.File("lua"));
+            File.WriteAllText(dir.File("lua/Main.lua"), main);
+            return StartTests.RunPlayer("--persistent", dir.File("writable"), "--lua", dir.File("lua"), "--frames", "150", "--fps", "60");
+        }
+
+        /// <summary>
+        /// Attribute keys: 0 type, 1 id, 2 and 3 the position in centimetres, 62 an actor's job.
+        /// </summary>
+        [Fact]
+        public void LuaCreatesFindsWalksAndRemovesEntities()
+        {
+            using (TempFolder dir = new TempFolder())
+            {
+                string output = RunMain(dir, @"
+                    local EM, EI = CS.EntityManager, CS.EntityInterface
+                    local function attr(class, handle, type, id, x)
+                        local a = class.New()
+                        a.handle = handle
+                        a:SetInt(0, type)
+                        a:SetInt(1, id)
+                        a:SetInt(2, x)
+                        a:SetInt(3, 500)
+                        return a
+                    end
+                    local function show(what)
+                        print(what .. ': ' .. table.concat({EM.GetAttrInt(101, 1), EM.GetAttrInt(102, 1), EM.GetAttrInt(1, 62),
+                            tostring(EM.HasEntityOFType(3)), tostring(EM.HasEntityOFType(10)), tostring(EM.HasEntityOFType(2))}, ' '))
+                    end
+                    function Main()
+                        local monster = EI.CreateNonPlayer(attr(CS.monster_attr, 101, 3, 1001, 500))
+                        EI.CreateNonPlayer(attr(CS.monster_attr, 102, 10, 2001, 800))
+                        local player = attr(CS.actor_attr, 1, 2, 1, 100)
+                        player:SetInt(62, 1)
+                        EI.CreatePlayer(player)
+                        show('made')
+                        print('walk: ' .. tostring(monster:CommandWalk({x = 10, y = 0, z = 5})))
+                        EM.Instance:AddDelayCallback(0.5, function()
+                            print('monster at ' .. monster.transform.position.x)
+                            EI.RemoveEntity(102)
+                            EI.RemoveEntity(999)
+                            show('removed')
+                        end)
+                    end");
+
+                Assert.Contains("made: 1001 2001 1 true true true", output);
+                Assert.Contains("walk: eOK", output);
+                Match moved = Regex.Match(output, @"monster at ([\d.]+)");
+                Assert.True(moved.Success, output);
+                Assert.InRange(float.Parse(moved.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture), 5.5f, 9.9f);
+                Assert.Contains("removed: 1001 0 1 true false true", output);
+            }
+        }
+    }
+}
