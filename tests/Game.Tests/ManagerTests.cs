@@ -76,6 +76,30 @@ namespace Game.Tests
             }
         }
 
+        [Fact]
+        public void InstallReplacesTheWritableFoldersConfigWithTheShippedOne()
+        {
+            using (TempFolder dir = new TempFolder())
+            {
+                Application.persistentDataPath = dir.Path;
+                Application.streamingAssetsPath = TempFolder.RepoFile("StreamingAssets");
+                Common.GamePath.Init();
+                Common.GamePath.InitAssetBundlePaths();
+                AppDataModel.sVersionConfig = null;
+                Directory.CreateDirectory(dir.File("config/rawdata"));
+                File.WriteAllText(dir.File("config/rawdata/monsterconfig.data"), "stale");
+
+                ApplicationStateController.ChangeState(ApplicationStateController.eApplicationState.eInstall);
+                EngineLoop.RunFrame(0.02f);
+
+                Assert.Equal(File.ReadAllBytes(TempFolder.RepoFile("StreamingAssets/config/rawdata/monsterconfig.data")), File.ReadAllBytes(dir.File("config/rawdata/monsterconfig.data")));
+                Assert.True(File.Exists(dir.File("config/rawsetting/richtext.bytes")));
+                Object.DestroyImmediate(GameObject.Find("ApplicationStateController"));
+                Object.DestroyImmediate(UpdateSystem.UpdateManager.Instance.gameObject);
+                AppDataModel.sVersionConfig = null;
+            }
+        }
+
         private static string RunMain(TempFolder dir, string main)
         {
             Directory.CreateDirectory(dir.File("lua"));
@@ -111,7 +135,7 @@ namespace Game.Tests
                         EI.CreateNonPlayer(attr(CS.monster_attr, 102, 10, 2001, 800))
                         local player = attr(CS.actor_attr, 1, 2, 1, 100)
                         player:SetInt(62, 1)
-                        EI.CreatePlayer(player)
+                        player_entity = EI.CreatePlayer(player)
                         show('made')
                         print('walk: ' .. tostring(monster:CommandWalk({x = 10, y = 0, z = 5})))
                         EM.Instance:AddDelayCallback(0.5, function()
@@ -119,6 +143,11 @@ namespace Game.Tests
                             EI.RemoveEntity(102)
                             EI.RemoveEntity(999)
                             show('removed')
+                            EI.HandleEntityTeleport(1, 0, 2000, 3000, 0, 0)
+                            EI.HandleEntityTeleport(999, 0, 100, 100, 0, 0)
+                            print('player at ' .. player_entity.transform.position.x .. ' ' .. player_entity.transform.position.z)
+                            EI.KillAllEntities()
+                            show('killed')
                         end)
                     end");
 
@@ -128,6 +157,8 @@ namespace Game.Tests
                 Assert.True(moved.Success, output);
                 Assert.InRange(float.Parse(moved.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture), 5.5f, 9.9f);
                 Assert.Contains("removed: 1001 0 1 true false true", output);
+                Assert.Contains("player at 20.0 30.0", output);
+                Assert.Contains("killed: 0 0 0 false false false", output);
             }
         }
     }
