@@ -46,9 +46,12 @@ namespace GameCore
                 plane.transform.SetParent(go.transform, false);
                 entities.m_inputMainPlane = plane.AddComponent<BoxCollider>();
 
+                // The effect objects' pool, a serialized field of the pool manager that the scene set
+                // (the entity pool makes itself).
                 ContainerObjectPoolManager pools = go.AddComponent<ContainerObjectPoolManager>();
-                SetSceneValue(pools, "EntityPool", new GameObject("EntityPool").AddComponent<EntityPool>());
-                SetSceneValue(pools, "EffectObjectPool", new GameObject("EffectObjectPool").AddComponent<TransformIntKeyPool>());
+                GameObject effectPool = new GameObject("EffectObjectPool");
+                effectPool.transform.SetParent(go.transform, false);
+                typeof(ContainerObjectPoolManager).GetField("EffectObjectPool", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(pools, effectPool.AddComponent<TransformIntKeyPool>());
 
                 ChatInterface chat = go.AddComponent<ChatInterface>();
                 go.AddComponent<DropObjectInterface>();
@@ -68,16 +71,6 @@ namespace GameCore
                 DLLLoader.Initialize();
             }
             return Instance;
-        }
-
-        /// <summary>
-        /// Sets a value the scene's serializer sets on a manager: a pool object the scene held,
-        /// kept under the root.
-        /// </summary>
-        private static void SetSceneValue(Component manager, string field, Component value)
-        {
-            value.transform.SetParent(manager.transform, false);
-            manager.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(manager, value);
         }
     }
 }
