@@ -100,13 +100,6 @@ namespace Game.Tests
             }
         }
 
-        private static string RunMain(TempFolder dir, string main)
-        {
-            Directory.CreateDirectory(dir.File("lua"));
-            File.WriteAllText(dir.File("lua/Main.lua"), main);
-            return StartTests.RunPlayer("--persistent", dir.File("writable"), "--lua", dir.File("lua"), "--frames", "150", "--fps", "60");
-        }
-
         /// <summary>
         /// Attribute keys: 0 type, 1 id, 2 and 3 the position in centimetres, 62 an actor's job.
         /// </summary>
@@ -115,7 +108,8 @@ namespace Game.Tests
         {
             using (TempFolder dir = new TempFolder())
             {
-                string output = RunMain(dir, @"
+                Directory.CreateDirectory(dir.File("lua"));
+                File.WriteAllText(dir.File("lua/Main.lua"), @"
                     local EM, EI = CS.EntityManager, CS.EntityInterface
                     local function attr(class, handle, type, id, x)
                         local a = class.New()
@@ -135,7 +129,7 @@ namespace Game.Tests
                         EI.CreateNonPlayer(attr(CS.monster_attr, 102, 10, 2001, 800))
                         local player = attr(CS.actor_attr, 1, 2, 1, 100)
                         player:SetInt(62, 1)
-                        player_entity = EI.CreatePlayer(player)
+                        local made = EI.CreatePlayer(player)
                         show('made')
                         print('walk: ' .. tostring(monster:CommandWalk({x = 10, y = 0, z = 5})))
                         EM.Instance:AddDelayCallback(0.5, function()
@@ -145,11 +139,12 @@ namespace Game.Tests
                             show('removed')
                             EI.HandleEntityTeleport(1, 0, 2000, 3000, 0, 0)
                             EI.HandleEntityTeleport(999, 0, 100, 100, 0, 0)
-                            print('player at ' .. player_entity.transform.position.x .. ' ' .. player_entity.transform.position.z)
+                            print('player at ' .. made.transform.position.x .. ' ' .. made.transform.position.z)
                             EI.KillAllEntities()
                             show('killed')
                         end)
                     end");
+                string output = StartTests.RunPlayer("--persistent", dir.File("writable"), "--lua", dir.File("lua"), "--frames", "150", "--fps", "60");
 
                 Assert.Contains("made: 1001 2001 1 true true true", output);
                 Assert.Contains("walk: eOK", output);
