@@ -21,7 +21,7 @@ namespace Game.Tests
     /// </summary>
     public class SceneSystemsTests
     {
-        private static LuaState Lua(params System.Action<LuaState>[] wraps)
+        private static LuaState BoundState(params System.Action<LuaState>[] wraps)
         {
             LuaState state = new LuaState();
             state.Start();
@@ -77,6 +77,19 @@ namespace Game.Tests
             }
         }
 
+        /// <summary>The start's managers, and an NPC made through EntityInterface as Lua makes it.</summary>
+        internal static Creature Npc(long handle)
+        {
+            Application.streamingAssetsPath = TempFolder.RepoFile("StreamingAssets");
+            RawDataConfig.s_RootPath = TempFolder.RepoFile("StreamingAssets") + "/";
+            GameCore.ManagerRoot.Create();
+            NetWorkUnit.monster_attr attr = new NetWorkUnit.monster_attr();
+            attr.handle = handle;
+            attr.SetInt(0, (int)eEntityType.EntityType_Npc);
+            attr.SetInt(1, 2001);
+            return Lua.EntityInterface.CreateNonPlayer(attr);
+        }
+
         [Fact]
         public void ARunEffectControlShowsTheMapsEffectOnItsEntityUntilItsEffectsAreRemoved()
         {
@@ -88,12 +101,8 @@ namespace Game.Tests
                 SESceneData scene = new SESceneData();
                 scene.SceneEffectList = new List<SceneObjConfig> { new SceneObjConfig { name = "Ground_RunEffect", assetBundleName = "effects/ground_run" } };
                 SceneModel.Instance().OnSceneDataLoad(scene);
-                GameObject managers = new GameObject("EntityManager");
-                managers.AddComponent<EntityManager>();
-                Creature npc = new GameObject("npc").AddComponent<NPC>();
-                npc.OnCreate(7, (int)eEntityType.EntityType_Npc);
-                EntityManager.Instance.Entities.Add(7, npc);
-                LuaState state = Lua(Framework_MapEventInterfaceWrap.Register);
+                Creature npc = Npc(7);
+                LuaState state = BoundState(Framework_MapEventInterfaceWrap.Register);
                 try
                 {
                     MapEventInterface.Instance.Add(null);
@@ -108,8 +117,7 @@ namespace Game.Tests
                 {
                     state.Dispose();
                     SceneModel.Instance().OnSceneDataLoad(null);
-                    Object.DestroyImmediate(npc.gameObject);
-                    Object.DestroyImmediate(managers);
+                    Lua.EntityInterface.KillAllEntities();
                 }
             }
         }
@@ -117,7 +125,7 @@ namespace Game.Tests
         [Fact]
         public void AMissingBundleReachesTheMovieScenesLoadedCallbackAsAFailure()
         {
-            LuaState state = Lua(Framework_MovieStageSceneWrap.Register);
+            LuaState state = BoundState(Framework_MovieStageSceneWrap.Register);
             MovieStageScene scene = MovieStageScene.Create(Vector3.zero, Vector3.zero);
             try
             {

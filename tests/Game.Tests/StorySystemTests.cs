@@ -62,20 +62,15 @@ namespace Game.Tests
             {
                 WriteEffectTable(dir);
                 System.IO.File.WriteAllText(dir.File("story"), "");
-                Loaders.AssetLoader.GetInstance();
                 AssetBundle bundle = AssetBundle.LoadFromFile(dir.File("story"));
                 bundle.LoadAsset<GameObject>("story").AddComponent<GameEffects.ParticleSystemController>();
+                Loaders.AssetLoader.GetInstance();
                 PoolSystem.AssetCacheManager.CachingAsset("effects/story", 0, new AssetBundleBuilder.AssetBundleRef("effects/story", bundle));
+                Creature npc = SceneSystemsTests.Npc(8);
                 RawDataConfig.s_RootPath = dir.Path + "/";
                 SharedSingletonBehaviour<GameEffectMgr>.Instance.LoadConfigs();
-                GameObject managers = new GameObject("EntityManager");
-                managers.AddComponent<EntityManager>();
-                typeof(PoolSystem.ContainerObjectPoolManager).GetField("EffectObjectPool", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .SetValue(managers.AddComponent<PoolSystem.ContainerObjectPoolManager>(), managers.AddComponent<PoolSystem.TransformIntKeyPool>());
-                Creature npc = new GameObject("npc").AddComponent<NPC>();
-                npc.OnCreate(8, (int)eEntityType.EntityType_Npc);
-                EntityManager.Instance.Entities.Add(8, npc);
-                managers.AddComponent<VELNOZO.VELNOZOManager>();
+                GameObject gui = new GameObject("GUI_ROOT");
+                gui.AddComponent<VELNOZO.VELNOZOManager>();
                 StorySystem story = new StorySystem();
                 List<StorySystem.eStoryState> told = new List<StorySystem.eStoryState>();
                 GameObject bars = null;
@@ -101,9 +96,9 @@ namespace Game.Tests
                 finally
                 {
                     RawDataConfig.s_RootPath = string.Empty;
-                    Object.DestroyImmediate(npc.gameObject);
-                    Object.DestroyImmediate(managers);
+                    Lua.EntityInterface.KillAllEntities();
                     Object.DestroyImmediate(bars);
+                    Object.DestroyImmediate(gui);
                 }
             }
         }
