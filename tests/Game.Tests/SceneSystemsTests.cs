@@ -77,12 +77,18 @@ namespace Game.Tests
             }
         }
 
-        /// <summary>The start's managers, and an NPC made through EntityInterface as Lua makes it.</summary>
-        internal static Creature Npc(long handle)
+        /// <summary>The start's managers, on the shipped tables.</summary>
+        internal static void StartManagers()
         {
             Application.streamingAssetsPath = TempFolder.RepoFile("StreamingAssets");
             RawDataConfig.s_RootPath = TempFolder.RepoFile("StreamingAssets") + "/";
             GameCore.ManagerRoot.Create();
+        }
+
+        /// <summary>An NPC made through EntityInterface as Lua makes it, with the start's managers.</summary>
+        internal static Creature Npc(long handle)
+        {
+            StartManagers();
             NetWorkUnit.monster_attr attr = new NetWorkUnit.monster_attr();
             attr.handle = handle;
             attr.SetInt(0, (int)eEntityType.EntityType_Npc);

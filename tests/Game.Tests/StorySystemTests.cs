@@ -102,5 +102,32 @@ namespace Game.Tests
                 }
             }
         }
+
+        [Fact]
+        public void TheStorysTrainTakesTheMainPlayerAndLetsHimOff()
+        {
+            SceneSystemsTests.StartManagers();
+            NetWorkUnit.actor_attr attr = new NetWorkUnit.actor_attr();
+            attr.handle = 1;
+            attr.type = (int)eEntityType.EntityType_AvatarOwn;
+            attr.job = 1;
+            PlayerAvatar player = Lua.EntityInterface.CreatePlayer(attr);
+            Train train = new Train();
+            StorySystem story = new StorySystem();
+            try
+            {
+                story.SetTrain(train);
+                Assert.Same(player, train.Rider);
+                Assert.True(player.GetAbnormalCondition((int)GameState.eAbnormalConditions.eOnTrain));
+
+                story.FroceEndTrain();
+                Assert.Null(train.Rider);
+                Assert.False(player.GetAbnormalCondition((int)GameState.eAbnormalConditions.eOnTrain));
+            }
+            finally
+            {
+                Lua.EntityInterface.KillAllEntities();
+            }
+        }
     }
 }
