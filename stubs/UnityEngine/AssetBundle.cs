@@ -1,15 +1,19 @@
-// Stand-in for UnityEngine.AssetBundle: a bundle opens when its file exists. Its contents are the
-// engine's own serialized data, which no stand-in reads, so a GameObject asset loads as a blank
-// placeholder of that name and other asset types load as nothing.
+// Stand-in for UnityEngine.AssetBundle: a bundle opens when its file exists. The engine's own
+// serialized assets are read by no stand-in, so a GameObject asset loads as a blank placeholder of
+// that name. A bundle file that is a zip archive holds its text assets as files, one entry per
+// asset named as the asset: it loads as a TextAsset of the entry's bytes. Other types load as
+// nothing.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
 
 namespace UnityEngine
 {
     public class AssetBundle : Object
     {
         private readonly Dictionary<string, GameObject> m_placeholders = new Dictionary<string, GameObject>();
+        private readonly Dictionary<string, TextAsset> m_textAssets = new Dictionary<string, TextAsset>();
 
         private AssetBundle(string name)
         {
@@ -19,7 +23,29 @@ namespace UnityEngine
         public static AssetBundle LoadFromFile(string path)
         {
             if (!File.Exists(path)) return null;
-            return new AssetBundle(Path.GetFileNameWithoutExtension(path));
+            AssetBundle bundle = new AssetBundle(Path.GetFileNameWithoutExtension(path));
+            try
+            {
+                using (ZipArchive zip = ZipFile.OpenRead(path))
+                {
+                    foreach (ZipArchiveEntry entry in zip.Entries)
+                    {
+                        using (Stream stream = entry.Open())
+                        using (MemoryStream bytes = new MemoryStream())
+                        {
+                            stream.CopyTo(bytes);
+                            TextAsset asset = new TextAsset(bytes.ToArray());
+                            asset.name = entry.FullName;
+                            bundle.m_textAssets.Add(entry.FullName, asset);
+                        }
+                    }
+                }
+            }
+            catch (InvalidDataException)
+            {
+                // Not a zip archive: a bundle of the engine's own data, with no text assets.
+            }
+            return bundle;
         }
 
         public T LoadAsset<T>(string name) where T : Object
@@ -29,7 +55,10 @@ namespace UnityEngine
 
         public Object LoadAsset(string name, Type type)
         {
-            if (m_destroyed || !typeof(GameObject).IsAssignableFrom(type) && type != typeof(Object)) return null;
+            if (m_destroyed) return null;
+            TextAsset text;
+            if ((type == typeof(TextAsset) || type == typeof(Object)) && m_textAssets.TryGetValue(name, out text)) return text;
+            if (!typeof(GameObject).IsAssignableFrom(type) && type != typeof(Object)) return null;
             GameObject go;
             if (!m_placeholders.TryGetValue(name, out go))
             {
@@ -54,6 +83,7 @@ namespace UnityEngine
                 foreach (GameObject go in m_placeholders.Values) DestroyImmediate(go);
             }
             m_placeholders.Clear();
+            m_textAssets.Clear();
             m_destroyed = true;
         }
     }

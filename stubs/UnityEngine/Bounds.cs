@@ -20,5 +20,25 @@ namespace UnityEngine
             Vector3 lo = min, hi = max;
             return point.x >= lo.x && point.x <= hi.x && point.y >= lo.y && point.y <= hi.y && point.z >= lo.z && point.z <= hi.z;
         }
+
+        /// <summary>Whether the ray meets the box, and how far along it (0 from inside).</summary>
+        public bool IntersectRay(Ray ray, out float distance)
+        {
+            float near = 0f, far = float.MaxValue;
+            Vector3 lo = min, hi = max, o = ray.origin, d = ray.direction;
+            for (int axis = 0; axis < 3; axis++)
+            {
+                if (Mathf.Abs(d[axis]) < 1e-8f)
+                {
+                    if (o[axis] < lo[axis] || o[axis] > hi[axis]) { distance = 0f; return false; }
+                    continue;
+                }
+                float t1 = (lo[axis] - o[axis]) / d[axis], t2 = (hi[axis] - o[axis]) / d[axis];
+                near = Mathf.Max(near, Mathf.Min(t1, t2));
+                far = Mathf.Min(far, Mathf.Max(t1, t2));
+            }
+            distance = near;
+            return near <= far;
+        }
     }
 }

@@ -1,5 +1,6 @@
-// Stand-in for UnityEngine.Physics: there is no physics scene, so a ray or cast hits nothing and
-// an overlap finds nothing.
+// Stand-in for UnityEngine.Physics: there is no physics scene. A ray hits the boxes (bounds) of the
+// enabled colliders of active objects on the mask's layers, the nearest first, as the ground is
+// found under a point; a cast hits nothing and an overlap finds nothing.
 namespace UnityEngine
 {
     public static class Physics
@@ -7,7 +8,19 @@ namespace UnityEngine
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask)
         {
             hitInfo = new RaycastHit();
-            return false;
+            Ray ray = new Ray(origin, direction);
+            bool hit = false;
+            foreach (Collider collider in Object.FindObjectsOfType<Collider>())
+            {
+                float distance;
+                if (collider.enabled && (layerMask & (1 << collider.gameObject.layer)) != 0 && collider.bounds.IntersectRay(ray, out distance)
+                    && distance <= maxDistance && (!hit || distance < hitInfo.distance))
+                {
+                    hitInfo = new RaycastHit { point = ray.origin + ray.direction * distance, normal = -ray.direction, distance = distance, collider = collider };
+                    hit = true;
+                }
+            }
+            return hit;
         }
 
         public static bool SphereCast(Ray ray, float radius, out RaycastHit hitInfo, float maxDistance, int layerMask)

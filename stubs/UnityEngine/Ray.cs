@@ -5,6 +5,12 @@ namespace UnityEngine
     {
         private Vector3 m_Direction;
 
+        public Ray(Vector3 origin, Vector3 direction)
+        {
+            this.origin = origin;
+            m_Direction = direction.normalized;
+        }
+
         public Vector3 origin { get; set; }
         public Vector3 direction { get { return m_Direction; } set { m_Direction = value.normalized; } }
     }

@@ -65,6 +65,7 @@ public static class Program
             LayerMask.SetLayer(name, layer);
         }
 
+        UnityEngine.SceneManagement.SceneManager.sceneLoaded += MapScene.Build;
         BuildStartScene();
 
         float dt = 1f / fps;

@@ -26,14 +26,22 @@ namespace Framework
         }
 
         /// <summary>
-        /// Loads the map of the scene SceneInterface.LoadSceneMap stored, behind the loading
-        /// screen of the scene.
+        /// Loads the map of the scene SceneInterface.LoadSceneMap stored, behind the map loader's
+        /// loading screen, shown again for each load.
         /// </summary>
         public static void DoLoadScene()
         {
             SceneEnterParam param = SceneModel.Instance().CurrentSceneConfig;
+            LoadScene.sceneID = param.Scene_id;
             MapLoader loader = MapLoader.Instance;
-            loader.StartCoroutine(loader.DoLoadScene(param.MapName, Object.FindObjectOfType<LoadScene>()));
+            LoadScene loadScene = loader.GetComponentInChildren<LoadScene>(true);
+            if (loadScene == null)
+            {
+                loadScene = new GameObject("LoadScene").AddComponent<LoadScene>();
+                loadScene.transform.SetParent(loader.transform, false);
+            }
+            loadScene.gameObject.SetActive(true);
+            loader.StartCoroutine(loader.DoLoadScene(param.MapName, loadScene));
         }
     }
 }

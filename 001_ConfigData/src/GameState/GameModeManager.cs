@@ -7,7 +7,7 @@ namespace GameState
     /// Holds the game's controls and the current game mode. Controls registered get their
     /// application start at once; a mode change tells the mode listeners, and the first mode
     /// entered starts the game state of every control. A scene load waits for the main player's
-    /// init from the server.
+    /// init from the server; the scene map listeners hear when a loaded map is entered.
     /// </summary>
     public class GameModeManager
     {
@@ -76,6 +76,15 @@ namespace GameState
             }
             for (int i = 0; i < mModeListeners.Count; i++)
                 mModeListeners[i].EnterMode(oldMode);
+        }
+
+        /// <summary>
+        /// Tells the scene map listeners that the loaded map is entered.
+        /// </summary>
+        public void EnterSceneMap(bool isLoadFromNewMap)
+        {
+            for (int i = 0; i < mSceneMapListeners.Count; i++)
+                mSceneMapListeners[i].EnterSceneMap(isLoadFromNewMap);
         }
 
         /// <summary>

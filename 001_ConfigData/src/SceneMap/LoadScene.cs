@@ -1,10 +1,12 @@
+using GameState;
 using UnityEngine;
 
 namespace SceneMap
 {
     /// <summary>
     /// The loading screen of a map load: it shows the progress the map loader reports, and goes
-    /// away when the load has finished well. sceneID is the scene being loaded.
+    /// away when the load has finished well, and the map is entered. sceneID is the scene being
+    /// loaded.
     /// </summary>
     public class LoadScene : MonoBehaviour
     {
@@ -26,6 +28,7 @@ namespace SceneMap
             {
                 Progress = 1f;
                 gameObject.SetActive(false);
+                GameModeManager.Instance.EnterSceneMap(MapManager.Instance.IsLoadFromNewMap);
             }
             else
             {

@@ -25,6 +25,9 @@ namespace SceneMap
 
         public int LOD { get; private set; }
 
+        /// <summary>Whether the load being prepared is of a new map, or of the scene data alone.</summary>
+        public bool IsLoadFromNewMap { get; private set; }
+
         private List<teleportconfig> m_teleports;
         private int m_teleportsSceneID = -1;
         private Transform m_audioListener;
@@ -37,6 +40,7 @@ namespace SceneMap
         public void PrepareForLoading(bool isLoadFromNewMap)
         {
             IsSceneAllReady = false;
+            IsLoadFromNewMap = isLoadFromNewMap;
             m_teleports = null;
             m_teleportsSceneID = -1;
             m_obstacle = null;
