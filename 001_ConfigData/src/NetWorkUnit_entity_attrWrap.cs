@@ -3,7 +3,8 @@ using LuaInterface;
 
 /// <summary>
 /// Registers NetWorkUnit.entity_attr under NetWorkUnit.EntityAttribute, so Lua reaches the attribute accessors the
-/// base classes bind, and the handle an entity made from Lua is known by.
+/// base classes bind, the handle an entity made from Lua is known by, and the move type and NPC function
+/// (a scene trap's path) that no attribute key holds.
 /// </summary>
 public class NetWorkUnit_entity_attrWrap
 {
@@ -11,6 +12,8 @@ public class NetWorkUnit_entity_attrWrap
 	{
 		L.BeginClass(typeof(NetWorkUnit.entity_attr), typeof(NetWorkUnit.EntityAttribute));
 		L.RegVar("handle", get_handle, set_handle);
+		L.RegVar("movetype", get_movetype, set_movetype);
+		L.RegVar("npc_func", get_npc_func, set_npc_func);
 		L.EndClass();
 	}
 
@@ -49,6 +52,82 @@ public class NetWorkUnit_entity_attrWrap
 		catch (Exception e)
 		{
 			return LuaDLL.toluaL_exception(L, e, o, "attempt to index handle on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int get_movetype(IntPtr L)
+	{
+		object o = null;
+
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			NetWorkUnit.entity_attr obj = (NetWorkUnit.entity_attr)o;
+			int ret = obj.movetype;
+			LuaDLL.lua_pushnumber(L, ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o, "attempt to index movetype on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int set_movetype(IntPtr L)
+	{
+		object o = null;
+
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			NetWorkUnit.entity_attr obj = (NetWorkUnit.entity_attr)o;
+			int arg0 = (int)LuaDLL.luaL_checknumber(L, 2);
+			obj.movetype = arg0;
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o, "attempt to index movetype on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int get_npc_func(IntPtr L)
+	{
+		object o = null;
+
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			NetWorkUnit.entity_attr obj = (NetWorkUnit.entity_attr)o;
+			uint ret = obj.npc_func;
+			LuaDLL.lua_pushnumber(L, ret);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o, "attempt to index npc_func on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int set_npc_func(IntPtr L)
+	{
+		object o = null;
+
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			NetWorkUnit.entity_attr obj = (NetWorkUnit.entity_attr)o;
+			uint arg0 = (uint)LuaDLL.luaL_checknumber(L, 2);
+			obj.npc_func = arg0;
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o, "attempt to index npc_func on a nil value");
 		}
 	}
 }

@@ -50,8 +50,8 @@ namespace AStarPathFinder
 
         /// <summary>
         /// Reads the navigation grid: its width and height in cells (two little-endian ints), then
-        /// one byte a cell, row by row along x, non-zero where it can be walked on. Null or short
-        /// data leaves no grid.
+        /// one byte a cell, row by row along x, non-zero where it can be walked on; the size read is
+        /// logged. Null or short data leaves no grid.
         /// </summary>
         public void initAStar(byte[] navData)
         {
@@ -72,6 +72,7 @@ namespace AStarPathFinder
             Array.Copy(navData, 8, m_walkable, 0, m_walkable.Length);
             GridMapWidth = width;
             GridMapHeight = height;
+            Debug.LogFormat("GridMap: navigation grid of {0} x {1} cells", width, height);
         }
 
         /// <summary>

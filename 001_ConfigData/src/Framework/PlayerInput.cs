@@ -9,7 +9,8 @@ namespace Framework
 {
     /// <summary>
     /// The player's input as Lua sees it: Lua names its handler table (SetTable), and the game
-    /// tells that table's OnSelectTarget the handle of the target the player now has (0 for none).
+    /// tells that table's OnSelectTarget, as a method of the table, the handle of the target the
+    /// player now has (0 for none).
     /// Lua hands the touches and the joystick it reads to the PlayerAvatarControl_* handlers, which
     /// steer the main player while the input is subscribed: a touch on a creature whose type a
     /// filter of the touch mask holds selects it, a touch elsewhere walks there.
@@ -52,17 +53,11 @@ namespace Framework
         }
 
         /// <summary>
-        /// Nothing is told while no PlayerInput or no table is there.
+        /// Tells the table's OnSelectTarget the handle of the target the player now has.
         /// </summary>
         public static void OnSelectTarget(long targetId)
         {
-            if (Instance == null || Instance.m_LuaTable == null)
-                return;
-            LuaFunction func = Instance.m_LuaTable.GetLuaFunction("OnSelectTarget");
-            if (func == null)
-                return;
-            func.Call(targetId);
-            func.Dispose();
+            Tell("OnSelectTarget", targetId);
         }
 
         public void SetParams(float range, int scatter, float areaRange)
@@ -227,32 +222,27 @@ namespace Framework
         /// <summary>Tells the table's OnAreaEvent of an area event.</summary>
         public static void OnAreaEvent(int state, int radius, int timeScale)
         {
-            LuaFunction func = TableFunction("OnAreaEvent");
+            Tell("OnAreaEvent", state, radius, timeScale);
+        }
+
+        /// <summary>
+        /// Calls the table's function of that name as its method (the table goes first, as self).
+        /// Nothing is told while no PlayerInput, no table or no such function is there.
+        /// </summary>
+        private static void Tell(string name, params object[] args)
+        {
+            if (Instance == null || Instance.m_LuaTable == null)
+                return;
+            LuaFunction func = Instance.m_LuaTable.GetLuaFunction(name);
             if (func == null)
                 return;
             func.BeginPCall();
-            func.Push(state);
-            func.Push(radius);
-            func.Push(timeScale);
+            func.Push(Instance.m_LuaTable);
+            foreach (object arg in args)
+                func.Push(arg);
             func.PCall();
             func.EndPCall();
             func.Dispose();
-        }
-
-        private static void Tell(string name, long id)
-        {
-            LuaFunction func = TableFunction(name);
-            if (func == null)
-                return;
-            func.Call(id);
-            func.Dispose();
-        }
-
-        private static LuaFunction TableFunction(string name)
-        {
-            if (Instance == null || Instance.m_LuaTable == null)
-                return null;
-            return Instance.m_LuaTable.GetLuaFunction(name);
         }
     }
 }

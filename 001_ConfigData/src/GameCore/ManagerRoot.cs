@@ -60,6 +60,7 @@ namespace GameCore
                 go.AddComponent<ReleaseManagerFace>();
                 go.AddComponent<PlayerInput>();
                 go.AddComponent<XunFeiCompoment>();
+                go.AddComponent<AssetCacheManager>().m_CachedAssetGroupDynamic = go.AddComponent<CachedAssetGroupDynamic>();
                 go.SetActive(true);
 
                 // ChatInterface is a control of the game state like EntityManager and

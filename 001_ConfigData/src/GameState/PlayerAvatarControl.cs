@@ -103,7 +103,8 @@ namespace GameState
 
         /// <summary>
         /// Walks the player toward the stick's direction (x right, y forward on the ground). A new
-        /// walk is sent only when the stick turned by the angle step, or after a reset.
+        /// walk is sent only when the stick turned by the angle step, the walk before has ended
+        /// (the stick held on walks on), or after a reset.
         /// </summary>
         public static void OnJoystickMove(Vector2 dir)
         {
@@ -111,7 +112,7 @@ namespace GameState
                 return;
             s_isJoyMove = true;
             float angle = Mathf.Atan2(dir.x, dir.y) * Mathf.Rad2Deg;
-            if (s_walkToAngleSet && Mathf.Abs(Mathf.DeltaAngle(angle, s_walkToAngle)) < JoystickWalkAngleStep)
+            if (s_walkToAngleSet && Mathf.Abs(Mathf.DeltaAngle(angle, s_walkToAngle)) < JoystickWalkAngleStep && s_playerAvatar.IsWalking)
                 return;
             Vector3 step = new Vector3(dir.x, 0f, dir.y).normalized * JoystickWalkDistance;
             eWalkCommandResult result = s_playerAvatar.CommandWalk(s_playerAvatar.ThisTransform.position + step, 1);

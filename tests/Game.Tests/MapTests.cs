@@ -1,0 +1,136 @@
+using System.IO;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// Maps, scene traps and player input from the start: the player runs a Main.lua that makes
+    /// entities through EntityInterface and drives SceneInterface and PlayerInput through their
+    /// bindings. Attribute keys: 0 type, 1 id, 2 and 3 the position in centimetres, 4 and 5 where
+    /// it goes (there already), 11 the move speed in centimetres a second, 51 a trap's distance
+    /// moved, 62 an actor's job.
+    /// </summary>
+    public class MapTests
+    {
+        private const string Lib = @"
+            EI, EM, SI, PI = CS.EntityInterface, CS.EntityManager, CS.SceneInterface, CS.PlayerInput
+            function Attr(class, handle, type, id, x, z, speed)
+                local a = class.New()
+                a.handle = handle
+                a:SetInt(0, type)
+                a:SetInt(1, id)
+                a:SetInt(2, x)
+                a:SetInt(3, z)
+                a:SetInt(4, x)
+                a:SetInt(5, z)
+                a:SetUInt(11, speed)
+                return a
+            end
+            function MainPlayer()
+                local a = Attr(CS.actor_attr, 1, 2, 1, 500, 500, 400)
+                a:SetInt(62, 1)
+                return EI.CreatePlayer(a)
+            end
+            function Show(what, entity)
+                local p = entity.transform.position
+                print(what .. string.format(' %.2f %.2f %.2f', p.x, p.y, p.z))
+            end
+            function After(seconds, f) EM.Instance:AddDelayCallback(seconds, f) end
+            ";
+
+        private static string RunMain(string main)
+        {
+            using (TempFolder dir = new TempFolder())
+            {
+                Directory.CreateDirectory(dir.File("lua"));
+                File.WriteAllText(dir.File("lua/Main.lua"), Lib + main);
+                return StartTests.RunPlayer("--persistent", dir.File("writable"), "--lua", dir.File("lua"), "--frames", "150", "--fps", "60");
+            }
+        }
+
+        [Fact]
+        public void LuaEntersTheShippedMapWithTheMainPlayerOnItsGroundAndAnUnknownMapIsRefused()
+        {
+            string output = RunMain(@"
+                function Main()
+                    local player = MainPlayer()
+                    player.transform.position = {x = 5, y = 3, z = 5}
+                    SI.LoadSceneMap(0, 1, 500, 500, 0, 'Test Field', '9999', 0)
+                    After(0.2, function() SI.LoadSceneMap(0, 1, 500, 500, 0, 'Test Field', '1001', 0) end)
+                    After(1, function() Show('player stands at', player) end)
+                end");
+
+            Assert.Contains("AssetBundleCacheManager:SearchAssetbundleURL no file found 9999", output);
+            Assert.Contains("Map load failed: 获取文件失败:9999", output);
+            Assert.Contains("[MapLoader] InstanceScene file 1001", output);
+            Assert.Contains("GridMap: navigation grid of 40 x 40 cells", output);
+            Assert.Contains("[MapLoader] LoadFinish", output);
+            Assert.Contains("player stands at 5.00 0.00 5.00", output);
+        }
+
+        [Fact]
+        public void ATrapWalksItsPathAndEndsWhereItEnds()
+        {
+            // Path 1 runs (0, 0), (3, 0), (3, 4) from where the trap stands: 7 units, walked at 7
+            // units a second. Path 9 has no row, and its trap stays where it was made.
+            string output = RunMain(@"
+                local function Trap(handle, path)
+                    local a = Attr(CS.monster_attr, handle, 12, 1, 500, 500, 700)
+                    a:SetUInt(51, 1)
+                    a.movetype = 5
+                    a.npc_func = path
+                    return EI.CreateNonPlayer(a)
+                end
+                function Main()
+                    local trap, lost = Trap(301, 1), Trap(302, 9)
+                    After(0.5, function() Show('trap on its way at', trap) end)
+                    After(1.5, function() Show('trap ends at', trap) Show('pathless trap at', lost) end)
+                end");
+
+            Assert.Contains("trap on its way at 8.00 0.00 5.5", output);
+            Assert.Contains("trap ends at 8.00 0.00 9.00", output);
+            Assert.Contains("unable to find 9 in", output);
+            Assert.Contains("pathless trap at 5.00 0.00 5.00", output);
+        }
+
+        [Fact]
+        public void TheJoystickWalksTheMainPlayerItsWayAndReleaseStopsIt()
+        {
+            // The stick, held forward, is read every 0.1 s for a second; the player walks 4 units
+            // a second. Before Subscribe the input steers nothing.
+            string output = RunMain(@"
+                Input = {}
+                function Input:OnSelectTarget(handle) print('Lua hears the target ' .. tostring(handle)) end
+                function Main()
+                    local player = MainPlayer()
+                    local monster = EI.CreateNonPlayer(Attr(CS.monster_attr, 101, 3, 1001, 800, 800, 0))
+                    PI.Instance:SetTable('Input')
+                    PI.PlayerAvatarControl_OnJoystickMoveStart()
+                    PI.PlayerAvatarControl_OnJoystickMove({x = 1, y = 0})
+                    After(0.2, function()
+                        Show('unsubscribed stick leaves the player at', player)
+                        PI.Instance:Subscribe()
+                        PI.CreateTouchFilters(1)
+                        PI.AddTouchFilter(0, 3)
+                        PI.SetTOUCHMASK(1)
+                        PI.PlayerAvatarControl_OnTouchUp({x = 8, y = 0, z = 8}, monster.gameObject, 0, false)
+                        PI.PlayerAvatarControl_OnJoystickMoveStart()
+                        for i = 0, 10 do
+                            After(i * 0.1, function() PI.PlayerAvatarControl_OnJoystickMove({x = 0, y = 1}) end)
+                        end
+                        After(1.05, function()
+                            Show('stick released at', player)
+                            PI.PlayerAvatarControl_OnJoystickMoveEnd()
+                            After(0.5, function() Show('player stopped at', player) end)
+                        end)
+                    end)
+                end");
+
+            Assert.Contains("unsubscribed stick leaves the player at 5.00 0.00 5.00", output);
+            Assert.Contains("Lua hears the target 101", output);
+            Assert.Matches(@"stick released at 5\.00 0\.00 (8\.[5-9]\d|9\.\d\d)", output);
+            string released = System.Text.RegularExpressions.Regex.Match(output, @"stick released at (\S+ \S+ \S+)").Groups[1].Value;
+            Assert.Contains("player stopped at " + released, output);
+        }
+    }
+}
