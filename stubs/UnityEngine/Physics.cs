@@ -1,6 +1,7 @@
-// Stand-in for UnityEngine.Physics: there is no physics scene. A ray hits the boxes (bounds) of the
-// enabled colliders of active objects on the mask's layers, the nearest first, as the ground is
-// found under a point; a cast hits nothing and an overlap finds nothing.
+// Stand-in for UnityEngine.Physics: there is no physics scene. A ray hits the nearest of the boxes
+// (bounds) of the enabled colliders of active objects on the mask's layers, as the ground is found
+// under a point (the hit's normal faces back along the ray); a cast hits nothing and an overlap
+// finds nothing.
 namespace UnityEngine
 {
     public static class Physics
