@@ -1,8 +1,14 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
 using Common;
+using ConfigData;
+using Framework;
+using GameCore;
+using GameLogic;
+using LuaInterface;
 using NetWorkUnit;
 using UnityEngine;
 using Xunit;
@@ -10,24 +16,118 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// The network as the program joins it: channels on the Looper, connected to the game-server
-    /// stand-in (or to a socket of the test's own for what the stand-in never sends).
+    /// The network as the program joins it: the main channel on the Looper, connected by Lua through
+    /// NetworkHelper to the game-server stand-in, the managers the start makes, and the player made
+    /// through EntityInterface; a socket of the test's own for what the stand-in never sends.
     /// </summary>
     public sealed class NetworkTests : IDisposable
     {
+        private const string ChatLua = @"
+            Chat = {}
+            function Chat:OnPublicReceive(ret, channel, flag, id, name, msg) print('public', channel, name, msg) end
+            function Chat:OnPirvateReceive(ret, id, name, msg) print('private', id, name, msg) end
+            function Chat:OnShowDialog(pos, msg) print('dialog', pos, msg) end
+            function Connect(port)
+                CS.ChatInterface.BindLua('Chat')
+                CS.ChatInterface.Initialize()
+                CS.NetworkHelper.Connect('127.0.0.1', port, function() print('connected') end,
+                    function(err) print('network error', err) end, function() print('network timeout') end)
+            end";
+
+        private readonly TempFolder m_dir = new TempFolder();
         private readonly Looper m_looper = Looper.Create();
-        private readonly List<string> m_events = new List<string>();
+        private readonly List<string> m_log = new List<string>();
+        private readonly GameServer.Server m_server = new GameServer.Server(0);
+        private NetWorkService m_main;
+        private LuaState L;
+
+        public NetworkTests()
+        {
+            Application.logMessageReceived += OnLog;
+        }
 
         public void Dispose()
         {
+            Application.logMessageReceived -= OnLog;
             UnityEngine.Object.DestroyImmediate(m_looper.gameObject);
+            m_server.Dispose();
+            NetworkManager.Instance.SetNetWorkService(null);
+            if (L != null)
+            {
+                ChatInterface.UnBindLua();
+                EntityManager.Instance.KillAllEntities();
+                // The next test's start makes fresh managers.
+                UnityEngine.Object.DestroyImmediate(ManagerRoot.Instance.gameObject);
+                L.Dispose();
+            }
+            m_dir.Dispose();
         }
 
-        private NetWorkService Channel(int port)
+        private void OnLog(string condition, string stack, LogType type)
+        {
+            lock (m_log)
+            {
+                m_log.Add(condition);
+            }
+        }
+
+        /// <summary>Whether a logged line starts with text.</summary>
+        private bool Logged(string text)
+        {
+            lock (m_log)
+            {
+                return m_log.Exists(line => line.StartsWith(text));
+            }
+        }
+
+        /// <summary>
+        /// What the start sets up (the managers, the main channel on the Looper, the bound Lua
+        /// state), then the player at level 10 made through EntityInterface, and Lua's chat table
+        /// connected to the stand-in.
+        /// </summary>
+        private void StartGame()
+        {
+            Application.persistentDataPath = m_dir.Path;
+            Application.streamingAssetsPath = TempFolder.RepoFile("StreamingAssets");
+            GamePath.Init();
+            RawDataConfig.s_RootPath = TempFolder.RepoFile("StreamingAssets") + "/";
+            if (ManagerRoot.Instance != null)
+            {
+                UnityEngine.Object.DestroyImmediate(ManagerRoot.Instance.gameObject);
+            }
+            ManagerRoot.Create();
+            m_main = new NetWorkService(0);
+            NetworkManager.Instance.SetNetWorkService(m_main);
+            m_looper.AddLoopAble(m_main);
+            L = new LuaState();
+            L.Start();
+            IEnumerator bind = LuaBinder.Bind(L);
+            while (bind.MoveNext())
+            {
+            }
+            DelegateFactory.Init();
+
+            actor_attr player = new actor_attr();
+            player.handle = 1;
+            player.type = (int)eEntityType.EntityType_AvatarOwn;
+            player.id = 7;
+            player.x = 100;
+            player.y = 100;
+            player.name = "me";
+            player.job = 1;
+            player.level = 10;
+            Lua.EntityInterface.CreatePlayer(player);
+
+            L.DoString(ChatLua);
+            L.DoString("Connect(" + m_server.Port + ")");
+            RunFramesUntil(() => Logged("connected") || Logged("network "));
+        }
+
+        private NetWorkService Channel(int port, List<string> events)
         {
             NetWorkService channel = new NetWorkService(1);
             m_looper.AddLoopAble(channel);
-            channel.Connect("127.0.0.1", port, () => m_events.Add("connected"), error => m_events.Add("error " + error), () => m_events.Add("timeout"));
+            channel.Connect("127.0.0.1", port, () => events.Add("connected"), error => events.Add("error " + error), () => events.Add("timeout"));
             return channel;
         }
 
@@ -43,13 +143,110 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void APublicMessageSentThroughChatInterfaceComesBackToItsLuaTable()
+        {
+            StartGame();
+            L.DoString("CS.ChatInterface.Req_SendPublicMsg(0, 'hello all')");
+            RunFramesUntil(() => Logged("public\t0\tplayer1\thello all"));
+
+            Assert.True(Logged("connected"));
+            Assert.True(Logged("public\t0\tplayer1\thello all"));
+        }
+
+        [Fact]
+        public void APrivateMessageFromASecondConnectionArrivesInTheChatList()
+        {
+            StartGame();
+            NetWorkService second = Channel(m_server.Port, new List<string>());
+            RunFramesUntil(() => second.IsConnected);
+            NetPacket np = NetworkManager.Instance.CreatePacket(9, 2);
+            np.WriteUInt(7);
+            np.WriteString("me");
+            np.WriteByte(0);
+            np.WriteString("just for you");
+            second.Send(np);
+            RunFramesUntil(() => Logged("private\t2\tplayer2\tjust for you"));
+
+            Assert.True(Logged("private\t2\tplayer2\tjust for you"));
+            RefList<ChatMessageBase> list = ChatInterface.Instance.GetPrivateChatMessageList();
+            Assert.Equal("just for you", ((ChatStruct)list[list.Count - 1]).msg);
+        }
+
+        [Fact]
+        public void AnAnnouncementReachesTheSystemMessageHandlerUnlessItIsAboveThePlayersLevel()
+        {
+            StartGame();
+            L.DoString("CS.ChatInterface.InitSysShowPos({1}, {0}, {16})");
+            Assert.True(m_server.Command("notice 11 1 for the experienced"));
+            Assert.True(m_server.Command("notice 10 1 server restarts soon"));
+            RunFramesUntil(() => Logged("dialog\t16\tserver restarts soon"));
+
+            Assert.True(Logged("dialog\t16\tserver restarts soon"));
+            Assert.False(Logged("dialog\t16\tfor the experienced"));
+        }
+
+        [Fact]
+        public void AClientDropAppearsAndADropPickedUpIsRemovedByTheAnswer()
+        {
+            StartGame();
+            int scene = GameState.SceneModel.Instance().CurrentSceneConfig.Scene_id;
+            Assert.True(m_server.Command("drop 1 1 5 1 1001 " + scene));
+            RunFramesUntil(() => ClientDropObject.sAliveClientDropObjects.Count > 0);
+            Assert.Equal("ClientDropObject5", ClientDropObject.sAliveClientDropObjects[0].name);
+
+            monster_attr attr = new monster_attr();
+            attr.handle = 500;
+            attr.type = (int)eEntityType.EntityType_DropObject;
+            attr.id = 5;
+            attr.x = 150;
+            attr.y = 150;
+            Lua.EntityInterface.CreateNonPlayer(attr);
+            L.DoString(@"
+                BagDataLogic = { UpdateBagMaxState = function(id) print('bag checked for', id) end }
+                CS.DropObjectInterface.Req_PickupDropObject(500, 5)");
+            Creature drop;
+            RunFramesUntil(() => !EntityManager.Instance.FindEntity(500, out drop));
+
+            Assert.True(Logged("bag checked for\t5"));
+            Assert.False(EntityManager.Instance.FindEntity(500, out drop));
+            Assert.Equal(0, DropObjectInterface.LastPickupResult);
+        }
+
+        [Fact]
+        public void APetSkillUseReachesTheEntityOfItsHandle()
+        {
+            StartGame();
+            Creature pet = null;
+            foreach (long handle in new long[] { 101, 102 })
+            {
+                monster_attr attr = new monster_attr();
+                attr.handle = handle;
+                attr.type = (int)eEntityType.NORMAL;
+                attr.id = 1001;
+                attr.x = 300;
+                attr.y = 300;
+                pet = Lua.EntityInterface.CreateNonPlayer(attr);
+                pet.InitWithNetSkillList(new object[] { new object[] { 101, 1, 0, true, 0 } }, GameState.SkillInitFlag.eInit);
+            }
+            L.DoString("CS.PetInterface.StartupApplication()");
+            Assert.True(m_server.Command("petskill 0 101 0 102"));
+            RunFramesUntil(() => pet.mSkillModule.IsInCommonCD(100f));
+
+            Creature other;
+            EntityManager.Instance.FindEntity(101, out other);
+            Assert.True(pet.mSkillModule.IsInCommonCD(100f));
+            Assert.False(other.mSkillModule.IsInCommonCD(100f));
+        }
+
+        [Fact]
         public void APacketWithABadCrcIsDroppedAndTheNextOneIsRead()
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             try
             {
-                NetWorkService channel = Channel(((IPEndPoint)listener.LocalEndpoint).Port);
+                List<string> events = new List<string>();
+                NetWorkService channel = Channel(((IPEndPoint)listener.LocalEndpoint).Port, events);
                 List<int> received = new List<int>();
                 NetworkManager.Instance.Register(200, 1, np => received.Add(np.ReadInt()));
                 Socket server = null;
@@ -85,7 +282,8 @@ namespace Game.Tests
                 server.Close();
 
                 Assert.Equal(new[] { 2 }, received);
-                Assert.Equal(new[] { "connected" }, m_events);
+                Assert.Equal(new[] { "connected" }, events);
+                Assert.True(Logged("packet data crc wrong: packet dropped"));
             }
             finally
             {
@@ -96,17 +294,12 @@ namespace Game.Tests
         [Fact]
         public void ConnectingWhereNoServerListensReachesTheErrorCallback()
         {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            m_server.Dispose();
+            StartGame();
 
-            NetWorkService channel = Channel(port);
-            RunFramesUntil(() => m_events.Count > 0);
-
-            Assert.Single(m_events);
-            Assert.StartsWith("error ", m_events[0]);
-            Assert.False(channel.IsConnected);
+            Assert.True(Logged("network error\t"));
+            Assert.False(Logged("connected"));
+            Assert.False(m_main.IsConnected);
         }
     }
 }
