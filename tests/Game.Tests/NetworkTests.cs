@@ -157,8 +157,9 @@ namespace Game.Tests
         public void APrivateMessageFromASecondConnectionArrivesInTheChatList()
         {
             StartGame();
-            NetWorkService second = Channel(m_server.Port, new List<string>());
-            RunFramesUntil(() => second.IsConnected);
+            List<string> events = new List<string>();
+            NetWorkService second = Channel(m_server.Port, events);
+            RunFramesUntil(() => events.Count > 0);
             NetPacket np = NetworkManager.Instance.CreatePacket(9, 2);
             np.WriteUInt(7);
             np.WriteString("me");
@@ -246,7 +247,7 @@ namespace Game.Tests
             try
             {
                 List<string> events = new List<string>();
-                NetWorkService channel = Channel(((IPEndPoint)listener.LocalEndpoint).Port, events);
+                Channel(((IPEndPoint)listener.LocalEndpoint).Port, events);
                 List<int> received = new List<int>();
                 NetworkManager.Instance.Register(200, 1, np => received.Add(np.ReadInt()));
                 Socket server = null;
@@ -264,7 +265,7 @@ namespace Game.Tests
                 answer.WriteUShort((ushort)encrypt.GetKeyCRC());
                 answer.Packet(new Encrypt());
                 server.Send(answer.GetData(), answer.PackageLength, SocketFlags.None);
-                RunFramesUntil(() => channel.IsConnected);
+                RunFramesUntil(() => events.Count > 0);
 
                 for (int value = 1; value <= 2; value++)
                 {
@@ -299,7 +300,6 @@ namespace Game.Tests
 
             Assert.True(Logged("network error\t"));
             Assert.False(Logged("connected"));
-            Assert.False(m_main.IsConnected);
         }
     }
 }

@@ -23,7 +23,7 @@ namespace NetWorkUnit
         /// <summary>
         /// Seconds that the connection and the handshake may take before the timeout callback.
         /// </summary>
-        public const float CONNECT_TIMEOUT = 10f;
+        private const float CONNECT_TIMEOUT = 10f;
 
         private Socket m_socket;
         private Task m_connecting;
@@ -38,11 +38,6 @@ namespace NetWorkUnit
         private NetworkManagerBase.OnSocketTimeoutDelegate m_onTimeout;
 
         public int ChannelIndex { get; private set; }
-
-        public bool IsConnected
-        {
-            get { return m_connected; }
-        }
 
         public NetWorkService(int channelIndex)
         {
