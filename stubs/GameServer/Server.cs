@@ -7,7 +7,6 @@
 // Lines typed on its console send what only a server starts (see Command).
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading.Tasks;
@@ -79,52 +78,52 @@ namespace GameServer
         /// </summary>
         public bool Command(string line)
         {
-            string[] words = line.Trim().Split(new[] { ' ' }, 4, StringSplitOptions.RemoveEmptyEntries);
-            NetPacket np;
-            try
-            {
-                switch (words[0])
-                {
-                    case "notice":
-                        np = m_router.CreatePacket(9, 2);
-                        np.WriteByte(byte.Parse(words[1]));
-                        np.WriteByte(byte.Parse(words[2]));
-                        np.WriteString(words.Length > 3 ? words[3] : string.Empty);
-                        break;
-                    case "punish":
-                        np = m_router.CreatePacket(9, 7);
-                        np.WriteByte(byte.Parse(words[1]));
-                        np.WriteInt(int.Parse(words[2]));
-                        break;
-                    case "drop":
-                        words = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-                        np = m_router.CreatePacket(26, 7);
-                        for (int i = 1; i <= 6; i++)
-                        {
-                            np.WriteInt(int.Parse(words[i]));
-                        }
-                        break;
-                    case "petskill":
-                        words = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-                        np = m_router.CreatePacket(34, 15);
-                        np.WriteByte(byte.Parse(words[1]));
-                        np.WriteUShort(ushort.Parse(words[2]));
-                        np.WriteInt(int.Parse(words[3]));
-                        np.WriteInt64(long.Parse(words[4], CultureInfo.InvariantCulture));
-                        break;
-                    default:
-                        return false;
-                }
-            }
-            catch (Exception e) when (e is FormatException || e is OverflowException || e is IndexOutOfRangeException)
-            {
-                return false;
-            }
             lock (m_lock)
             {
+                string[] words = line.Trim().Split(new[] { ' ' }, 4, StringSplitOptions.RemoveEmptyEntries);
+                NetPacket np;
+                try
+                {
+                    switch (words[0])
+                    {
+                        case "notice":
+                            np = m_router.CreatePacket(9, 2);
+                            np.WriteByte(byte.Parse(words[1]));
+                            np.WriteByte(byte.Parse(words[2]));
+                            np.WriteString(words.Length > 3 ? words[3] : string.Empty);
+                            break;
+                        case "punish":
+                            np = m_router.CreatePacket(9, 7);
+                            np.WriteByte(byte.Parse(words[1]));
+                            np.WriteInt(int.Parse(words[2]));
+                            break;
+                        case "drop":
+                            words = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                            np = m_router.CreatePacket(26, 7);
+                            for (int i = 1; i <= 6; i++)
+                            {
+                                np.WriteInt(int.Parse(words[i]));
+                            }
+                            break;
+                        case "petskill":
+                            words = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                            np = m_router.CreatePacket(34, 15);
+                            np.WriteByte(byte.Parse(words[1]));
+                            np.WriteUShort(ushort.Parse(words[2]));
+                            np.WriteInt(int.Parse(words[3]));
+                            np.WriteInt64(long.Parse(words[4]));
+                            break;
+                        default:
+                            return false;
+                    }
+                }
+                catch (Exception e) when (e is FormatException || e is OverflowException || e is IndexOutOfRangeException)
+                {
+                    return false;
+                }
                 SendToAll(np, null);
+                return true;
             }
-            return true;
         }
 
         private async Task AcceptLoop()
