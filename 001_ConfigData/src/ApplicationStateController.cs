@@ -1,6 +1,7 @@
 using System.Collections;
 using System.IO;
 using Framework;
+using GameEffects;
 using LuaInterface;
 using UnityEngine;
 using UpdateSystem;
@@ -64,13 +65,22 @@ public class ApplicationStateController : MonoBehaviour
 
     /// <summary>
     /// Loads the shipped asset bundle list and the local version file into the UpdateManager that
-    /// the start put on the looper, reads the shipped sprite atlas and animation lookups, then
-    /// starts the Lua side.
+    /// the start put on the looper, the effect tables from the writable folder (a missing table
+    /// is logged and leaves every effect unknown), reads the shipped sprite atlas and animation
+    /// lookups, then starts the Lua side.
     /// </summary>
     private IEnumerator Loading()
     {
         yield return UpdateManager.Instance.Initialize();
         Debug.Log("Loading: asset bundle lists ready");
+        try
+        {
+            GameEffectMgr.Instance.LoadConfigs();
+        }
+        catch (System.Exception e)
+        {
+            Debug.LogError(e.Message);
+        }
         SpriteConfig.Instance().ReadSpriteAtlas(Application.streamingAssetsPath, "config/rawsetting/spriteatlas.bytes");
         SpriteConfig.Instance().ReadSpriteAnimation(Application.streamingAssetsPath, "config/rawsetting/spriteanimation.bytes");
         yield return StartLua();

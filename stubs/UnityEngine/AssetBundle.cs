@@ -1,6 +1,8 @@
 // Stand-in for UnityEngine.AssetBundle: a bundle opens when its file exists. Its contents are the
 // engine's own serialized data, which no stand-in reads, so a GameObject asset loads as a blank
-// placeholder of that name and other asset types load as nothing.
+// placeholder of that name and other asset types load as nothing. In its plainest form a prefab's
+// bundle file names the components its GameObject carries, one assembly-qualified type a line
+// (an empty file: none).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -10,6 +12,7 @@ namespace UnityEngine
     public class AssetBundle : Object
     {
         private readonly Dictionary<string, GameObject> m_placeholders = new Dictionary<string, GameObject>();
+        private string[] m_components;
 
         private AssetBundle(string name)
         {
@@ -19,7 +22,9 @@ namespace UnityEngine
         public static AssetBundle LoadFromFile(string path)
         {
             if (!File.Exists(path)) return null;
-            return new AssetBundle(Path.GetFileNameWithoutExtension(path));
+            AssetBundle bundle = new AssetBundle(Path.GetFileNameWithoutExtension(path));
+            bundle.m_components = File.ReadAllLines(path);
+            return bundle;
         }
 
         public T LoadAsset<T>(string name) where T : Object
@@ -34,6 +39,11 @@ namespace UnityEngine
             if (!m_placeholders.TryGetValue(name, out go))
             {
                 go = new GameObject(name);
+                foreach (string component in m_components)
+                {
+                    Type componentType = Type.GetType(component.Trim());
+                    if (componentType != null) go.AddComponent(componentType);
+                }
                 DontDestroyOnLoad(go);
                 m_placeholders.Add(name, go);
             }
