@@ -4,8 +4,9 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// Effects from the start: the loading state reads the shipped effect table, and Lua plays the
-    /// shipped effect 501 (its bundle effects/fx_501) through EffectInterface and a story.
+    /// Effects from the start: the loading state reads the shipped effect tables; Lua plays the
+    /// shipped effect 501 (its bundle effects/fx_501) through EffectInterface and a story, and an
+    /// NPC shows the shipped alarm circle.
     /// </summary>
     public class EffectTests
     {
@@ -24,6 +25,12 @@ namespace Game.Tests
             function Main()
                 print('world: ' .. EFI.PlayEffect_World(501, {x = 3, y = 0, z = 4}, {x = 0, y = 90, z = 0}) .. ' ' .. effects())
                 print('unknown: ' .. EFI.PlayEffect_World(999, {x = 0, y = 0, z = 0}, {x = 0, y = 0, z = 0}))
+                local npc = CS.monster_attr.New()
+                npc.handle = 102
+                npc:SetInt(0, 10)
+                npc:SetInt(1, 2001)
+                CS.EntityInterface.CreateNonPlayer(npc):ShowAlarmCircle({x = 1, y = 0, z = 2}, 10)
+                print('alarm: ' .. effects())
                 EFI.StopAllEffect()
                 local story = CS.StorySystem.Instance
                 story:StoryStart(nil, 1, function(state) print('story ended ' .. tostring(state) .. ': ' .. effects()) end)
@@ -48,6 +55,7 @@ namespace Game.Tests
 
                 Assert.Contains("world: 1 1 [3.0 4.0]", output);
                 Assert.Contains("unknown: 0", output);
+                Assert.Contains("alarm: 2 [3.0 4.0, 1.0 2.0]", output);
                 Assert.Contains("story: 1 [0.0 0.0]", output);
                 Assert.Contains("story ended eSuccess: 0 []", output);
             }
