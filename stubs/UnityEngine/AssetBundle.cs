@@ -12,7 +12,7 @@ namespace UnityEngine
     public class AssetBundle : Object
     {
         private readonly Dictionary<string, GameObject> m_placeholders = new Dictionary<string, GameObject>();
-        private string[] m_components;
+        private string[] m_components = new string[0];
 
         private AssetBundle(string name)
         {
