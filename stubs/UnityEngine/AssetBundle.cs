@@ -1,8 +1,9 @@
 // Stand-in for UnityEngine.AssetBundle: a bundle opens when its file exists. The engine's own
 // serialized assets are read by no stand-in, so a GameObject asset loads as a blank placeholder of
 // that name. A bundle file that is a zip archive holds its text assets as files, one entry per
-// asset named as the asset: it loads as a TextAsset of the entry's bytes. Other types load as
-// nothing.
+// asset named as the asset: it loads as a TextAsset of the entry's bytes. Any other bundle file is,
+// in its plainest form, a prefab's: it names the components its GameObject carries, one
+// assembly-qualified type a line (an empty file: none). Other types load as nothing.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -14,6 +15,7 @@ namespace UnityEngine
     {
         private readonly Dictionary<string, GameObject> m_placeholders = new Dictionary<string, GameObject>();
         private readonly Dictionary<string, TextAsset> m_textAssets = new Dictionary<string, TextAsset>();
+        private string[] m_components = new string[0];
 
         private AssetBundle(string name)
         {
@@ -43,7 +45,8 @@ namespace UnityEngine
             }
             catch (InvalidDataException)
             {
-                // Not a zip archive: a bundle of the engine's own data, with no text assets.
+                // Not a zip archive: a prefab's bundle, naming its GameObject's components.
+                bundle.m_components = File.ReadAllLines(path);
             }
             return bundle;
         }
@@ -63,6 +66,11 @@ namespace UnityEngine
             if (!m_placeholders.TryGetValue(name, out go))
             {
                 go = new GameObject(name);
+                foreach (string component in m_components)
+                {
+                    Type componentType = Type.GetType(component.Trim());
+                    if (componentType != null) go.AddComponent(componentType);
+                }
                 DontDestroyOnLoad(go);
                 m_placeholders.Add(name, go);
             }

@@ -101,13 +101,13 @@ namespace Game.Tests
         {
             using (TempFolder dir = new TempFolder())
             {
+                Creature npc = Npc(7);
                 System.IO.File.WriteAllText(dir.File("ground_run"), "");
                 AssetLoader.GetInstance();
                 AssetCacheManager.CachingAsset("effects/ground_run", 0, new AssetBundleRef("effects/ground_run", AssetBundle.LoadFromFile(dir.File("ground_run"))));
                 SESceneData scene = new SESceneData();
                 scene.SceneEffectList = new List<SceneObjConfig> { new SceneObjConfig { name = "Ground_RunEffect", assetBundleName = "effects/ground_run" } };
                 SceneModel.Instance().OnSceneDataLoad(scene);
-                Creature npc = Npc(7);
                 LuaState state = BoundState(Framework_MapEventInterfaceWrap.Register);
                 try
                 {

@@ -60,13 +60,13 @@ namespace Game.Tests
         {
             using (TempFolder dir = new TempFolder())
             {
+                Creature npc = SceneSystemsTests.Npc(8);
                 WriteEffectTable(dir);
                 System.IO.File.WriteAllText(dir.File("story"), "");
                 AssetBundle bundle = AssetBundle.LoadFromFile(dir.File("story"));
                 bundle.LoadAsset<GameObject>("story").AddComponent<GameEffects.ParticleSystemController>();
                 Loaders.AssetLoader.GetInstance();
                 PoolSystem.AssetCacheManager.CachingAsset("effects/story", 0, new AssetBundleBuilder.AssetBundleRef("effects/story", bundle));
-                Creature npc = SceneSystemsTests.Npc(8);
                 RawDataConfig.s_RootPath = dir.Path + "/";
                 SharedSingletonBehaviour<GameEffectMgr>.Instance.LoadConfigs();
                 GameObject gui = new GameObject("GUI_ROOT");
