@@ -17,13 +17,20 @@ namespace Game.Tests
 
         public LuaBasicsTests()
         {
-            L = new LuaState();
-            L.Start();
-            IEnumerator bind = LuaBinder.Bind(L);
+            L = Bound();
+        }
+
+        /// <summary>A started state with every wrap registered by LuaBinder.Bind and DelegateFactory's factories, as loading makes it.</summary>
+        internal static LuaState Bound()
+        {
+            LuaState state = new LuaState();
+            state.Start();
+            IEnumerator bind = LuaBinder.Bind(state);
             while (bind.MoveNext())
             {
             }
             DelegateFactory.Init();
+            return state;
         }
 
         public void Dispose()

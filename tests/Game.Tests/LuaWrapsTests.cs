@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.IO;
 using LuaInterface;
 using UnityEngine;
@@ -17,13 +16,7 @@ namespace Game.Tests
 
         public LuaWrapsTests()
         {
-            L = new LuaState();
-            L.Start();
-            IEnumerator bind = LuaBinder.Bind(L);
-            while (bind.MoveNext())
-            {
-            }
-            DelegateFactory.Init();
+            L = LuaBasicsTests.Bound();
         }
 
         public void Dispose()
