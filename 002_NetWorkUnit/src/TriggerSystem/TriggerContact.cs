@@ -46,9 +46,8 @@ namespace TriggerSystem
             }
         }
 
-
-        /// Each frame touches the triggers present that no LocalTriggerGroup holds (a group
-        /// passes touches on to its own children).
+        // Each frame touches the triggers present that no LocalTriggerGroup holds (a group passes
+        // touches on to its own children).
         void Update()
         {
             LocalTriggerBase[] triggers = FindObjectsOfType<LocalTriggerBase>();
