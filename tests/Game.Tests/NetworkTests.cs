@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
@@ -99,13 +98,7 @@ namespace Game.Tests
             m_main = new NetWorkService(0);
             NetworkManager.Instance.SetNetWorkService(m_main);
             m_looper.AddLoopAble(m_main);
-            L = new LuaState();
-            L.Start();
-            IEnumerator bind = LuaBinder.Bind(L);
-            while (bind.MoveNext())
-            {
-            }
-            DelegateFactory.Init();
+            L = LuaBasicsTests.Bound();
 
             actor_attr player = new actor_attr();
             player.handle = 1;
