@@ -35,12 +35,7 @@ namespace Game.Tests
         {
             RawFile file = new RawFile();
             file.StartWrite();
-            RawFileWritter.Write(file, 1);
-            RawFileWritter.Write(file, 0);
-            RawFileWritter.Write(file, 0);
-            RawFileWritter.Write(file, effectconfig.MAXKEY);
-            RawFileWritter.Write(file, effectconfig.CRC);
-            RawFileWritter.Write(file, 1);
+            RawTableTests.WriteHeader(file, effectconfig.MAXKEY, effectconfig.CRC, 1);
             RawFileWritter.Write(file, 501);
             RawFileWritter.Write(file, "effects/story");
             RawFileWritter.Write(file, "");
