@@ -113,7 +113,7 @@ namespace Game.Tests
 
             L.DoString(ChatLua);
             L.DoString("Connect(" + m_server.Port + ")");
-            RunFramesUntil(() => Logged("connected") || Logged("network "));
+            UpdateManagerTests.RunUntil(() => Logged("connected") || Logged("network "));
         }
 
         private NetWorkService Channel(int port, List<string> events)
@@ -124,23 +124,12 @@ namespace Game.Tests
             return channel;
         }
 
-        /// <summary>Runs frames until done says so (or five seconds have passed).</summary>
-        private static void RunFramesUntil(Func<bool> done)
-        {
-            DateTime end = DateTime.UtcNow.AddSeconds(5);
-            while (!done() && DateTime.UtcNow < end)
-            {
-                EngineLoop.RunFrame(0.02f);
-                System.Threading.Thread.Sleep(2);
-            }
-        }
-
         [Fact]
         public void APublicMessageSentThroughChatInterfaceComesBackToItsLuaTable()
         {
             StartGame();
             L.DoString("CS.ChatInterface.Req_SendPublicMsg(0, 'hello all')");
-            RunFramesUntil(() => Logged("public\t0\tplayer1\thello all"));
+            UpdateManagerTests.RunUntil(() => Logged("public\t0\tplayer1\thello all"));
 
             Assert.True(Logged("connected"));
             Assert.True(Logged("public\t0\tplayer1\thello all"));
@@ -152,14 +141,14 @@ namespace Game.Tests
             StartGame();
             List<string> events = new List<string>();
             NetWorkService second = Channel(m_server.Port, events);
-            RunFramesUntil(() => events.Count > 0);
+            UpdateManagerTests.RunUntil(() => events.Count > 0);
             NetPacket np = NetworkManager.Instance.CreatePacket(9, 2);
             np.WriteUInt(7);
             np.WriteString("me");
             np.WriteByte(0);
             np.WriteString("just for you");
             second.Send(np);
-            RunFramesUntil(() => Logged("private\t2\tplayer2\tjust for you"));
+            UpdateManagerTests.RunUntil(() => Logged("private\t2\tplayer2\tjust for you"));
 
             Assert.True(Logged("private\t2\tplayer2\tjust for you"));
             RefList<ChatMessageBase> list = ChatInterface.Instance.GetPrivateChatMessageList();
@@ -173,7 +162,7 @@ namespace Game.Tests
             L.DoString("CS.ChatInterface.InitSysShowPos({1}, {0}, {16})");
             Assert.True(m_server.Command("notice 11 1 for the experienced"));
             Assert.True(m_server.Command("notice 10 1 server restarts soon"));
-            RunFramesUntil(() => Logged("dialog\t16\tserver restarts soon"));
+            UpdateManagerTests.RunUntil(() => Logged("dialog\t16\tserver restarts soon"));
 
             Assert.True(Logged("dialog\t16\tserver restarts soon"));
             Assert.False(Logged("dialog\t16\tfor the experienced"));
@@ -185,7 +174,7 @@ namespace Game.Tests
             StartGame();
             int scene = GameState.SceneModel.Instance().CurrentSceneConfig.Scene_id;
             Assert.True(m_server.Command("drop 1 1 5 1 1001 " + scene));
-            RunFramesUntil(() => ClientDropObject.sAliveClientDropObjects.Count > 0);
+            UpdateManagerTests.RunUntil(() => ClientDropObject.sAliveClientDropObjects.Count > 0);
             Assert.Equal("ClientDropObject5", ClientDropObject.sAliveClientDropObjects[0].name);
 
             monster_attr attr = new monster_attr();
@@ -199,7 +188,7 @@ namespace Game.Tests
                 BagDataLogic = { UpdateBagMaxState = function(id) print('bag checked for', id) end }
                 CS.DropObjectInterface.Req_PickupDropObject(500, 5)");
             Creature drop;
-            RunFramesUntil(() => !EntityManager.Instance.FindEntity(500, out drop));
+            UpdateManagerTests.RunUntil(() => !EntityManager.Instance.FindEntity(500, out drop));
 
             Assert.True(Logged("bag checked for\t5"));
             Assert.False(EntityManager.Instance.FindEntity(500, out drop));
@@ -224,7 +213,7 @@ namespace Game.Tests
             }
             L.DoString("CS.PetInterface.StartupApplication()");
             Assert.True(m_server.Command("petskill 0 101 0 102"));
-            RunFramesUntil(() => pet.mSkillModule.IsInCommonCD(100f));
+            UpdateManagerTests.RunUntil(() => pet.mSkillModule.IsInCommonCD(100f));
 
             Creature other;
             EntityManager.Instance.FindEntity(101, out other);
@@ -244,7 +233,7 @@ namespace Game.Tests
                 List<int> received = new List<int>();
                 NetworkManager.Instance.Register(200, 1, np => received.Add(np.ReadInt()));
                 Socket server = null;
-                RunFramesUntil(() => (server = server ?? (listener.Pending() ? listener.AcceptSocket() : null)) != null && server.Available > 0);
+                UpdateManagerTests.RunUntil(() => (server = server ?? (listener.Pending() ? listener.AcceptSocket() : null)) != null && server.Available > 0);
 
                 // The test's side of the handshake, as the stand-in does it.
                 byte[] buffer = new byte[256];
@@ -258,7 +247,7 @@ namespace Game.Tests
                 answer.WriteUShort((ushort)encrypt.GetKeyCRC());
                 answer.Packet(new Encrypt());
                 server.Send(answer.GetData(), answer.PackageLength, SocketFlags.None);
-                RunFramesUntil(() => events.Count > 0);
+                UpdateManagerTests.RunUntil(() => events.Count > 0);
 
                 for (int value = 1; value <= 2; value++)
                 {
@@ -272,7 +261,7 @@ namespace Game.Tests
                     }
                     server.Send(np.GetData(), np.PackageLength, SocketFlags.None);
                 }
-                RunFramesUntil(() => received.Count > 0);
+                UpdateManagerTests.RunUntil(() => received.Count > 0);
                 server.Close();
 
                 Assert.Equal(new[] { 2 }, received);

@@ -82,7 +82,7 @@ namespace Game.Tests
             UpdateManager.SaveAssetbundleInfoList(m_dir.File("cdn/assetbundleServerInfo.bytes"), "cdn", list);
         }
 
-        private static void RunUntil(Func<bool> done)
+        internal static void RunUntil(Func<bool> done)
         {
             for (int frame = 0; frame < 1000 && !done(); ++frame)
             {
