@@ -4,10 +4,24 @@
 // asset named as the asset: it loads as a TextAsset of the entry's bytes. Any other bundle file is,
 // in its plainest form, a prefab's: it names the components its GameObject carries, one
 // assembly-qualified type a line (an empty file: none). Other types load as nothing.
+// The prefab form, a line each ('#' starts a comment):
+//   Type, Assembly           a component of the current object (at first, the root); where
+//                            "UnityEngine.RectTransform, UnityEngine" is named, every object of
+//                            the prefab has a RectTransform
+//   [Path/To/Child]          the current object becomes that child (made, with its parents, when
+//                            first named; '.' is the root); "[Path] inactive" makes it inactive
+//   field = value            sets a field (or property) of the last component named: for an object
+//                            or component field, a path (its component of the field's type); for an
+//                            array or List of them, paths split by commas; else the text as the
+//                            field's type (number, bool, string, enum name)
+// Fields are set once all objects and components are made. The prefab is built under an inactive
+// holder, so its components wake only in their copies.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
+using System.Reflection;
 
 namespace UnityEngine
 {
@@ -16,6 +30,7 @@ namespace UnityEngine
         private readonly Dictionary<string, GameObject> m_placeholders = new Dictionary<string, GameObject>();
         private readonly Dictionary<string, TextAsset> m_textAssets = new Dictionary<string, TextAsset>();
         private string[] m_components = new string[0];
+        private static GameObject s_prefabHolder;
 
         private AssetBundle(string name)
         {
@@ -65,16 +80,110 @@ namespace UnityEngine
             GameObject go;
             if (!m_placeholders.TryGetValue(name, out go))
             {
-                go = new GameObject(name);
-                foreach (string component in m_components)
-                {
-                    Type componentType = Type.GetType(component.Trim());
-                    if (componentType != null) go.AddComponent(componentType);
-                }
-                DontDestroyOnLoad(go);
+                go = BuildPrefab(name, m_components);
                 m_placeholders.Add(name, go);
             }
             return go;
+        }
+
+        private static GameObject BuildPrefab(string name, string[] lines)
+        {
+            if (s_prefabHolder == null)
+            {
+                s_prefabHolder = new GameObject("AssetBundle prefabs");
+                s_prefabHolder.SetActive(false);
+                DontDestroyOnLoad(s_prefabHolder);
+            }
+            bool rect = Array.Exists(lines, l => l.Trim() == "UnityEngine.RectTransform, UnityEngine");
+            GameObject root = rect ? new GameObject(name, typeof(RectTransform)) : new GameObject(name);
+            root.transform.SetParent(s_prefabHolder.transform, false);
+            GameObject current = root;
+            Component last = null;
+            List<Action> fields = new List<Action>();
+            foreach (string raw in lines)
+            {
+                string line = raw.Trim();
+                if (line.Length == 0 || line.StartsWith("#")) continue;
+                if (line.StartsWith("["))
+                {
+                    int close = line.IndexOf(']');
+                    current = Child(root, line.Substring(1, close - 1));
+                    if (line.Substring(close + 1).Trim() == "inactive") current.SetActive(false);
+                    last = null;
+                }
+                else if (line.Contains("="))
+                {
+                    int eq = line.IndexOf('=');
+                    Component target = last;
+                    fields.Add(() => SetMember(root, target, line.Substring(0, eq).Trim(), line.Substring(eq + 1).Trim()));
+                }
+                else
+                {
+                    Type componentType = Type.GetType(line);
+                    if (componentType == null) continue;
+                    last = typeof(Transform).IsAssignableFrom(componentType) ? current.transform : current.AddComponent(componentType);
+                }
+            }
+            foreach (Action field in fields) field();
+            return root;
+        }
+
+        private static GameObject Child(GameObject root, string path)
+        {
+            Transform t = root.transform;
+            if (path == ".") return root;
+            foreach (string part in path.Split('/'))
+            {
+                Transform child = t.Find(part);
+                if (child == null)
+                {
+                    child = (root.transform is RectTransform ? new GameObject(part, typeof(RectTransform)) : new GameObject(part)).transform;
+                    child.SetParent(t, false);
+                }
+                t = child;
+            }
+            return t.gameObject;
+        }
+
+        private static void SetMember(GameObject root, Component target, string member, string value)
+        {
+            if (target == null) return;
+            const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+            for (Type t = target.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo field = t.GetField(member, flags | BindingFlags.DeclaredOnly);
+                PropertyInfo property = field == null ? t.GetProperty(member, flags | BindingFlags.DeclaredOnly) : null;
+                if (field == null && property == null) continue;
+                Type type = field != null ? field.FieldType : property.PropertyType;
+                object converted = Convert(root, type, value);
+                if (field != null) field.SetValue(target, converted);
+                else property.SetValue(target, converted);
+                return;
+            }
+        }
+
+        private static object Convert(GameObject root, Type type, string value)
+        {
+            Type element = type.IsArray ? type.GetElementType() : type.IsGenericType && typeof(IList).IsAssignableFrom(type) ? type.GetGenericArguments()[0] : null;
+            if (element != null && typeof(Object).IsAssignableFrom(element))
+            {
+                string[] paths = value.Length == 0 ? new string[0] : value.Split(',');
+                IList list = type.IsArray ? (IList)Array.CreateInstance(element, paths.Length) : (IList)Activator.CreateInstance(type);
+                for (int i = 0; i < paths.Length; i++)
+                {
+                    object item = Convert(root, element, paths[i].Trim());
+                    if (type.IsArray) list[i] = item;
+                    else list.Add(item);
+                }
+                return list;
+            }
+            if (typeof(Object).IsAssignableFrom(type))
+            {
+                GameObject go = Child(root, value);
+                return type == typeof(GameObject) ? (object)go : go.GetComponent(type);
+            }
+            if (type.IsEnum) return Enum.Parse(type, value);
+            return System.Convert.ChangeType(value, type, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public T[] LoadAllAssets<T>() where T : Object

@@ -267,8 +267,8 @@ namespace UnityEngine
         }
 
         /// <summary>Copies this object, its components and its children; used by Instantiate. As in
-        /// Unity, a copied field (or array element) that points into the copied tree points to the
-        /// copy.</summary>
+        /// Unity, a copied field (or array or List element) that points into the copied tree points
+        /// to the copy.</summary>
         internal GameObject CloneTree(Transform parent, bool top)
         {
             Dictionary<Object, Object> copies = new Dictionary<Object, Object>();
@@ -308,6 +308,16 @@ namespace UnityEngine
                             if (item != null && copies.TryGetValue(item, out mapped)) array.SetValue(mapped, i);
                         }
                         f.SetValue(copy, array);
+                    }
+                    else if (value is System.Collections.IList && value.GetType().IsGenericType && typeof(Object).IsAssignableFrom(value.GetType().GetGenericArguments()[0]))
+                    {
+                        System.Collections.IList list = (System.Collections.IList)Activator.CreateInstance(value.GetType());
+                        foreach (object entry in (System.Collections.IList)value)
+                        {
+                            Object item = entry as Object;
+                            list.Add(item != null && copies.TryGetValue(item, out mapped) ? mapped : entry);
+                        }
+                        f.SetValue(copy, list);
                     }
                 }
             }
