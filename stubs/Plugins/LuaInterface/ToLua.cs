@@ -182,6 +182,17 @@ namespace LuaInterface
             }
         }
 
+        /// <summary>The count Lua values from stackPos on, as a params object[] argument.</summary>
+        public static object[] ToParamsObject(IntPtr L, int stackPos, int count)
+        {
+            object[] list = new object[Math.Max(count, 0)];
+            for (int i = 0; i < list.Length; i++)
+            {
+                list[i] = ToVarObject(L, stackPos + i);
+            }
+            return list;
+        }
+
         public static LuaFunction CheckLuaFunction(IntPtr L, int pos)
         {
             return (LuaFunction)CheckRef(L, pos, LuaType.Function, "function");
