@@ -56,8 +56,10 @@ namespace Game.Tests
                     local player = MainPlayer()
                     player.transform.position = {x = 5, y = 3, z = 5}
                     SI.LoadSceneMap(0, 1, 500, 500, 0, 'Test Field', '9999', 0)
-                    After(0.2, function() SI.LoadSceneMap(0, 1, 500, 500, 0, 'Test Field', '1001', 0) end)
-                    After(1, function() Show('player stands at', player) end)
+                    After(0.2, function()
+                        SI.LoadSceneMap(0, 1, 500, 500, 0, 'Test Field', '1001', 0)
+                        After(0.8, function() Show('player stands at', player) end)
+                    end)
                 end");
 
             Assert.Contains("AssetBundleCacheManager:SearchAssetbundleURL no file found 9999", output);
@@ -66,6 +68,32 @@ namespace Game.Tests
             Assert.Contains("GridMap: navigation grid of 40 x 40 cells", output);
             Assert.Contains("[MapLoader] LoadFinish", output);
             Assert.Contains("player stands at 5.00 0.00 5.00", output);
+        }
+
+        [Fact]
+        public void EnteringASecondMapLeavesTheFirstAndClearsItsHeldBackEntitiesWhenItsLoadStarts()
+        {
+            // The main player, removed while it teleports (abnormal condition 10), is held back.
+            string output = RunMain(@"
+                function Main()
+                    local player = MainPlayer()
+                    SI.LoadSceneMap(0, 1, 500, 500, 0, 'Test Field', '1001', 0)
+                    After(0.5, function()
+                        player:SetAbnormalCondition(10, true)
+                        EI.RemoveEntity(1)
+                        player:SetAbnormalCondition(10, false)
+                        After(0.1, function() print('a first map callback') end)
+                        print('held back: type ' .. EM.GetAttrInt(1, 0))
+                        SI.LoadSceneMap(0, 1, 500, 500, 0, 'Test Field', '1001', 0)
+                        print('second load started: type ' .. EM.GetAttrInt(1, 0))
+                    end)
+                end");
+
+            Assert.Contains("held back: type 2", output);
+            int started = output.IndexOf("second load started: type 0");
+            Assert.True(started > output.IndexOf("[MapLoader] LoadFinish"), output);
+            Assert.True(output.LastIndexOf("[MapLoader] LoadFinish") > started);
+            Assert.DoesNotContain("a first map callback", output);
         }
 
         [Fact]

@@ -165,6 +165,8 @@ namespace GameLogic
 
         /// <summary>
         /// Iterates backwards so RemoveAt inside the loop does not skip entries.
+        /// A due callback is taken off before it runs, so one that clears the list (a map load
+        /// leaving the map) or adds to it does not upset the loop.
         /// </summary>
         protected override void Update()
         {
@@ -173,10 +175,11 @@ namespace GameLogic
                 var ct = Time.time;
                 for (var i = (mDelayCallbacks.Count - 1); i >= 0; --i)
                 {
-                    if (ct > mDelayCallbacks[i].due)
+                    if (i < mDelayCallbacks.Count && ct > mDelayCallbacks[i].due)
                     {
-                        mDelayCallbacks[i].cb();
+                        var cb = mDelayCallbacks[i].cb;
                         mDelayCallbacks.RemoveAt(i);
+                        cb();
                     }
                 }
             }

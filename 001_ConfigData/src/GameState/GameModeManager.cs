@@ -7,7 +7,8 @@ namespace GameState
     /// Holds the game's controls and the current game mode. Controls registered get their
     /// application start at once; a mode change tells the mode listeners, and the first mode
     /// entered starts the game state of every control. A scene load waits for the main player's
-    /// init from the server; the scene map listeners hear when a loaded map is entered.
+    /// init from the server; the scene map listeners hear a map load start (leaving the map before)
+    /// and finish, and the loaded map entered.
     /// </summary>
     public class GameModeManager
     {
@@ -79,10 +80,25 @@ namespace GameState
         }
 
         /// <summary>
-        /// Tells the scene map listeners that the loaded map is entered.
+        /// Tells the scene map listeners that a map load begins: they leave the map before, then
+        /// hear the load start.
+        /// </summary>
+        public void StartLoadSceneMap(bool isLoadFromNewMap)
+        {
+            for (int i = 0; i < mSceneMapListeners.Count; i++)
+                mSceneMapListeners[i].LeaveSceneMap(isLoadFromNewMap);
+            for (int i = 0; i < mSceneMapListeners.Count; i++)
+                mSceneMapListeners[i].OnSceneLoadStart();
+        }
+
+        /// <summary>
+        /// Tells the scene map listeners that the load has finished, then that the loaded map is
+        /// entered.
         /// </summary>
         public void EnterSceneMap(bool isLoadFromNewMap)
         {
+            for (int i = 0; i < mSceneMapListeners.Count; i++)
+                mSceneMapListeners[i].OnSceneLoadFinish();
             for (int i = 0; i < mSceneMapListeners.Count; i++)
                 mSceneMapListeners[i].EnterSceneMap(isLoadFromNewMap);
         }

@@ -120,6 +120,7 @@ namespace SceneMap
 
             MarkLoadingMap(true);
             AssetBundleWWWLoader.Instance.IsLoadingLevel(true);
+            GameModeManager.Instance.StartLoadSceneMap(MapManager.Instance.IsLoadFromNewMap);
 
             _configFile = configFile;
 
@@ -548,6 +549,7 @@ namespace SceneMap
             LoadScene.sceneID = id;
             // 各自Manager 清除数据
             MapManager.Instance.PrepareForLoading(false);
+            GameModeManager.Instance.StartLoadSceneMap(false);
             StartCoroutine( InitSceneDataExternal());
         }
 
