@@ -10,6 +10,8 @@ public class Helpers_ResourceHelperWrap
 		L.RegFunction("SetDownloadGroup", new LuaInterface.LuaCSFunction(SetDownloadGroup));
 		L.RegFunction("StartDownloadGroup", new LuaInterface.LuaCSFunction(StartDownloadGroup));
 		L.RegFunction("DownloadGroup", new LuaInterface.LuaCSFunction(DownloadGroup));
+		L.RegFunction("InitGroupList", new LuaInterface.LuaCSFunction(InitGroupList));
+		L.RegFunction("InitPackInfo", new LuaInterface.LuaCSFunction(InitPackInfo));
 		L.RegFunction("GetGroupSize", new LuaInterface.LuaCSFunction(GetGroupSize));
 		L.RegFunction("GetPackSize", new LuaInterface.LuaCSFunction(GetPackSize));
 		L.RegFunction("CheckDownloadedAll", new LuaInterface.LuaCSFunction(CheckDownloadedAll));
@@ -102,6 +104,37 @@ public class Helpers_ResourceHelperWrap
 			float o = Helpers.ResourceHelper.DownloadGroup(arg0, arg1, arg2, arg3);
 			LuaDLL.lua_pushnumber(L, o);
 			return 1;
+		}
+		catch (System.Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	static int InitGroupList(System.IntPtr L)
+	{
+		try
+		{
+			ToLua.CheckArgsCount(L, 1);
+			int[] arg0 = ToLua.CheckNumberArray<int>(L, 1);
+			Helpers.ResourceHelper.InitGroupList(arg0);
+			return 0;
+		}
+		catch (System.Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.LuaCSFunction))]
+	static int InitPackInfo(System.IntPtr L)
+	{
+		try
+		{
+			ToLua.CheckArgsCount(L, 0);
+			Helpers.ResourceHelper.InitPackInfo();
+			return 0;
 		}
 		catch (System.Exception e)
 		{

@@ -68,6 +68,7 @@ namespace Game.Tests
                                     R.DownloadGroup(1, true, 1, show('group 1 again'))
                                     R.DownloadGroup(42, true, 1, show('group 42'))
                                 end))
+                                R.DownloadGroup(42, true, 1, show('group 42 while group 1 downloads'))
                             end)
                         end)
                     end");
@@ -82,7 +83,43 @@ namespace Game.Tests
                 Assert.True(output.IndexOf("progress 1 ") < output.IndexOf("group 1: eFinish"));
                 Assert.Contains("group 1 again: eFinish nil", output);
                 Assert.Contains("group 42: eFileNotInCDNDict nil", output);
+                Assert.Contains("group 42 while group 1 downloads: eHttpProcessing nil", output);
                 Assert.Equal("blank bundle ui/panel12\n", File.ReadAllText(dir.File("writable/ui/panel12.ab")));
+            }
+        }
+
+        /// <summary>
+        /// The shipped resourcegroupconfig puts group 1's bundles in pack 1; Lua lists group 1 as
+        /// 3 MB and, as the game's Lua does, records the size it has downloaded.
+        /// </summary>
+        [Fact]
+        public void LuasGroupListAndTheShippedPackTableGiveTheSizesAndThePackIsDoneOnceDownloaded()
+        {
+            using (TempFolder dir = new TempFolder())
+            using (CdnServer cdn = new CdnServer(TempFolder.RepoFile("stubs/Cdn/sample"), 0))
+            {
+                Directory.CreateDirectory(dir.File("lua"));
+                File.WriteAllText(dir.File("lua/Main.lua"), "local R, cdn = CS.ResourceHelper, '" + cdn.BaseURL + @"'
+                    local function show(when)
+                        print(when .. ': ' .. R.GetGroupSize(1) .. ' ' .. R.GetPackSize(1) .. ' ' .. tostring(R.CheckDownloadedAll()))
+                    end
+                    function Main()
+                        R.InitGroupList({1, 3 * 1024 * 1024})
+                        R.InitPackInfo()
+                        show('listed')
+                        R.SetCDNBaseURL(cdn)
+                        R.DownloadFileListManifest(cdn .. '/assetbundleServerInfo.bytes', function()
+                            R.DownloadGroup(1, true, 4, function()
+                                CS.AppDataModel.SetVersionJsonByKey('recodeDownloadSize', R.GetPackSize(1))
+                                show('downloaded')
+                            end)
+                        end)
+                    end");
+
+                string output = StartTests.RunPlayer("--persistent", dir.File("writable"), "--lua", dir.File("lua"), "--frames", "120", "--fps", "60");
+
+                Assert.Contains("listed: 3.0 3.0 false", output);
+                Assert.Contains("downloaded: 3.0 3.0 true", output);
             }
         }
     }

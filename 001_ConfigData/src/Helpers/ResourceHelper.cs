@@ -7,8 +7,8 @@ namespace Helpers
     /// Resource downloads as Lua sees them, which LuaBinder registers: each call forwards to the
     /// UpdateManager's call of the same name. A result comes back through OnDownloadCallback:
     /// eFinish with null, or on a failure eError with the error (the file list's success passes its
-    /// latest version). A group's progress goes to the Lua table named with
-    /// ApplicationInterface.SetTable.
+    /// latest version), and a group refused while another downloads eHttpProcessing. A group's
+    /// progress goes to the Lua table named with ApplicationInterface.SetTable.
     /// </summary>
     public class ResourceHelper
     {
@@ -38,7 +38,7 @@ namespace Helpers
         public static float SetDownloadGroup(int groupid, bool checkFileExists, OnDownloadCallback callback)
         {
             float size = UpdateManager.Instance.SetDownloadGroup(groupid, checkFileExists, null, (error, id, version) => Report(callback, error));
-            ReportNothingToFetch(groupid, callback);
+            ReportNothingToFetch(groupid, size, callback);
             return size;
         }
 
@@ -50,8 +50,18 @@ namespace Helpers
         public static float DownloadGroup(int groupid, bool checkFileExists, int maxDownloadCount, OnDownloadCallback callback)
         {
             float size = UpdateManager.Instance.DownloadGroup(groupid, checkFileExists, maxDownloadCount, null, (error, id, version) => Report(callback, error));
-            ReportNothingToFetch(groupid, callback);
+            ReportNothingToFetch(groupid, size, callback);
             return size;
+        }
+
+        public static void InitGroupList(int[] groupList)
+        {
+            UpdateManager.Instance.InitGroupList(groupList);
+        }
+
+        public static void InitPackInfo()
+        {
+            UpdateManager.Instance.InitPackInfo();
         }
 
         public static float GetGroupSize(int groupid)
@@ -97,10 +107,16 @@ namespace Helpers
         /// <summary>
         /// A group with nothing to fetch gets no download (the UpdateManager is not busy after it),
         /// so no result comes from the UpdateManager: it is reported here, eFinish when the CDN's
-        /// list holds the group (it is up to date), eFileNotInCDNDict when it has no file of it.
+        /// list holds the group (it is up to date), eFileNotInCDNDict when it has no file of it. A
+        /// group refused (size -1) because another downloads is reported eHttpProcessing.
         /// </summary>
-        private static void ReportNothingToFetch(int groupid, OnDownloadCallback callback)
+        private static void ReportNothingToFetch(int groupid, float size, OnDownloadCallback callback)
         {
+            if (size < 0)
+            {
+                callback(CommonStateCode.eHttpProcessing, null);
+                return;
+            }
             if (UpdateManager.Instance.IsBusy)
             {
                 return;
