@@ -100,6 +100,83 @@ namespace Game.Tests
             }
         }
 
+        [Fact]
+        public void TheMainPlayersFirstPkModeChangeMarksTheOtherPlayers()
+        {
+            SceneSystemsTests.StartManagers();
+            actor_attr attr = new actor_attr();
+            attr.handle = 1;
+            attr.type = (int)eEntityType.EntityType_AvatarOwn;
+            attr.job = 1;
+            PlayerAvatar player = Lua.EntityInterface.CreatePlayer(attr);
+            actor_attr otherAttr = new actor_attr();
+            otherAttr.handle = 2;
+            otherAttr.type = (int)eEntityType.EntityType_Avatar;
+            OtherPlayer other = Lua.EntityInterface.CreateOtherPlayer(otherAttr);
+            try
+            {
+                player.EntityAttr.SetUInt((int)actor_def.P_PK_MOD, (uint)ePKMode.AllStrike);
+                Assert.Equal(EntityDefines.CampPlayerFoeValue, other.CampValue);
+            }
+            finally
+            {
+                Lua.EntityInterface.KillAllEntities();
+            }
+        }
+
+        [Fact]
+        public void ATeleportWithAShippedReasonMovesAsItsRowSaysAndAnUnknownReasonAsWithoutARow()
+        {
+            Creature npc = SceneSystemsTests.Npc(9);
+            List<string> log = new List<string>();
+            Application.LogCallback onLog = (condition, stack, type) => log.Add(condition);
+            Application.logMessageReceived += onLog;
+            try
+            {
+                Lua.EntityInterface.HandleEntityTeleport(9, 7, 2000, 3000, 0, 1);
+                Assert.Equal(new Vector2(20, 30), new Vector2(npc.transform.position.x, npc.transform.position.z));
+                Assert.Empty(log);
+
+                Lua.EntityInterface.HandleEntityTeleport(9, 8, 1000, 500, 0, 1);
+                Assert.Equal(new Vector2(10, 5), new Vector2(npc.transform.position.x, npc.transform.position.z));
+                Assert.Contains(log, line => line.StartsWith("unable to find 8 in"));
+            }
+            finally
+            {
+                Application.logMessageReceived -= onLog;
+                Lua.EntityInterface.KillAllEntities();
+            }
+        }
+
+        [Fact]
+        public void ADropOfAShippedItemShowsItsLookAndOneOfAnUnknownItemNone()
+        {
+            using (TempFolder dir = new TempFolder())
+            {
+                Directory.CreateDirectory(dir.File("lua"));
+                File.WriteAllText(dir.File("lua/Main.lua"), @"
+                    local function look(handle, item)
+                        local a = CS.monster_attr.New()
+                        a.handle = handle
+                        a:SetInt(0, 22)
+                        a:SetInt(1, item)
+                        local t = CS.EntityInterface.CreateNonPlayer(a).transform
+                        for i = 0, t.childCount - 1 do
+                            if t:GetChild(i).childCount > 0 then return t:GetChild(i):GetChild(0).gameObject.name end
+                        end
+                        return 'none'
+                    end
+                    function Main()
+                        print('looks: ' .. look(201, 1001) .. ' ' .. look(202, 9))
+                    end");
+                string output = StartTests.RunPlayer("--persistent", dir.File("writable"), "--lua", dir.File("lua"), "--frames", "120");
+
+                Assert.Contains("looks: effects/fx_501 none", output);
+                Assert.Contains("unable to find 9 in", output);
+                Assert.DoesNotContain("Reader File", output);
+            }
+        }
+
         /// <summary>
         /// Attribute keys: 0 type, 1 id, 2 and 3 the position in centimetres, 62 an actor's job.
         /// </summary>

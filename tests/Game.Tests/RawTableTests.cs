@@ -78,22 +78,11 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void LanguageAnswersTheLangTableTextOrTheKeyItself()
+        public void LanguageAnswersTheShippedTextOrTheKeyItself()
         {
-            using (TempFolder dir = new TempFolder())
-            {
-                System.IO.Directory.CreateDirectory(dir.File("config/rawdata"));
-                RawFile file = new RawFile();
-                file.StartWrite();
-                WriteHeader(file, lang.MAXKEY, lang.CRC, 1);
-                RawFileWritter.Write(file, "skillUse_NoHP");
-                RawFileWritter.Write(file, "生命不足");
-                file.EndWrite(dir.File("config/rawdata/lang.data"));
-
-                RawDataConfig.s_RootPath = dir.Path + "/";
-                Assert.Equal("生命不足", Language.Get("skillUse_NoHP"));
-                Assert.Equal("relation_0", Language.Get("relation_0"));
-            }
+            RawDataConfig.s_RootPath = TempFolder.RepoFile("StreamingAssets") + "/";
+            Assert.Equal("The message is too long", Language.Get("chat_max_input_error"));
+            Assert.Equal("relation_0", Language.Get("relation_0"));
         }
 
         [Fact]

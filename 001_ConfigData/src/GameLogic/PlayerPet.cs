@@ -38,5 +38,16 @@ namespace GameLogic
             _mCampValue = ConfigData.EntityDefines.CampPlayerFriendlyValue;
             _mTeamID = 1;
         }
+
+        /// <summary>
+        /// Made on the first StartAI: one manager whose states Lua names.
+        /// </summary>
+        protected override void InitAIState()
+        {
+            mAIState = gameObject.AddComponent<GameState.AI.AIStateManagerBehavior>();
+            mAIState.AddManager(new GameState.AI.AIPetStateHook());
+            mAIState.InitAI(this);
+            mHasAIState = true;
+        }
     }
 }

@@ -11,10 +11,15 @@ namespace GameState.AI
             AIStateBase state = base.GetState(name);
             if (state == null)
             {
-                state = new AIStatePlayerBase(name);
+                state = NewState(name);
                 AddState(state);
             }
             return state;
+        }
+
+        protected virtual AIStateBase NewState(string name)
+        {
+            return new AIStatePlayerBase(name);
         }
     }
 }
