@@ -177,6 +177,44 @@ namespace Game.Tests
             }
         }
 
+        [Fact]
+        public void LuaMakesAPetOfTheMainPlayerAsHisOwnAndStartsItsAIButAnothersPetIsRefused()
+        {
+            using (TempFolder dir = new TempFolder())
+            {
+                Directory.CreateDirectory(dir.File("lua"));
+                File.WriteAllText(dir.File("lua/Main.lua"), @"
+                    local PI = CS.PetInterface
+                    local function pet(handle, owner)
+                        local a = CS.monster_attr.New()
+                        a.handle = handle
+                        a.owner = owner
+                        a.name = 'pet' .. handle
+                        a:SetInt(0, 8)
+                        a:SetInt(1, 1001)
+                        return CS.EntityInterface.CreateNonPlayer(a)
+                    end
+                    function Main()
+                        local player = CS.actor_attr.New()
+                        player.handle = 1
+                        player:SetInt(0, 2)
+                        player:SetInt(62, 1)
+                        CS.EntityInterface.CreatePlayer(player)
+                        PI.StartupApplication()
+                        local mine, other = pet(301, 1), pet(302, 5)
+                        PI.RegisterBattlePlayerPet(mine, 1, true)
+                        PI.StartAI('follow')
+                        print('mine: ' .. tostring(mine) .. ' ' .. mine:HasAIModuleRunning() .. ' ' .. tostring(PI.IsStartAIAsGroup))
+                        print('other: ' .. tostring(other) .. ' ' .. tostring(pcall(PI.RegisterBattlePlayerPet, other, 1, true)))
+                    end");
+                string output = StartTests.RunPlayer("--persistent", dir.File("writable"), "--lua", dir.File("lua"), "--frames", "120");
+
+                Assert.Contains("mine: pet301 (GameLogic.PlayerPet) 0 true", output);
+                Assert.Contains("other: OtherPet (GameLogic.OtherPet) false", output);
+                Assert.DoesNotContain("Reader File", output);
+            }
+        }
+
         /// <summary>
         /// Attribute keys: 0 type, 1 id, 2 and 3 the position in centimetres, 62 an actor's job.
         /// </summary>
