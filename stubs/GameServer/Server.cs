@@ -2,7 +2,7 @@
 // It listens on 127.0.0.1, takes many clients, speaks the game's packet format and salt handshake
 // (the game's own NetPacket, Encrypt and NetWorkService.CutPacket), and answers what a client sends,
 // computed from the packet: public chat (9/1) to every client, private chat (9/2) to the other
-// clients as 9/3, a drop pickup (15/1) with its result (15/1) and the drop's removal (15/3). Each
+// clients as 9/3 and its sender's confirmation (9/7), a drop pickup (15/1) with its result (15/1) and the drop's removal (15/3). Each
 // client is an actor numbered in connection order, named "player" and its number, at level 1.
 // Lines typed on its console send what only a server starts (see Command).
 using System;
@@ -19,7 +19,6 @@ namespace GameServer
         public const string Usage =
             "console lines, each sent to every client:\n" +
             "  notice LEVEL TYPE TEXT               announcement 9/2 (for players of LEVEL and up)\n" +
-            "  punish REASON VALUE                  punishment notice 9/7\n" +
             "  drop X Z ITEM COUNT MONSTER SCENE    client drop 26/7 (X, Z: grid cells)\n" +
             "  petskill STATE SKILL VALUE HANDLE    pet skill use 34/15";
 
@@ -91,11 +90,6 @@ namespace GameServer
                             np.WriteByte(byte.Parse(words[1]));
                             np.WriteByte(byte.Parse(words[2]));
                             np.WriteString(words.Length > 3 ? words[3] : string.Empty);
-                            break;
-                        case "punish":
-                            np = m_router.CreatePacket(9, 7);
-                            np.WriteByte(byte.Parse(words[1]));
-                            np.WriteInt(int.Parse(words[2]));
                             break;
                         case "drop":
                             words = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
@@ -266,7 +260,10 @@ namespace GameServer
             SendToAll(chat, null);
         }
 
-        /// <summary>9/2: target actor, its name, message type, text; to the other clients as 9/3.</summary>
+        /// <summary>
+        /// 9/2: target actor, its name, message type, text; to the other clients as 9/3, and to the
+        /// sender 9/7 (reason 0, 1: sent), which puts its line into its private history.
+        /// </summary>
         private void OnPrivateChat(NetPacket np)
         {
             np.ReadUInt();
@@ -282,6 +279,10 @@ namespace GameServer
             chat.WriteByte(0);
             chat.WriteString(message);
             SendToAll(chat, sender);
+            NetPacket sent = m_router.CreatePacket(9, 7);
+            sent.WriteByte(0);
+            sent.WriteInt(1);
+            Send(sender, sent);
         }
 
         /// <summary>15/1: a drop's handle; the sender gets 15/1 (error code 0, the handle), every client 15/3.</summary>
