@@ -7,9 +7,11 @@ using ConfigData;
 using Framework;
 using GameCore;
 using GameLogic;
+using GameLogic.GUI;
 using LuaInterface;
 using NetWorkUnit;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 namespace Game.Tests
@@ -33,12 +35,19 @@ namespace Game.Tests
                     function(err) print('network error', err) end, function() print('network timeout') end)
             end";
 
+        private const string ChatWindowLua = @"
+            ChatWin = {}
+            function ChatWin:OnChannelChanged(channel, inputable) print('channel changed', channel, inputable) end
+            CS.UIManager.sOnVELNOZOWindowLuaLoaded = function(param, go) Win = CS.ChatWindow.GetComponent_ChatWindow(go) end
+            CS.UIManager.LoadWindow('chat', 'ui/chatwindow', 'ChatWin')";
+
         private readonly TempFolder m_dir = new TempFolder();
         private readonly Looper m_looper = Looper.Create();
         private readonly List<string> m_log = new List<string>();
         private readonly GameServer.Server m_server = new GameServer.Server(0);
         private NetWorkService m_main;
         private LuaState L;
+        private GameObject m_gui;
 
         public NetworkTests()
         {
@@ -51,6 +60,11 @@ namespace Game.Tests
             UnityEngine.Object.DestroyImmediate(m_looper.gameObject);
             m_server.Dispose();
             NetworkManager.Instance.SetNetWorkService(null);
+            if (m_gui != null)
+            {
+                UnityEngine.Object.DestroyImmediate(m_gui);
+                Lua.UIManager.sOnVELNOZOWindowLuaLoaded = null;
+            }
             if (L != null)
             {
                 ChatInterface.UnBindLua();
@@ -116,6 +130,34 @@ namespace Game.Tests
             UpdateManagerTests.RunUntil(() => Logged("connected") || Logged("network "));
         }
 
+        /// <summary>
+        /// The shipped chat window's bundle, loaded by Lua onto the UI layer of a GUI root of the
+        /// test's own; Lua's Win is its ChatWindow.
+        /// </summary>
+        private ChatWindow OpenChatWindow()
+        {
+            m_gui = new GameObject("GUI_ROOT");
+            GameObject layer = new GameObject("layer");
+            layer.transform.SetParent(m_gui.transform);
+            m_gui.AddComponent<VELNOZO.VELNOZOManager>().UICanvas.Add(layer.transform);
+            Loaders.AssetLoader.GetInstance();
+            if (PoolSystem.AssetCacheManager.GetCachedAsset("ui/chatwindow") == null)
+            {
+                AssetBundle bundle = AssetBundle.LoadFromFile(TempFolder.RepoFile("StreamingAssets/AssetBundles/ui/chatwindow"));
+                PoolSystem.AssetCacheManager.CachingAsset("ui/chatwindow", 0, new AssetBundleBuilder.AssetBundleRef("ui/chatwindow", bundle));
+            }
+            L.DoString(ChatWindowLua);
+            UpdateManagerTests.RunUntil(() => ChatWindow.Instance != null);
+            return ChatWindow.Instance;
+        }
+
+        /// <summary>The text of the newest line of the window's message list.</summary>
+        private static string LastLine(ChatWindow window)
+        {
+            Transform lines = window.ChatHandler.ChatBoxList.Content;
+            return lines.GetChild(lines.childCount - 1).GetComponent<Text>().text;
+        }
+
         private NetWorkService Channel(int port, List<string> events)
         {
             NetWorkService channel = new NetWorkService(1);
@@ -153,6 +195,63 @@ namespace Game.Tests
             Assert.True(Logged("private\t2\tplayer2\tjust for you"));
             RefList<ChatMessageBase> list = ChatInterface.Instance.GetPrivateChatMessageList();
             Assert.Equal("just for you", ((ChatStruct)list[list.Count - 1]).msg);
+        }
+
+        [Fact]
+        public void LuaOpensTheChatWindowSwitchesItsChannelAndTypedTextComesBackIntoItsList()
+        {
+            StartGame();
+            ChatWindow window = OpenChatWindow();
+            L.DoString(@"
+                Win:SetCurrentChannel(1)
+                Win:DOSend()
+                Win.InputField.text = 'hello map'
+                Win:DOSend()");
+            UpdateManagerTests.RunUntil(() => Logged("public\t1\tplayer1\thello map"));
+
+            Assert.True(Logged("channel changed\t1\ttrue"));
+            Assert.False(window.ButtonList[1].interactable);
+            Assert.True(window.ButtonList[1].transform.Find("DisImage").gameObject.activeSelf);
+            Assert.True(window.ButtonList[0].interactable);
+            Assert.False(window.ButtonList[0].transform.Find("DisImage").gameObject.activeSelf);
+            Assert.Equal("player1: hello map", LastLine(window));
+            Assert.Single(m_log.FindAll(line => line.StartsWith("public")));
+        }
+
+        [Fact]
+        public void WithTheChatWindowOpenLuaChoosesAnotherClientAsPartnerAndThePrivateMessageReachesIt()
+        {
+            StartGame();
+            List<string> events = new List<string>();
+            Channel(m_server.Port, events);
+            UpdateManagerTests.RunUntil(() => events.Count > 0);
+            OpenChatWindow();
+            L.DoString(@"
+                print('no partner', CS.ChatInterface.Req_SendPrivateMsg('to nobody'))
+                CS.ChatInterface.SetPrivateChatActorIdAndName(2, 'player2')
+                CS.ChatInterface.SetCurrentChatByActorID(2)
+                CS.ChatInterface.Req_SendPrivateMsg('just for player2')");
+            UpdateManagerTests.RunUntil(() => Logged("private\t1\tplayer1\tjust for player2"));
+
+            Assert.True(Logged("no partner\tfalse"));
+            Assert.False(Logged("private\t1\tplayer1\tto nobody"));
+        }
+
+        [Fact]
+        public void TheServersReplyToAPrivateMessagePutsTheSentLineIntoTheSendersHistory()
+        {
+            StartGame();
+            ChatWindow window = OpenChatWindow();
+            L.DoString(@"
+                Win:SetCurrentChannel(4)
+                CS.ChatInterface.SetPrivateChatActorIdAndName(9, 'player9')
+                CS.ChatInterface.SetCurrentChatByActorID(9)
+                CS.ChatInterface.Req_SendPrivateMsg('are you there')");
+            RefList<ChatMessageBase> list = null;
+            UpdateManagerTests.RunUntil(() => (list = ChatInterface.Instance.GetPrivateChatMessageList()) != null);
+
+            Assert.Equal("are you there", ((ChatStruct)list[0]).msg);
+            Assert.Equal("me: are you there", LastLine(window));
         }
 
         [Fact]
