@@ -216,6 +216,9 @@ namespace Game.Tests
             Assert.False(window.ButtonList[0].transform.Find("DisImage").gameObject.activeSelf);
             Assert.Equal("player1: hello map", LastLine(window));
             Assert.Single(m_log.FindAll(line => line.StartsWith("public")));
+            L.DoString("Win:SetCurrentChannel(0)");
+            EngineLoop.RunFrame(0.02f);
+            Assert.Equal(0, window.ChatHandler.ChatBoxList.Content.childCount);
         }
 
         [Fact]

@@ -26,7 +26,7 @@ namespace Framework
         }
 
         /// <summary>
-        /// Shows the whole buffer of the current tab again.
+        /// Shows the whole buffer of the current tab again, its times too (none left from before).
         /// </summary>
         public void Reload()
         {
@@ -35,6 +35,8 @@ namespace Framework
                 return;
             }
             ChatBoxList.Clear();
+            ChatBoxList.CleanAllChatTime();
+            VELNOZOChatBoxList._preChatStruct = null;
             ChatBoxList.CurrentChannel = CurrentChannel;
             RefList<ChatMessageBase> list = CurrentChannel == (int)eChatChannel.ePrivate
                 ? ChatInterface.Instance.GetPrivateChatMessageList()
