@@ -258,9 +258,10 @@ namespace LuaInterface
             return values;
         }
 
+        /// <summary>A Lua sequence as object[]; a table in it is read as an object[] too (e.g. a list of rows).</summary>
         public static object[] CheckObjectArray(IntPtr L, int pos)
         {
-            return CheckArray<object>(L, pos, ToVarObject);
+            return CheckArray<object>(L, pos, (l, i) => Lua.FromIntPtr(l).Type(i) == LuaType.Table ? CheckObjectArray(l, i) : ToVarObject(l, i));
         }
 
         public static T[] CheckObjectArray<T>(IntPtr L, int pos)
