@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using ActorSystem;
 using GameLogic;
 using GameState.Command;
 using UnityEngine;
@@ -6,7 +8,8 @@ namespace GameState.AI
 {
     /// <summary>
     /// The player attacks its current target: with the skill set as usable (use-skill), or with
-    /// its normal attack combo (normal attack). Out of range it walks to the target. One skill
+    /// its normal attack combo (normal attack; with no target, the nearest enemy in the AI's aware
+    /// range). Out of range it walks to the target. One skill
     /// ends the use-skill state, which casts with no target too; the normal attack goes on while its manager's execution count
     /// allows (0 stops it after the attack running).
     /// </summary>
@@ -41,6 +44,8 @@ namespace GameState.AI
             if (mAttacked && (!mNormalAttack || mManager.ExecutionCount == 0))
                 return false;
             Creature target = owner.CurrentTarget;
+            if (mNormalAttack && (target == null || target.IsDead))
+                target = TargetNearestEnemy(owner as PlayerAvatar);
             if (target == null || target.IsDead)
             {
                 // A skill with no target (on the player itself) is cast where the player stands.
@@ -61,6 +66,21 @@ namespace GameState.AI
             owner.StopMove(false, true);
             mAttacked = owner.RunUsableSkill(-1f, -1f) || mAttacked;
             return true;
+        }
+
+        /// <summary>
+        /// Makes the nearest creature of the player's target camps (CheckEntityInRangeTypo) within
+        /// the AI's aware range the current target; null when there is none.
+        /// </summary>
+        private Creature TargetNearestEnemy(PlayerAvatar owner)
+        {
+            List<ActorEasyCollider2D.CollideInfo> found = new List<ActorEasyCollider2D.CollideInfo>();
+            EntityManager.Instance.DetectEntityInCircle(owner.Handle, owner.CheckEntityInRangeTypo, mManager.AverageAwareRange, true, true, ref found);
+            if (found.Count == 0)
+                return null;
+            found.Sort((a, b) => a.distance.CompareTo(b.distance));
+            owner.SetCurrentTarget(found[0].entity);
+            return found[0].entity;
         }
     }
 }
