@@ -4,7 +4,7 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// Maps, scene traps and player input from the start: the player runs a Main.lua that makes
+    /// Maps, scene traps, skills and player input from the start: the player runs a Main.lua that makes
     /// entities through EntityInterface and drives SceneInterface and PlayerInput through their
     /// bindings. Attribute keys: 0 type, 1 id, 2 and 3 the position in centimetres, 4 and 5 where
     /// it goes (there already), 11 the move speed in centimetres a second, 51 a trap's distance
@@ -66,6 +66,38 @@ namespace Game.Tests
             Assert.Contains("GridMap: navigation grid of 40 x 40 cells", output);
             Assert.Contains("[MapLoader] LoadFinish", output);
             Assert.Contains("player stands at 5.00 0.00 5.00", output);
+        }
+
+        [Fact]
+        public void LuaGivesThePlayerItsSkillsAndItsAutoAttackTakesTheNearestMonster()
+        {
+            // The list holds skill 101 (the normal attack, cast from 2 units; its action lasts
+            // 0.5 s), not 102. Monster 102 stands 3.6 units away, 101 stands 4.
+            string output = RunMain(@"
+                function Main()
+                    local player = MainPlayer()
+                    EI.CreateNonPlayer(Attr(CS.monster_attr, 101, 3, 1001, 900, 500, 0))
+                    local near = EI.CreateNonPlayer(Attr(CS.monster_attr, 102, 3, 1001, 300, 800, 0))
+                    player:InitWithNetSkillList({{101, 1, 0, true, 1}}, 0)
+                    player:CommandSkill(102, 1, false, 101)
+                    print('skill 102 casts ' .. tostring(player.RunningMainCommand ~= nil))
+                    player:CommandSkill(101, 1, false, 101)
+                    print('skill 101 casts ' .. tostring(player.RunningMainCommand ~= nil))
+                    After(0.6, function()
+                        print('skill 101 done ' .. tostring(player.RunningMainCommand == nil))
+                        player:StartNormalAttack()
+                        After(0.8, function()
+                            local p, m = player.transform.position, near.transform.position
+                            print(string.format('attacks %d from %.1f casting %s', player.CurrentTargetHandle,
+                                math.sqrt((p.x - m.x) ^ 2 + (p.z - m.z) ^ 2), tostring(player.RunningMainCommand ~= nil)))
+                        end)
+                    end)
+                end");
+
+            Assert.Contains("skill 102 casts false", output);
+            Assert.Contains("skill 101 casts true", output);
+            Assert.Contains("skill 101 done true", output);
+            Assert.Matches(@"attacks 102 from 1\.\d casting true", output);
         }
 
         [Fact]
