@@ -4,9 +4,9 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// Maps, scene traps, skills and player input from the start: the player runs a Main.lua that makes
-    /// entities through EntityInterface and drives SceneInterface and PlayerInput through their
-    /// bindings. Attribute keys: 0 type, 1 id, 2 and 3 the position in centimetres, 4 and 5 where
+    /// Maps, scene traps, skills and player input from the start: the player runs a Main.lua that
+    /// makes entities through EntityInterface and drives SceneInterface and PlayerInput through
+    /// their bindings. Attribute keys: 0 type, 1 id, 2 and 3 the position in centimetres, 4 and 5 where
     /// it goes (there already), 11 the move speed in centimetres a second, 51 a trap's distance
     /// moved, 62 an actor's job.
     /// </summary>
