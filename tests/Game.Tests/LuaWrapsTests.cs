@@ -85,6 +85,45 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AWindowThatLoadWindowHandsLuaIsShownCalledAndClosed()
+        {
+            using (TempFolder dir = new TempFolder())
+            {
+                File.WriteAllText(dir.File("hello"), "Lua.VELNOZOWindowLua, Game\n");
+                Loaders.AssetLoader.GetInstance();
+                PoolSystem.AssetCacheManager.CachingAsset("ui/hello", 0, new AssetBundleBuilder.AssetBundleRef("ui/hello", AssetBundle.LoadFromFile(dir.File("hello"))));
+                GameObject gui = new GameObject("GUI_ROOT");
+                gui.AddComponent<VELNOZO.VELNOZOManager>();
+                try
+                {
+                    L.DoString(@"
+                        Hello = {}
+                        function Hello:Greet(who) greeted = tostring(self == Hello) .. ' ' .. who end
+                        CS.UIManager.InsertCanvas(0, UnityEngine.GameObject.New('top layer'))
+                        CS.UIManager.sOnVELNOZOWindowLuaLoaded = function(param, go) window = go:GetComponent(typeof(CS.VELNOZOWindowLua)) end
+                        CS.UIManager.LoadWindow('hello', 'ui/hello', 'Hello', true, false)
+                        function Loaded() return tostring(window ~= nil) end");
+                    UpdateManagerTests.RunUntil(() => CallLua("", "Loaded") == "true");
+
+                    Assert.Equal("false true true lua false", CallLua(@"
+                        function Use()
+                            local hidden = window.gameObject.activeSelf
+                            window:Show()
+                            local shown = window.gameObject.activeSelf
+                            window:Call('Greet', 'lua')
+                            window:Close()
+                            return table.concat({tostring(hidden), tostring(shown), greeted, tostring(window.gameObject.activeSelf)}, ' ')
+                        end", "Use"));
+                }
+                finally
+                {
+                    UnityEngine.Object.DestroyImmediate(gui);
+                    UnityEngine.Object.DestroyImmediate(GameObject.Find("top layer"));
+                }
+            }
+        }
+
+        [Fact]
         public void CallsThatFitNoOverloadAreLuaErrorsThatPcallCatches()
         {
             string errors = CallLua(@"
