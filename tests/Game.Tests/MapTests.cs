@@ -69,6 +69,29 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AnOwnerAndANameSetFromLuaAreWhatTheMonsterMadeFromThemHolds()
+        {
+            // Monster 201 is the main player's (handle 1): a summon in the player's friendly camp
+            // (1 << 24); 202 has no owner and is hostile (1 << 27).
+            string output = RunMain(@"
+                local function Monster(handle, owner, name)
+                    local a = Attr(CS.monster_attr, handle, 3, 1001, 700, 500, 0)
+                    a.owner = owner
+                    a.name = name
+                    return EI.CreateNonPlayer(a)
+                end
+                function Main()
+                    MainPlayer()
+                    for _, e in ipairs({Monster(201, 1, 'Rex'), Monster(202, 0, 'Wolf')}) do
+                        print(string.format('%s: %s owned by %d, camp %d', e.EntityName, tostring(e), e.EntityAttr.owner, e.CampValue))
+                    end
+                end");
+
+            Assert.Contains("Rex: Summon (GameLogic.Summon) owned by 1, camp 16777216", output);
+            Assert.Contains("Wolf: Wolf (GameLogic.Monster) owned by 0, camp 134217728", output);
+        }
+
+        [Fact]
         public void LuaGivesThePlayerItsSkillsAndItsAutoAttackTakesTheNearestMonster()
         {
             // The list holds skill 101 (the normal attack, cast from 2 units; its action lasts

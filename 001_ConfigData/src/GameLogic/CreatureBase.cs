@@ -319,9 +319,13 @@ namespace GameLogic
             _mCampValue = val;
         }
 
+        /// <summary>
+        /// Applies the camp that InitAIProperty chose (a summon of the player's sides with it), or
+        /// the type's friendly camps when it chose none.
+        /// </summary>
         public override void InitCampOfType()
         {
-            SetCampValue(EntityDefines.GetEntityFriendlyCamp(mObjectType));
+            SetCampValue(_mCampValue != 0 ? _mCampValue : EntityDefines.GetEntityFriendlyCamp(mObjectType));
         }
 
         public virtual bool SetCampValueByStandPoint()
