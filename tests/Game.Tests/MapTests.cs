@@ -124,6 +124,23 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AfterEnteringTheShippedMapCanMoveAnswersByItsGrid()
+        {
+            // Map 1001's grid: 40 x 40 walkable cells of 0.5, so 20 units a side.
+            string output = RunMain(@"
+                local function CanMove(x, z) return tostring(CS.MapHelper.CanMove(x, z, 0.5)) end
+                function Main()
+                    MainPlayer()
+                    print('before the map ' .. CanMove(5, 5))
+                    SI.LoadSceneMap(0, 1, 500, 500, 0, 'Test Field', '1001', 0)
+                    After(0.5, function() print('in the map ' .. CanMove(5, 5) .. ', off its grid ' .. CanMove(25, 5)) end)
+                end");
+
+            Assert.Contains("before the map false", output);
+            Assert.Contains("in the map true, off its grid false", output);
+        }
+
+        [Fact]
         public void ATrapWalksItsPathAndEndsWhereItEnds()
         {
             // Path 1 runs (0, 0), (3, 0), (3, 4) from where the trap stands: 7 units, walked at 7
