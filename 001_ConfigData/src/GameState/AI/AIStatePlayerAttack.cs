@@ -9,8 +9,8 @@ namespace GameState.AI
     /// <summary>
     /// The player attacks its current target: with the skill set as usable (use-skill), or with
     /// its normal attack combo (normal attack; with no target, the nearest enemy in the AI's aware
-    /// range). Out of range it walks to the target. One skill
-    /// ends the use-skill state, which casts with no target too; the normal attack goes on while its manager's execution count
+    /// range). Out of range it walks to the target. One skill ends the use-skill state, which
+    /// casts with no target too; the normal attack goes on while its manager's execution count
     /// allows (0 stops it after the attack running).
     /// </summary>
     public class AIStatePlayerAttack : AIStatePlayerBase
