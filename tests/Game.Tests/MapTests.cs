@@ -4,9 +4,9 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// Maps, scene traps and player input from the start: the player runs a Main.lua that makes
-    /// entities through EntityInterface and drives SceneInterface and PlayerInput through their
-    /// bindings. Attribute keys: 0 type, 1 id, 2 and 3 the position in centimetres, 4 and 5 where
+    /// Maps, scene traps, skills and player input from the start: the player runs a Main.lua that
+    /// makes entities through EntityInterface and drives SceneInterface and PlayerInput through
+    /// their bindings. Attribute keys: 0 type, 1 id, 2 and 3 the position in centimetres, 4 and 5 where
     /// it goes (there already), 11 the move speed in centimetres a second, 51 a trap's distance
     /// moved, 62 an actor's job.
     /// </summary>
@@ -94,6 +94,78 @@ namespace Game.Tests
             Assert.True(started > output.IndexOf("[MapLoader] LoadFinish"), output);
             Assert.True(output.LastIndexOf("[MapLoader] LoadFinish") > started);
             Assert.DoesNotContain("a first map callback", output);
+        }
+
+        [Fact]
+        public void AnOwnerAndANameSetFromLuaAreWhatTheMonsterMadeFromThemHolds()
+        {
+            // Monster 201 is the main player's (handle 1): a summon in the player's friendly camp
+            // (1 << 24); 202 has no owner and is hostile (1 << 27).
+            string output = RunMain(@"
+                local function Monster(handle, owner, name)
+                    local a = Attr(CS.monster_attr, handle, 3, 1001, 700, 500, 0)
+                    a.owner = owner
+                    a.name = name
+                    return EI.CreateNonPlayer(a)
+                end
+                function Main()
+                    MainPlayer()
+                    for _, e in ipairs({Monster(201, 1, 'Rex'), Monster(202, 0, 'Wolf')}) do
+                        print(string.format('%s: %s owned by %d, camp %d', e.EntityName, tostring(e), e.EntityAttr.owner, e.CampValue))
+                    end
+                end");
+
+            Assert.Contains("Rex: Summon (GameLogic.Summon) owned by 1, camp 16777216", output);
+            Assert.Contains("Wolf: Wolf (GameLogic.Monster) owned by 0, camp 134217728", output);
+        }
+
+        [Fact]
+        public void LuaGivesThePlayerItsSkillsAndItsAutoAttackTakesTheNearestMonster()
+        {
+            // The list holds skill 101 (the normal attack, cast from 2 units; its action lasts
+            // 0.5 s), not 102. Monster 102 stands 3.6 units away, 101 stands 4.
+            string output = RunMain(@"
+                function Main()
+                    local player = MainPlayer()
+                    EI.CreateNonPlayer(Attr(CS.monster_attr, 101, 3, 1001, 900, 500, 0))
+                    local near = EI.CreateNonPlayer(Attr(CS.monster_attr, 102, 3, 1001, 300, 800, 0))
+                    player:InitWithNetSkillList({{101, 1, 0, true, 1}}, 0)
+                    player:CommandSkill(102, 1, false, 101)
+                    print('skill 102 casts ' .. tostring(player.RunningMainCommand ~= nil))
+                    player:CommandSkill(101, 1, false, 101)
+                    print('skill 101 casts ' .. tostring(player.RunningMainCommand ~= nil))
+                    After(0.6, function()
+                        print('skill 101 done ' .. tostring(player.RunningMainCommand == nil))
+                        player:StartNormalAttack()
+                        After(0.8, function()
+                            local p, m = player.transform.position, near.transform.position
+                            print(string.format('attacks %d from %.1f casting %s', player.CurrentTargetHandle,
+                                math.sqrt((p.x - m.x) ^ 2 + (p.z - m.z) ^ 2), tostring(player.RunningMainCommand ~= nil)))
+                        end)
+                    end)
+                end");
+
+            Assert.Contains("skill 102 casts false", output);
+            Assert.Contains("skill 101 casts true", output);
+            Assert.Contains("skill 101 done true", output);
+            Assert.Matches(@"attacks 102 from 1\.\d casting true", output);
+        }
+
+        [Fact]
+        public void AfterEnteringTheShippedMapCanMoveAnswersByItsGrid()
+        {
+            // Map 1001's grid: 40 x 40 walkable cells of 0.5, so 20 units a side.
+            string output = RunMain(@"
+                local function CanMove(x, z) return tostring(CS.MapHelper.CanMove(x, z, 0.5)) end
+                function Main()
+                    MainPlayer()
+                    print('before the map ' .. CanMove(5, 5))
+                    SI.LoadSceneMap(0, 1, 500, 500, 0, 'Test Field', '1001', 0)
+                    After(0.5, function() print('in the map ' .. CanMove(5, 5) .. ', off its grid ' .. CanMove(25, 5)) end)
+                end");
+
+            Assert.Contains("before the map false", output);
+            Assert.Contains("in the map true, off its grid false", output);
         }
 
         [Fact]
