@@ -69,6 +69,18 @@ namespace GameLogic
             return true;
         }
 
+        /// <summary>
+        /// The model: an actor, added when the creature has none, tells the creature of each body
+        /// it loads.
+        /// </summary>
+        public override void InitComponents(int behaviorCount, bool collider2D, bool collider3D)
+        {
+            base.InitComponents(behaviorCount, collider2D, collider3D);
+            if (!m_hasActor)
+                actor = gameObject.AddComponent<ActorSystem.Actor>();
+            m_actor.SetBodyLoadCallback(OnBodyPartChanged, null);
+        }
+
         public override void InitProperty()
         {
             base.InitProperty();
