@@ -12,7 +12,7 @@ namespace Game.Tests
     /// </summary>
     public class MapTests
     {
-        private const string Lib = @"
+        internal const string Lib = @"
             EI, EM, SI, PI = CS.EntityInterface, CS.EntityManager, CS.SceneInterface, CS.PlayerInput
             function Attr(class, handle, type, id, x, z, speed)
                 local a = class.New()
@@ -38,7 +38,7 @@ namespace Game.Tests
             function After(seconds, f) EM.Instance:AddDelayCallback(seconds, f) end
             ";
 
-        private static string RunMain(string main)
+        internal static string RunMain(string main)
         {
             using (TempFolder dir = new TempFolder())
             {

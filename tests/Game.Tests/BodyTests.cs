@@ -1,0 +1,66 @@
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// Bodies from the start: Lua makes the shipped monster, NPC and main player with their
+    /// charmodelinfo bodies (1001, 2001, 1), the player wearing the shipped weapon 101 (key 51) and
+    /// wing 201 (key 56) shown (key 94, the show bits). A body stands under the actor's modelRoot
+    /// and takes its creature's name.
+    /// </summary>
+    public class BodyTests
+    {
+        private const string Lib = @"
+            function Body(class, handle, type, id, name, body)
+                local a = Attr(class, handle, type, id, 500, 500, 400)
+                a.name, a.body = name, body
+                return a
+            end
+            function Hero()
+                local a = Body(CS.actor_attr, 1, 2, 1, 'hero', 1)
+                a:SetInt(62, 1) a:SetInt(94, 3) a:SetUInt(51, 101) a:SetUInt(56, 201)
+                return EI.CreatePlayer(a)
+            end
+            function Holds(node)
+                return node.childCount > 0 and node:GetChild(0).gameObject.name or 'nothing'
+            end
+            ";
+
+        [Fact]
+        public void LuaMakesEntitiesWithTheirBodiesAndPlaysAnEffectOnTheMonstersBody()
+        {
+            string output = MapTests.RunMain(Lib + @"
+                function Main()
+                    local made = {EI.CreateNonPlayer(Body(CS.monster_attr, 101, 3, 1001, 'wolf', 1001)),
+                        EI.CreateNonPlayer(Body(CS.monster_attr, 102, 10, 2001, 'elder', 2001)), Hero()}
+                    for _, c in ipairs(made) do
+                        print('body: ' .. c.BodyTransform.parent.gameObject.name .. '/' .. c.BodyTransform.gameObject.name)
+                    end
+                    local effect = CS.EffectInterface.EntityPlayEffect(101, 'HP_HITMASS', 501)
+                    print('effect ' .. effect .. ', HP_HITMASS holds ' .. made[1].BodyTransform:Find('HP_HITMASS').childCount)
+                    print('unknown: ' .. CS.EffectInterface.EntityPlayEffect(101, 'HP_HITMASS', 999))
+                end");
+
+            Assert.Contains("body: modelRoot/wolf", output);
+            Assert.Contains("body: modelRoot/elder", output);
+            Assert.Contains("body: modelRoot/hero", output);
+            Assert.Contains("effect 1, HP_HITMASS holds 1", output);
+            Assert.Contains("unknown: -1", output);
+            Assert.DoesNotContain("Reader File", output);
+        }
+
+        [Fact]
+        public void TheMainPlayersWeaponAndWingHangOnTheirHangPoints()
+        {
+            string output = MapTests.RunMain(Lib + @"
+                function Main()
+                    local hero = Hero()
+                    print('HP_RH holds ' .. Holds(hero.BodyTransform:Find('HP_RH')) .. ', HP_WING holds ' .. Holds(hero.BodyTransform:Find('HP_WING')))
+                    hero:ChangeWeapon(999)
+                end");
+
+            Assert.Contains("HP_RH holds models/weapon_101, HP_WING holds models/wing_201", output);
+            Assert.Contains("LoadAttachment No Config Defined : HP_RH 999", output);
+        }
+    }
+}
