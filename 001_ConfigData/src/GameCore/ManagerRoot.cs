@@ -5,6 +5,7 @@ using GameLogic;
 using GameState;
 using PoolSystem;
 using UnityEngine;
+using VELNOZO;
 
 namespace GameCore
 {
@@ -20,6 +21,12 @@ namespace GameCore
         /// StreamingAssets.
         /// </summary>
         public const string BODY_PART_LOAD_CONFIG = "EntityBodyPartLoadConfig.json";
+
+        /// <summary>
+        /// The HUD canvas's shipped bundle, its prefab HUDHPNameCanvas: HUDCanvas with its HUD
+        /// prefabs.
+        /// </summary>
+        public const string HUD_CANVAS_BUNDLE = "AssetBundles/preload/hud/hudhpnamecanvas.ab";
 
         public static ManagerRoot Instance { get; private set; }
 
@@ -70,6 +77,17 @@ namespace GameCore
                 // The grid map is one object made on first use and kept for the whole run, so the
                 // collision hooks on its ground detection are set once, before any entity is made.
                 DLLLoader.Initialize();
+
+                // The HUD canvas that the game scene held on the UI root.
+                AssetBundle hud = AssetBundle.LoadFromFile(Path.Combine(Application.streamingAssetsPath, HUD_CANVAS_BUNDLE));
+                if (hud != null)
+                {
+                    Instantiate(hud.LoadAsset<GameObject>("HUDHPNameCanvas"), VELNOZOManager.Instance != null ? VELNOZOManager.Instance.transform : null);
+                }
+                else
+                {
+                    Debug.LogErrorFormat("unable to load the HUD canvas {0}", HUD_CANVAS_BUNDLE);
+                }
             }
             return Instance;
         }

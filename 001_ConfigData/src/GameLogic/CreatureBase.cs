@@ -586,7 +586,8 @@ namespace GameLogic
         /// </summary>
         public void SetupHUDDisplay(bool selected)
         {
-            SetupHUDFlags();
+            // The HUD kind (HUDCanvas.Prefabs' index), which nothing names: by the creature's type.
+            mHUDPrefabIndex = this is Avatar ? 3 : this is NPC ? 2 : this is Monster ? 1 : 0;
             CreateHUD();
             RefreshHUDDisplay(selected);
         }
@@ -598,10 +599,12 @@ namespace GameLogic
         }
 
         /// <summary>
-        /// The name shows unless its flag is never; on-select flags show it only while selected.
+        /// The flags are read again (a changed HUD option takes effect). The name shows unless its
+        /// flag is never; on-select flags show it only while selected.
         /// </summary>
         public void RefreshHUDDisplay(bool selected)
         {
+            SetupHUDFlags();
             if (_mHudHP == null)
                 return;
             bool nameVisible = HUD_Name_DisplayFlag != eHUD_DisplayFlag.eNever && (selected || HUD_Name_DisplayFlag == 0);

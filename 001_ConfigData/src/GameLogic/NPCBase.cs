@@ -82,6 +82,7 @@ namespace GameLogic
             base.InitVisible();
             if (attribute.body != 0)
                 ChangeBody(attribute.body);
+            SetupHUDDisplay(false);
         }
     }
 }
