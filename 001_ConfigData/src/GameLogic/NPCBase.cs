@@ -94,6 +94,7 @@ namespace GameLogic
             base.InitVisible();
             if (attribute.body != 0)
                 ChangeBody(attribute.body);
+            SetupHUDDisplay(false);
         }
     }
 }
