@@ -43,7 +43,7 @@ namespace Game.Tests
         {
             Directory.CreateDirectory(dir.File("lua"));
             File.WriteAllText(dir.File("lua/Main.lua"), MainLua);
-            return StartTests.RunPlayer("--persistent", dir.File("writable"), "--lua", dir.File("lua"), "--frames", "60", "--fps", "240");
+            return StartTests.RunPlayer("--persistent", dir.File("writable"), "--lua", dir.File("lua"), "--frames", "120", "--fps", "240");
         }
 
         [Fact]
