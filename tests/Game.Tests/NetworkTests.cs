@@ -221,6 +221,27 @@ namespace Game.Tests
             Assert.False(other.mSkillModule.IsInCommonCD(100f));
         }
 
+        /// <summary>
+        /// The test's side of the handshake, as the stand-in does it, on the first connection to
+        /// listener: the answer holds the key's CRC, or a wrong one.
+        /// </summary>
+        private static Socket AnswerHandshake(TcpListener listener, Encrypt encrypt, bool rightKey)
+        {
+            Socket server = null;
+            UpdateManagerTests.RunUntil(() => (server = server ?? (listener.Pending() ? listener.AcceptSocket() : null)) != null && server.Available > 0);
+            byte[] buffer = new byte[256];
+            int length = server.Receive(buffer);
+            int offset = 0;
+            encrypt.SetTargetSalt(NetWorkService.CutPacket(buffer, ref offset, length, encrypt).ReadInt());
+            NetPacket answer = new NetPacket();
+            answer.InitWrite(0, 0, 0);
+            answer.WriteInt(encrypt.GetSelfSalt());
+            answer.WriteUShort((ushort)(encrypt.GetKeyCRC() + (rightKey ? 0 : 1)));
+            answer.Packet(new Encrypt());
+            server.Send(answer.GetData(), answer.PackageLength, SocketFlags.None);
+            return server;
+        }
+
         [Fact]
         public void APacketWithABadCrcIsDroppedAndTheNextOneIsRead()
         {
@@ -232,21 +253,8 @@ namespace Game.Tests
                 Channel(((IPEndPoint)listener.LocalEndpoint).Port, events);
                 List<int> received = new List<int>();
                 NetworkManager.Instance.Register(200, 1, np => received.Add(np.ReadInt()));
-                Socket server = null;
-                UpdateManagerTests.RunUntil(() => (server = server ?? (listener.Pending() ? listener.AcceptSocket() : null)) != null && server.Available > 0);
-
-                // The test's side of the handshake, as the stand-in does it.
-                byte[] buffer = new byte[256];
-                int length = server.Receive(buffer);
-                int offset = 0;
                 Encrypt encrypt = new Encrypt();
-                encrypt.SetTargetSalt(NetWorkService.CutPacket(buffer, ref offset, length, encrypt).ReadInt());
-                NetPacket answer = new NetPacket();
-                answer.InitWrite(0, 0, 0);
-                answer.WriteInt(encrypt.GetSelfSalt());
-                answer.WriteUShort((ushort)encrypt.GetKeyCRC());
-                answer.Packet(new Encrypt());
-                server.Send(answer.GetData(), answer.PackageLength, SocketFlags.None);
+                Socket server = AnswerHandshake(listener, encrypt, true);
                 UpdateManagerTests.RunUntil(() => events.Count > 0);
 
                 for (int value = 1; value <= 2; value++)
@@ -267,6 +275,30 @@ namespace Game.Tests
                 Assert.Equal(new[] { 2 }, received);
                 Assert.Equal(new[] { "connected" }, events);
                 Assert.True(Logged("packet data crc wrong: packet dropped"));
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+
+        [Fact]
+        public void ConnectingAgainFromTheErrorCallbackConnectsWithNoException()
+        {
+            StartGame();
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            try
+            {
+                L.DoString("CS.NetworkHelper.Connect('127.0.0.1', " + ((IPEndPoint)listener.LocalEndpoint).Port + ", nil, function(err) "
+                    + "CS.NetworkHelper.Connect('127.0.0.1', " + m_server.Port + ", function() print('connected again') end, nil, nil) end, nil)");
+                using (AnswerHandshake(listener, new Encrypt(), false))
+                {
+                    UpdateManagerTests.RunUntil(() => Logged("connected again"));
+                }
+
+                Assert.True(Logged("channel 0: handshake key crc does not match"));
+                Assert.False(Logged("ArgumentOutOfRangeException"));
             }
             finally
             {

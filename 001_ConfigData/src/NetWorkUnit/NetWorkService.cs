@@ -222,9 +222,11 @@ namespace NetWorkUnit
                 return;
             }
 
+            // A callback or handler may close or reconnect the channel: then the rest is dropped.
+            Socket socket = m_socket;
             int offset = 0;
             NetPacket np;
-            while (m_socket != null && (np = CutPacket(m_recvBuffer, ref offset, m_recvLength, m_encrypt)) != null)
+            while (m_socket == socket && (np = CutPacket(m_recvBuffer, ref offset, m_recvLength, m_encrypt)) != null)
             {
                 np.socket = m_socket;
                 np.ChannelIndex = ChannelIndex;
@@ -244,7 +246,7 @@ namespace NetWorkUnit
                     Debug.LogException(e);
                 }
             }
-            if (m_socket != null)
+            if (m_socket == socket)
             {
                 Buffer.BlockCopy(m_recvBuffer, offset, m_recvBuffer, 0, m_recvLength - offset);
                 m_recvLength -= offset;
