@@ -17,7 +17,8 @@ namespace Game.Tests
 {
     /// <summary>
     /// The scene's systems as the frames and Lua drive them: triggers, map events, the movie
-    /// scene's load, the sprite lookups that loading reads and the release on a window's end.
+    /// scene's load, the sprite lookups that loading reads, the release on a window's end, and the
+    /// creatures' walk, change of target and cull.
     /// </summary>
     public class SceneSystemsTests
     {
@@ -85,15 +86,37 @@ namespace Game.Tests
             GameCore.ManagerRoot.Create();
         }
 
-        /// <summary>An NPC made through EntityInterface as Lua makes it, with the start's managers.</summary>
-        internal static Creature Npc(long handle)
+        /// <summary>
+        /// An NPC (or a creature of another type and monsterconfig row, at x, z in centimetres)
+        /// made through EntityInterface as Lua makes it, with the start's managers.
+        /// </summary>
+        internal static Creature Npc(long handle, eEntityType type = eEntityType.EntityType_Npc, int id = 2001, int x = 0, int z = 0)
         {
             StartManagers();
             NetWorkUnit.monster_attr attr = new NetWorkUnit.monster_attr();
             attr.handle = handle;
-            attr.SetInt(0, (int)eEntityType.EntityType_Npc);
-            attr.SetInt(1, 2001);
+            attr.SetInt(0, (int)type);
+            attr.SetInt(1, id);
+            attr.SetInt(2, x);
+            attr.SetInt(3, z);
             return Lua.EntityInterface.CreateNonPlayer(attr);
+        }
+
+        [Fact]
+        public void AMonsterWalkingByCommandMovesUntilItArrives()
+        {
+            Creature monster = Npc(101, eEntityType.EntityType_Monster, 1001, 500, 500);
+            try
+            {
+                Assert.Equal(eWalkCommandResult.eOK, monster.CommandWalk(new Vector3(7, 0, 5)));
+                Assert.True(monster.IsMoving);
+                UpdateManagerTests.RunUntil(() => !monster.IsMoving);
+                Assert.True(monster.Position2DEquals(new Vector3(7, 0, 5)));
+            }
+            finally
+            {
+                Lua.EntityInterface.KillAllEntities();
+            }
         }
 
         [Fact]

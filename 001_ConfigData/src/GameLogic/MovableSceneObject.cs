@@ -78,7 +78,7 @@ namespace GameLogic
 
         public override bool StateIsMoving()
         {
-            return mMoveTweener != null;
+            return mMoveTweener != null || (this is Creature creature && creature.IsWalking);
         }
 
         /// <summary>
