@@ -120,6 +120,30 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ChangingTheTargetPicksTheOtherHostileMonsterInRange()
+        {
+            Npc(101, eEntityType.EntityType_Monster, 1001, 600, 500);
+            Npc(102, eEntityType.EntityType_Monster, 1001, 500, 600);
+            NetWorkUnit.actor_attr attr = new NetWorkUnit.actor_attr();
+            attr.handle = 1;
+            attr.type = (int)eEntityType.EntityType_AvatarOwn;
+            attr.job = 1;
+            attr.x = 500;
+            attr.y = 500;
+            PlayerAvatar player = Lua.EntityInterface.CreatePlayer(attr);
+            try
+            {
+                player.SetTargetAll(101, false);
+                Assert.Equal(102, player.ChangeTargetRandomly(false, 0, 0, 0));
+                Assert.Equal(101, player.ChangeTargetRandomly(false, 0, 0, 0));
+            }
+            finally
+            {
+                Lua.EntityInterface.KillAllEntities();
+            }
+        }
+
+        [Fact]
         public void ARunEffectControlShowsTheMapsEffectOnItsEntityUntilItsEffectsAreRemoved()
         {
             using (TempFolder dir = new TempFolder())

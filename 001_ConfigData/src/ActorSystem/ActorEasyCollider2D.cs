@@ -82,7 +82,8 @@ namespace ActorSystem
         /// <summary>
         /// Adds to result every creature whose collider flag shares a bit with campTypo, whose
         /// height is within heightFactor times the skill collide height of the shape, and whose
-        /// collision circle meets the shape; dead ones and this creature are left out when asked.
+        /// collision circle meets the shape; unselectable ones are left out, dead ones and this
+        /// creature when asked.
         /// </summary>
         public void DoCollide(ColliderType type, int campTypo, int heightFactor, ref List<CollideInfo> result, bool ignoreDead, bool ignoreSelf = true)
         {
@@ -90,7 +91,7 @@ namespace ActorSystem
             for (int i = 0; i < sColliders.Count; i++)
             {
                 Creature target = sColliders[i].mOwner;
-                if (target == null || (target.Collider2DFlag & campTypo) == 0)
+                if (target == null || !target.IsSelectable || (target.Collider2DFlag & campTypo) == 0)
                     continue;
                 if (ignoreSelf && target == mOwner)
                     continue;
