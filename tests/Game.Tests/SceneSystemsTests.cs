@@ -144,6 +144,23 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ACulledMonsterIsShownAgainByUnCull()
+        {
+            Creature monster = Npc(101, eEntityType.EntityType_Monster, 1001);
+            try
+            {
+                monster.SetCull(true, true, true);
+                Assert.False(monster.IsVisible);
+                Assert.True(monster.SetUnCull(true, true));
+                Assert.True(monster.IsVisible);
+            }
+            finally
+            {
+                Lua.EntityInterface.KillAllEntities();
+            }
+        }
+
+        [Fact]
         public void ARunEffectControlShowsTheMapsEffectOnItsEntityUntilItsEffectsAreRemoved()
         {
             using (TempFolder dir = new TempFolder())

@@ -147,7 +147,8 @@ namespace GameState.Effect
 
         private void StartEffect(StateEffectBase effect)
         {
-            if (mOwner == null)
+            // A material fade works on the model: a creature without one has nothing to fade.
+            if (mOwner == null || (effect is MaterialModifier && mOwner.actor == null))
                 return;
             int slot = effect.slotID;
             if (slot != 0)
