@@ -39,6 +39,8 @@ namespace Game.Tests
                     local effect = CS.EffectInterface.EntityPlayEffect(101, 'HP_HITMASS', 501)
                     print('effect ' .. effect .. ', HP_HITMASS holds ' .. made[1].BodyTransform:Find('HP_HITMASS').childCount)
                     print('unknown: ' .. CS.EffectInterface.EntityPlayEffect(101, 'HP_HITMASS', 999))
+                    made[1]:SetCull(true, true, true)
+                    print('culled and shown again: ' .. tostring(made[1]:SetUnCull(true, true) and made[1].IsVisible))
                 end");
 
             Assert.Contains("body: modelRoot/wolf", output);
@@ -46,6 +48,7 @@ namespace Game.Tests
             Assert.Contains("body: modelRoot/hero", output);
             Assert.Contains("effect 1, HP_HITMASS holds 1", output);
             Assert.Contains("unknown: -1", output);
+            Assert.Contains("culled and shown again: true", output);
             Assert.DoesNotContain("Reader File", output);
         }
 
