@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-using ActorSystem;
 using GameLogic;
 using GameState.Command;
 using UnityEngine;
@@ -69,18 +67,17 @@ namespace GameState.AI
         }
 
         /// <summary>
-        /// Makes the nearest creature of the player's target camps (CheckEntityInRangeTypo) within
-        /// the AI's aware range the current target; null when there is none.
+        /// Makes the nearest selectable creature of the player's target camps (CheckEntityInRangeTypo)
+        /// within the AI's aware range the current target; null when there is none.
         /// </summary>
         private Creature TargetNearestEnemy(PlayerAvatar owner)
         {
-            List<ActorEasyCollider2D.CollideInfo> found = new List<ActorEasyCollider2D.CollideInfo>();
-            EntityManager.Instance.DetectEntityInCircle(owner.Handle, owner.CheckEntityInRangeTypo, mManager.AverageAwareRange, true, true, ref found);
-            if (found.Count == 0)
-                return null;
-            found.Sort((a, b) => a.distance.CompareTo(b.distance));
-            owner.SetCurrentTarget(found[0].entity);
-            return found[0].entity;
+            float distance;
+            float range = mManager.AverageAwareRange;
+            Creature nearest = EntityManager.Instance.FindClosestSelectableEntity(owner.Handle, owner.CheckEntityInRangeTypo, range * range, out distance);
+            if (nearest != null)
+                owner.SetCurrentTarget(nearest);
+            return nearest;
         }
     }
 }

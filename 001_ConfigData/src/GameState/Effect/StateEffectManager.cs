@@ -147,8 +147,7 @@ namespace GameState.Effect
 
         private void StartEffect(StateEffectBase effect)
         {
-            // A material fade works on the model: a creature without one has nothing to fade.
-            if (mOwner == null || (effect is MaterialModifier && mOwner.actor == null))
+            if (mOwner == null)
                 return;
             int slot = effect.slotID;
             if (slot != 0)
