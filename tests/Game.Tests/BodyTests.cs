@@ -6,7 +6,7 @@ namespace Game.Tests
     /// Bodies from the start: Lua makes the shipped monster, NPC and main player with their
     /// charmodelinfo bodies (1001, 2001, 1), the player wearing the shipped weapon 101 (key 51) and
     /// wing 201 (key 56) shown (key 94, the show bits). A body stands under the actor's modelRoot
-    /// and takes its creature's name.
+    /// and takes its creature's name. Hair (key 53), treasure (57) and mount (52) follow by attribute.
     /// </summary>
     public class BodyTests
     {
@@ -18,7 +18,7 @@ namespace Game.Tests
             end
             function Hero()
                 local a = Body(CS.actor_attr, 1, 2, 1, 'hero', 1)
-                a:SetInt(62, 1) a:SetInt(94, 3) a:SetUInt(51, 101) a:SetUInt(56, 201)
+                a:SetInt(62, 1) a:SetInt(94, 7) a:SetUInt(51, 101) a:SetUInt(56, 201)
                 return EI.CreatePlayer(a)
             end
             function Holds(node)
@@ -64,6 +64,33 @@ namespace Game.Tests
 
             Assert.Contains("HP_RH holds models/weapon_101, HP_WING holds models/wing_201", output);
             Assert.Contains("LoadAttachment No Config Defined : HP_RH 999", output);
+        }
+
+        [Fact]
+        public void TheMainPlayersHairTreasureAndMountByAttributeAppearOnTheirHangPointsAndMountZeroDismounts()
+        {
+            string output = MapTests.RunMain(Lib + @"
+                function Main()
+                    local hero = Hero()
+                    EM.SetAttrUInt(1, 53, 301) EM.SetAttrUInt(1, 57, 401) EM.SetAttrUInt(1, 52, 501)
+                    local mount = hero.transform:GetChild(hero.transform.childCount - 1)
+                    print('HP_HAIR holds ' .. Holds(hero.BodyTransform:Find('HP_HAIR')) .. ', mount ' .. mount:GetChild(0):Find('HP_MOUNT').gameObject.name .. ' shown ' .. tostring(mount.gameObject.activeSelf))
+                    After(1, function()
+                        local t, h = EM.Instance.transform:Find('treasure_401(Clone)').position, hero.transform.position
+                        print(string.format('treasure %.1f above, %.1f away', t.y - h.y, math.sqrt((t.x - h.x) ^ 2 + (t.z - h.z) ^ 2)))
+                        EM.SetAttrUInt(1, 52, 0)
+                        print('mount 0 shown ' .. tostring(mount.gameObject.activeSelf))
+                        EM.SetAttrUInt(1, 53, 997) EM.SetAttrUInt(1, 57, 998) EM.SetAttrUInt(1, 52, 999)
+                    end)
+                end");
+
+            Assert.Contains("HP_HAIR holds models/hair_301, mount HP_MOUNT shown true", output);
+            Assert.Contains("treasure 1.5 above, 1.0 away", output);
+            Assert.Contains("mount 0 shown false", output);
+            Assert.Contains("LoadAttachment No Config Defined : HP_HAIR 997", output);
+            Assert.Contains("LoadMainAsset No Config Defined :998", output);
+            Assert.Contains("LoadMainAsset No Config Defined :999", output);
+            Assert.DoesNotContain("Reader File", output);
         }
     }
 }
