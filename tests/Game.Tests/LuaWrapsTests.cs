@@ -124,6 +124,18 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheMainPlayersFormationReachesLuaAsAListWithItsCountAndItems()
+        {
+            string output = MapTests.RunMain(@"
+                function Main()
+                    local units = MainPlayer():CapturePosition({x = 5, y = 0, z = 5})
+                    print(string.format('formation: %d %s %s %s', units.Count, tostring(units[0]), tostring(units[7]), tostring(pcall(function() return units[8] end))))
+                end");
+
+            Assert.Contains("formation: 8 ActorSystem.FormationUnit ActorSystem.FormationUnit false", output);
+        }
+
+        [Fact]
         public void CallsThatFitNoOverloadAreLuaErrorsThatPcallCatches()
         {
             string errors = CallLua(@"

@@ -1,6 +1,7 @@
 // Stand-in for tolua's LuaState (LuaInterface), on KeraLua (real Lua 5.4): modules, classes,
 // enums and static libraries registered by the wraps, C# objects as userdata, files run from LuaConst.luaDir.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Runtime.InteropServices;
@@ -123,37 +124,41 @@ return wrap, newclass, get, indexer
             newClassRef = lua.Ref(LuaRegistry.Index);
             wrapRef = lua.Ref(LuaRegistry.Index);
 
-            // Arrays that reach Lua: Length, and items by 0-based index.
-            registered.Add(typeof(Array));
-            PushClass(typeof(Array));
-            SetAccessor(".get", "Length", ArrayLength);
-            lua.RawGetInteger(LuaRegistry.Index, indexerRef);
-            lua.PushCopy(-2);
-            PushCSFunction(GetItem);
-            PushCSFunction(SetItem);
-            lua.Call(3, 0);
-            lua.Pop(1);
+            // Arrays and lists that reach Lua: Length or Count, and items by 0-based index.
+            foreach (Type t in new[] { typeof(Array), typeof(List<>) })
+            {
+                registered.Add(t);
+                PushClass(t);
+                SetAccessor(".get", t == typeof(Array) ? "Length" : "Count", Count);
+                lua.RawGetInteger(LuaRegistry.Index, indexerRef);
+                lua.PushCopy(-2);
+                PushCSFunction(GetItem);
+                PushCSFunction(SetItem);
+                lua.Call(3, 0);
+                lua.Pop(1);
+            }
             lua.Unref(LuaRegistry.Index, indexerRef);
         }
 
-        static int ArrayLength(IntPtr L)
+        static int Count(IntPtr L)
         {
-            ToLua.Push(L, ((Array)ToLua.ToObject(L, 1)).Length);
+            ToLua.Push(L, ((ICollection)ToLua.ToObject(L, 1)).Count);
             return 1;
         }
 
         static int GetItem(IntPtr L)
         {
-            Array array = (Array)ToLua.ToObject(L, 1);
-            ToLua.Push(L, array.GetValue((int)LuaDLL.luaL_checknumber(L, 2)));
+            IList list = (IList)ToLua.ToObject(L, 1);
+            ToLua.Push(L, list[(int)LuaDLL.luaL_checknumber(L, 2)]);
             return 1;
         }
 
         static int SetItem(IntPtr L)
         {
-            Array array = (Array)ToLua.ToObject(L, 1);
-            object value = ToLua.ChangeType(ToLua.ToVarObject(L, 3), array.GetType().GetElementType());
-            array.SetValue(value, (int)LuaDLL.luaL_checknumber(L, 2));
+            IList list = (IList)ToLua.ToObject(L, 1);
+            Type t = list.GetType();
+            object value = ToLua.ChangeType(ToLua.ToVarObject(L, 3), t.IsArray ? t.GetElementType() : t.GetGenericArguments()[0]);
+            list[(int)LuaDLL.luaL_checknumber(L, 2)] = value;
             return 0;
         }
 
@@ -503,6 +508,10 @@ end", "=tolua");
             id = translator.Add(o);
             Marshal.WriteInt32(l.NewUserData(sizeof(int)), id);
             Type t = o.GetType();
+            if (t.IsGenericType && registered.Contains(t.GetGenericTypeDefinition()))
+            {
+                t = t.GetGenericTypeDefinition();
+            }
             while (t != null && !registered.Contains(t))
             {
                 t = t.BaseType;
