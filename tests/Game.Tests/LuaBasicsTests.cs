@@ -104,6 +104,15 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TimeReadFromLuaGrowsFromFrameToFrame()
+        {
+            double before = Call<double>("function Clock() return UnityEngine.Time.time end", "Clock", null);
+            EngineLoop.RunFrame(0.25f);
+
+            Assert.Equal(before + 0.25, Call<double>("", "Clock", null), 3);
+        }
+
+        [Fact]
         public void EnumThatNoWrapRegistersTakesItsNumber()
         {
             string state = Call<string>(@"
