@@ -9,6 +9,7 @@ public class GameState_GameModeManagerWrap
 		L.RegFunction("RegisterControl", RegisterControl);
 		L.RegFunction("AddSceneMapListener", AddSceneMapListener);
 		L.RegFunction("ChangeMode", ChangeMode);
+		L.RegFunction("StartLoadSceneMap", StartLoadSceneMap);
 		L.RegFunction("EnterSceneMap", EnterSceneMap);
 		L.RegFunction("WaitUntilRecvPlayerAvatarInit", WaitUntilRecvPlayerAvatarInit);
 		L.RegFunction("SetPlayerAvatarInitReceived", SetPlayerAvatarInitReceived);
@@ -77,6 +78,23 @@ public class GameState_GameModeManagerWrap
 			GameState.GameModeManager obj = (GameState.GameModeManager)ToLua.CheckObject<GameState.GameModeManager>(L, 1);
 			string arg0 = ToLua.CheckString(L, 2);
 			obj.ChangeMode(arg0);
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int StartLoadSceneMap(IntPtr L)
+	{
+		try
+		{
+			ToLua.CheckArgsCount(L, 2);
+			GameState.GameModeManager obj = (GameState.GameModeManager)ToLua.CheckObject<GameState.GameModeManager>(L, 1);
+			bool arg0 = LuaDLL.luaL_checkboolean(L, 2);
+			obj.StartLoadSceneMap(arg0);
 			return 0;
 		}
 		catch (Exception e)

@@ -97,6 +97,22 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AMapLoadStartedFromLuaClearsTheHeldBackEntities()
+        {
+            string output = RunMain(@"
+                function Main()
+                    local player = MainPlayer()
+                    player:SetAbnormalCondition(10, true)
+                    EI.RemoveEntity(1)
+                    player:SetAbnormalCondition(10, false)
+                    CS.GameModeManager.Instance:StartLoadSceneMap(true)
+                    print('load started: type ' .. EM.GetAttrInt(1, 0))
+                end");
+
+            Assert.Contains("load started: type 0", output);
+        }
+
+        [Fact]
         public void AnOwnerAndANameSetFromLuaAreWhatTheMonsterMadeFromThemHolds()
         {
             // Monster 201 is the main player's (handle 1): a summon in the player's friendly camp
