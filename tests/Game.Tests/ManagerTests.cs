@@ -148,6 +148,76 @@ namespace Game.Tests
             }
         }
 
+        /// <summary>
+        /// Action 103's target behaviour is behaviour 101 (0.5 s); action 104 has no row.
+        /// </summary>
+        [Fact]
+        public void TheMainPlayerTeleportedByASkillActionIsMovedByItsCommandAndOneWithNoRowAtOnce()
+        {
+            string output = RunMain(@"
+                local p = attr(CS.actor_attr, 1, 2, 1, 100)
+                p:SetInt(62, 1)
+                local player = EI.CreatePlayer(p)
+                EI.HandleEntityTeleport(1, 103, 2000, 3000, 0, 0)
+                print('started at ' .. player.transform.position.x)
+                EM.Instance:AddDelayCallback(0.7, function()
+                    print('teleported to ' .. player.transform.position.x .. ' ' .. player.transform.position.z)
+                    EI.HandleEntityTeleport(1, 104, 1000, 500, 0, 0)
+                    print('no row: ' .. player.transform.position.x .. ' ' .. player.transform.position.z)
+                end)");
+
+            Assert.Contains("started at 1.0", output);
+            Assert.Contains("teleported to 20.0 30.0", output);
+            Assert.Contains("unable to find 104 in", output);
+            Assert.Contains("no row: 10.0 5.0", output);
+        }
+
+        /// <summary>
+        /// Skill 101's action 101 has the dead behaviour [0, 300, 0]: a kick of 3 units.
+        /// </summary>
+        [Fact]
+        public void AMonsterKilledByTheShippedSkillIsKickedAwayByItsActionsDeadBehaviour()
+        {
+            string output = RunMain(@"
+                local p = attr(CS.actor_attr, 1, 2, 1, 100)
+                p:SetInt(62, 1)
+                EI.CreatePlayer(p)
+                local monster = EI.CreateNonPlayer(attr(CS.monster_attr, 101, 3, 1001, 500))
+                monster:SetLastSkillUseOnMe(1, 101, 101, 1, 5)
+                monster:CommandDead(1, false, 1)
+                EM.Instance:AddDelayCallback(0.5, function() print('monster at ' .. monster.transform.position.x) end)");
+
+            Assert.Contains("monster at 8.0", output);
+        }
+
+        /// <summary>
+        /// Runs the start with a Main.lua whose Main holds the body; attr makes an entity's
+        /// attributes (0 type, 1 id, 2 and 3 the position in centimetres).
+        /// </summary>
+        private static string RunMain(string body)
+        {
+            using (TempFolder dir = new TempFolder())
+            {
+                Directory.CreateDirectory(dir.File("lua"));
+                File.WriteAllText(dir.File("lua/Main.lua"), @"
+                    local EM, EI = CS.EntityManager, CS.EntityInterface
+                    local function attr(class, handle, type, id, x)
+                        local a = class.New()
+                        a.handle = handle
+                        a:SetInt(0, type)
+                        a:SetInt(1, id)
+                        a:SetInt(2, x)
+                        a:SetInt(3, 500)
+                        return a
+                    end
+                    function Main()" + body + @"
+                    end");
+                string output = StartTests.RunPlayer("--persistent", dir.File("writable"), "--lua", dir.File("lua"), "--frames", "130", "--fps", "10");
+                Assert.DoesNotContain("Reader File", output);
+                return output;
+            }
+        }
+
         [Fact]
         public void ADropOfAShippedItemShowsItsLookAndOneOfAnUnknownItemNone()
         {
@@ -216,60 +286,43 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// Attribute keys: 0 type, 1 id, 2 and 3 the position in centimetres, 62 an actor's job.
+        /// Attribute key 62 is an actor's job.
         /// </summary>
         [Fact]
         public void LuaCreatesFindsWalksAndRemovesEntities()
         {
-            using (TempFolder dir = new TempFolder())
-            {
-                Directory.CreateDirectory(dir.File("lua"));
-                File.WriteAllText(dir.File("lua/Main.lua"), @"
-                    local EM, EI = CS.EntityManager, CS.EntityInterface
-                    local function attr(class, handle, type, id, x)
-                        local a = class.New()
-                        a.handle = handle
-                        a:SetInt(0, type)
-                        a:SetInt(1, id)
-                        a:SetInt(2, x)
-                        a:SetInt(3, 500)
-                        return a
-                    end
+            string output = RunMain(@"
                     local function show(what)
                         print(what .. ': ' .. table.concat({EM.GetAttrInt(101, 1), EM.GetAttrInt(102, 1), EM.GetAttrInt(1, 62),
                             tostring(EM.HasEntityOFType(3)), tostring(EM.HasEntityOFType(10)), tostring(EM.HasEntityOFType(2))}, ' '))
                     end
-                    function Main()
-                        local monster = EI.CreateNonPlayer(attr(CS.monster_attr, 101, 3, 1001, 500))
-                        EI.CreateNonPlayer(attr(CS.monster_attr, 102, 10, 2001, 800))
-                        local player = attr(CS.actor_attr, 1, 2, 1, 100)
-                        player:SetInt(62, 1)
-                        local made = EI.CreatePlayer(player)
-                        show('made')
-                        print('walk: ' .. tostring(monster:CommandWalk({x = 10, y = 0, z = 5})))
-                        EM.Instance:AddDelayCallback(0.5, function()
-                            print('monster at ' .. monster.transform.position.x)
-                            EI.RemoveEntity(102)
-                            EI.RemoveEntity(999)
-                            show('removed')
-                            EI.HandleEntityTeleport(1, 0, 2000, 3000, 0, 0)
-                            EI.HandleEntityTeleport(999, 0, 100, 100, 0, 0)
-                            print('player at ' .. made.transform.position.x .. ' ' .. made.transform.position.z)
-                            EI.KillAllEntities()
-                            show('killed')
-                        end)
-                    end");
-                string output = StartTests.RunPlayer("--persistent", dir.File("writable"), "--lua", dir.File("lua"), "--frames", "150", "--fps", "60");
+                    local monster = EI.CreateNonPlayer(attr(CS.monster_attr, 101, 3, 1001, 500))
+                    EI.CreateNonPlayer(attr(CS.monster_attr, 102, 10, 2001, 800))
+                    local player = attr(CS.actor_attr, 1, 2, 1, 100)
+                    player:SetInt(62, 1)
+                    local made = EI.CreatePlayer(player)
+                    show('made')
+                    print('walk: ' .. tostring(monster:CommandWalk({x = 10, y = 0, z = 5})))
+                    EM.Instance:AddDelayCallback(0.5, function()
+                        print('monster at ' .. monster.transform.position.x)
+                        EI.RemoveEntity(102)
+                        EI.RemoveEntity(999)
+                        show('removed')
+                        EI.HandleEntityTeleport(1, 0, 2000, 3000, 0, 0)
+                        EI.HandleEntityTeleport(999, 0, 100, 100, 0, 0)
+                        print('player at ' .. made.transform.position.x .. ' ' .. made.transform.position.z)
+                        EI.KillAllEntities()
+                        show('killed')
+                    end)");
 
-                Assert.Contains("made: 1001 2001 1 true true true", output);
-                Assert.Contains("walk: eOK", output);
-                Match moved = Regex.Match(output, @"monster at ([\d.]+)");
-                Assert.True(moved.Success, output);
-                Assert.InRange(float.Parse(moved.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture), 5.5f, 9.9f);
-                Assert.Contains("removed: 1001 0 1 true false true", output);
-                Assert.Contains("player at 20.0 30.0", output);
-                Assert.Contains("killed: 0 0 0 false false false", output);
-            }
+            Assert.Contains("made: 1001 2001 1 true true true", output);
+            Assert.Contains("walk: eOK", output);
+            Match moved = Regex.Match(output, @"monster at ([\d.]+)");
+            Assert.True(moved.Success, output);
+            Assert.InRange(float.Parse(moved.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture), 5.5f, 9.9f);
+            Assert.Contains("removed: 1001 0 1 true false true", output);
+            Assert.Contains("player at 20.0 30.0", output);
+            Assert.Contains("killed: 0 0 0 false false false", output);
         }
     }
 }
