@@ -97,10 +97,11 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void AnOwnerAndANameSetFromLuaAreWhatTheMonsterMadeFromThemHolds()
+        public void AnOwnerAndANameSetFromLuaAreWhatTheMonsterMadeFromThemHoldsAndItsCampSetsItsSelection()
         {
             // Monster 201 is the main player's (handle 1): a summon in the player's friendly camp
-            // (1 << 24); 202 has no owner and is hostile (1 << 27).
+            // (1 << 24), selected as a friend (2); 202 has no owner and is hostile (1 << 27), selected
+            // as an enemy (1).
             string output = RunMain(@"
                 local function Monster(handle, owner, name)
                     local a = Attr(CS.monster_attr, handle, 3, 1001, 700, 500, 0)
@@ -111,12 +112,12 @@ namespace Game.Tests
                 function Main()
                     MainPlayer()
                     for _, e in ipairs({Monster(201, 1, 'Rex'), Monster(202, 0, 'Wolf')}) do
-                        print(string.format('%s: %s owned by %d, camp %d', e.EntityName, tostring(e), e.EntityAttr.owner, e.CampValue))
+                        print(string.format('%s: %s owned by %d, camp %d, select %d', e.EntityName, tostring(e), e.EntityAttr.owner, e.CampValue, e.SelectEffectType))
                     end
                 end");
 
-            Assert.Contains("Rex: Summon (GameLogic.Summon) owned by 1, camp 16777216", output);
-            Assert.Contains("Wolf: Wolf (GameLogic.Monster) owned by 0, camp 134217728", output);
+            Assert.Contains("Rex: Summon (GameLogic.Summon) owned by 1, camp 16777216, select 2", output);
+            Assert.Contains("Wolf: Wolf (GameLogic.Monster) owned by 0, camp 134217728, select 1", output);
         }
 
         [Fact]

@@ -344,12 +344,12 @@ namespace GameLogic
 
         public bool IsEnemy(CreatureBase other)
         {
-            return other != null && EntityDefines.IsEnemy(_mCampValue, other._mCampValue);
+            return other != null && (EntityDefines.GetEntityEnemyCamp(mObjectType) & other._mCampValue) != 0;
         }
 
         public bool IsFriendly(CreatureBase other)
         {
-            return other != null && EntityDefines.IsFriendly(_mCampValue, other._mCampValue);
+            return other != null && (EntityDefines.GetEntityFriendlyCamp(mObjectType) & other._mCampValue) != 0;
         }
 
         public void SetCollider2DFlag(int flag)
