@@ -76,11 +76,11 @@ public class GameEffectPoolStateChecker : MonoBehaviour {
             bool otherNormal = ((GameLogic.eShowFlag)parms[1] & GameLogic.eShowFlag.NORMAL) != 0;
             if (normal && !otherNormal)
             {
-                ChangePoolState(false);
+                ChangePoolState(true);
             }
             else if (!normal && otherNormal)
             {
-                ChangePoolState(true);
+                ChangePoolState(false);
             }
         }
     }

@@ -125,6 +125,34 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheMainPlayersStateLeavingNormalShortensTheEffectPoolsCullDelayAndItsReturnRestoresIt()
+        {
+            SceneSystemsTests.StartManagers();
+            EngineLoop.RunFrame(0.02f);
+            SpawnPool pool = PoolManager.CreateSpawnPool("#GameEffect");
+            PrefabPool effects = new PrefabPool(pool, "fx", null, new CachedAsset("fx", null, new AssetBundleBuilder.AssetBundleRef("fx", null)), 5f);
+            pool.AddPrefabPool(effects);
+            actor_attr attr = new actor_attr();
+            attr.handle = 1;
+            attr.type = (int)eEntityType.EntityType_AvatarOwn;
+            attr.job = 1;
+            PlayerAvatar player = Lua.EntityInterface.CreatePlayer(attr);
+            try
+            {
+                player.EntityAttr.SetUInt((int)actor_def.P_STATE, (uint)eShowFlag.NORMAL);
+                player.EntityAttr.SetUInt((int)actor_def.P_STATE, 0);
+                Assert.Equal(GameEffectPoolStateChecker.Instance.oftenCullTime, effects.cullDelay);
+                player.EntityAttr.SetUInt((int)actor_def.P_STATE, (uint)eShowFlag.NORMAL);
+                Assert.Equal(GameEffectPoolStateChecker.Instance.nomalCullTime, effects.cullDelay);
+            }
+            finally
+            {
+                pool.RemovePrefabPool(effects);
+                Lua.EntityInterface.KillAllEntities();
+            }
+        }
+
+        [Fact]
         public void ATeleportWithAShippedReasonMovesAsItsRowSaysAndAnUnknownReasonAsWithoutARow()
         {
             Creature npc = SceneSystemsTests.Npc(9);
