@@ -3,7 +3,8 @@ using UnityEngine.UI;
 
 /// <summary>
 /// The head-up display of one scene object (name, HP bar and the marks the subclasses add). It
-/// follows Target at Offset; HUDCanvas hands it out, and uses it again once it is despawned.
+/// follows Target at Offset, its HP bar filled to the creature's HPRatio; HUDCanvas hands it out,
+/// and uses it again once it is despawned.
 /// </summary>
 public class HUDComponent : MonoBehaviour
 {
@@ -33,6 +34,11 @@ public class HUDComponent : MonoBehaviour
         if (Target != null)
         {
             transform.position = Target.position + Offset;
+            GameLogic.Creature creature = Target.GetComponent<GameLogic.Creature>();
+            if (HPBar != null && creature != null)
+            {
+                HPBar.fillAmount = creature.HPRatio;
+            }
         }
     }
 

@@ -28,7 +28,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void AMonsterAndTheMainPlayerGetHudsOfTheirKindThatFollowShowAndGoBack()
+        public void AMonsterAndTheMainPlayerGetHudsOfTheirKindThatFollowShowTheHpAndGoBack()
         {
             SceneSystemsTests.StartManagers();
             actor_attr player = new actor_attr();
@@ -53,6 +53,10 @@ namespace Game.Tests
                 Assert.StartsWith("Wolf", hud.NameText.text);
                 monster.ShowHPBar(true);
                 Assert.True(hud.HPBar.gameObject.activeSelf);
+                monster.attribute.maxHP = 200;
+                monster.attribute.hp = 40;
+                EngineLoop.RunFrame(0.02f);
+                Assert.Equal(0.2f, hud.HPBar.fillAmount);
                 monster.ShowHPBar(false);
                 Assert.False(hud.HPBar.gameObject.activeSelf);
 
