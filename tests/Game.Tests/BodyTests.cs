@@ -6,7 +6,7 @@ namespace Game.Tests
     /// Bodies from the start: Lua makes the shipped monster, NPC and main player with their
     /// charmodelinfo bodies (1001, 2001, 1), the player wearing the shipped weapon 101 (key 51) and
     /// wing 201 (key 56) shown (key 94, the show bits). A body stands under the actor's modelRoot
-    /// and takes its creature's name.
+    /// and takes its creature's name. Buff 1 runs behaviour 101; shader row 'reappear' is shipped.
     /// </summary>
     public class BodyTests
     {
@@ -64,6 +64,39 @@ namespace Game.Tests
 
             Assert.Contains("HP_RH holds models/weapon_101, HP_WING holds models/wing_201", output);
             Assert.Contains("LoadAttachment No Config Defined : HP_RH 999", output);
+        }
+
+        [Fact]
+        public void AClientBuffRunsItsBehaviourOnTheMonsterAndAnUnknownBuffLogs()
+        {
+            string output = MapTests.RunMain(Lib + @"
+                function Main()
+                    local wolf = EI.CreateNonPlayer(Body(CS.monster_attr, 101, 3, 1001, 'wolf', 1001))
+                    print('before: ' .. tostring(wolf.RunningMainCommand))
+                    print('buff ' .. wolf:AddClientBuff(1) .. ': ' .. tostring(wolf.RunningMainCommand))
+                    print('unknown buff ' .. wolf:AddClientBuff(999))
+                end");
+
+            Assert.Contains("before: nil", output);
+            Assert.Contains("buff -1: GameState.Command.AnyCommand", output);
+            Assert.Contains("无法找Buffer配置 999", output);
+            Assert.Contains("unknown buff -2", output);
+        }
+
+        [Fact]
+        public void AShippedShaderRowReplacesTheMonstersShaderAndAnUnknownOneWarns()
+        {
+            string output = MapTests.RunMain(Lib + @"
+                function Main()
+                    local wolf = EI.CreateNonPlayer(Body(CS.monster_attr, 101, 3, 1001, 'wolf', 1001))
+                    wolf:ReplaceShader('reappear')
+                    print('replaced')
+                    wolf:ReplaceShader('nope')
+                end");
+
+            Assert.Contains("replaced", output);
+            Assert.DoesNotContain("shader config reappear", output);
+            Assert.Contains("unable to find shader config nope", output);
         }
     }
 }
