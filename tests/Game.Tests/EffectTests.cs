@@ -62,6 +62,26 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AnEffectThatFollowsACreatureStandsAtItAfterItMovesAndEndsWhenItIsRemoved()
+        {
+            string output = MapTests.RunMain(@"
+                function Main()
+                    local monster = EI.CreateNonPlayer(Attr(CS.monster_attr, 101, 3, 1001, 500, 500, 0))
+                    CS.EffectInterface.PlayEffect_Creature_Follow(monster, 501, 0, true)
+                    local effect = UnityEngine.GameObject.Find('New Game Object')
+                    monster.transform.position = {x = 7, y = 0, z = 2}
+                    After(0.1, function()
+                        Show('effect at', effect)
+                        EI.RemoveEntity(101)
+                        After(0.1, function() print('effect shows ' .. tostring(effect.activeSelf)) end)
+                    end)
+                end");
+
+            Assert.Contains("effect at 7.00 0.00 2.00", output);
+            Assert.Contains("effect shows false", output);
+        }
+
+        [Fact]
         public void WithoutTheEffectTableTheStartGoesOnAndNoEffectPlays()
         {
             using (TempFolder dir = new TempFolder())

@@ -152,6 +152,25 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheMainPlayersTeleportWithMode3ResetsTheMapCameraWhichTakesTheBeautifyOption()
+        {
+            string output = RunMain(@"
+                function Main()
+                    local player, camera = MainPlayer(), UnityEngine.GameObject.Find('MainCamera')
+                    camera.transform.position = {x = 1, y = 2, z = 3}
+                    EI.HandleEntityTeleport(1, 0, 2000, 3000, 0, 3)
+                    Show('player at', player)
+                    Show('camera at', camera)
+                    CS.OptionInterface.CameraEffects_SupportBeautify = true
+                    print('beautify ' .. tostring(CS.OptionInterface.CameraEffects_SupportBeautify))
+                end");
+
+            Assert.Contains("player at 20.00 0.00 30.00", output);
+            Assert.Contains("camera at 0.00 0.00 0.00", output);
+            Assert.Contains("beautify true", output);
+        }
+
+        [Fact]
         public void AfterEnteringTheShippedMapCanMoveAnswersByItsGrid()
         {
             // Map 1001's grid: 40 x 40 walkable cells of 0.5, so 20 units a side.

@@ -70,6 +70,11 @@ namespace GameCore
                 go.AddComponent<AssetCacheManager>().m_CachedAssetGroupDynamic = go.AddComponent<CachedAssetGroupDynamic>();
                 go.SetActive(true);
 
+                // The game scene's main camera, which carries the map camera.
+                GameObject camera = new GameObject("MainCamera", typeof(Camera), typeof(Cameras.MapCamera));
+                camera.tag = "MainCamera";
+                DontDestroyOnLoad(camera);
+
                 // ChatInterface is a control of the game state like EntityManager and
                 // DropObjectInterface, which register themselves in Awake; its Awake does not.
                 GameModeManager.Instance.RegisterControl(chat);

@@ -3,8 +3,8 @@ using UnityEngine;
 namespace GameEffects
 {
     /// <summary>
-    /// Keeps the effect where its target creature stands (and turned with it when IsRotated),
-    /// until the target is gone.
+    /// Keeps the effect where its target creature stands (and turned with it when IsRotated) once
+    /// it has its target, and ends the effect when the target is gone.
     /// </summary>
     public class EffectMoveAttach : EffectMoveBase
     {
@@ -20,11 +20,13 @@ namespace GameEffects
 
         void LateUpdate()
         {
-            if (!mRunning)
+            if (mTarget == null)
                 return;
-            if (mTarget == null || !mTarget.IsVaild)
+            if (!mTarget.IsVaild)
             {
+                mTarget = null;
                 EndOfAction(transform.position, false);
+                GetComponent<EffectObjectBase>().OnMoveTimeout(transform.position);
                 return;
             }
             Transform target = mTarget.Object.ThisTransform;

@@ -3498,6 +3498,8 @@ namespace GameLogic
                 StopCoroutine(m_cullCoroutine);
             m_cullCoroutine = null;
             base.OnRecycle();
+            // Pointers to this life turn invalid, as when the creature is destroyed.
+            _mWeakPtr.Clean();
         }
 
         [LuaInterface.NoToLuaAttribute]
