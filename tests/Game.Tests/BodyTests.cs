@@ -7,7 +7,7 @@ namespace Game.Tests
     /// charmodelinfo bodies (1001, 2001, 1), the player wearing the shipped weapon 101 (key 51) and
     /// wing 201 (key 56) shown (key 94, the show bits). A body stands under the actor's modelRoot
     /// and takes its creature's name. Hair (key 53), treasure (57) and mount (52) follow by attribute.
-    /// Buff 1 runs behaviour 101; shader row 'reappear' is shipped.
+    /// Buff 1 plays effect 501 on the body and runs behaviour 101; shader row 'reappear' is shipped.
     /// </summary>
     public class BodyTests
     {
@@ -95,18 +95,20 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void AClientBuffRunsItsBehaviourOnTheMonsterAndAnUnknownBuffLogs()
+        public void AClientBuffPlaysItsEffectAndRunsItsBehaviourOnTheMonsterAndAnUnknownBuffLogs()
         {
             string output = MapTests.RunMain(Lib + @"
                 function Main()
                     local wolf = EI.CreateNonPlayer(Body(CS.monster_attr, 101, 3, 1001, 'wolf', 1001))
                     print('before: ' .. tostring(wolf.RunningMainCommand))
                     print('buff ' .. wolf:AddClientBuff(1) .. ': ' .. tostring(wolf.RunningMainCommand))
+                    print('body effects ' .. wolf.BodyTransform:Find('HP_HITMASS').childCount)
                     print('unknown buff ' .. wolf:AddClientBuff(999))
                 end");
 
             Assert.Contains("before: nil", output);
             Assert.Contains("buff -1: GameState.Command.AnyCommand", output);
+            Assert.Contains("body effects 1", output);
             Assert.Contains("无法找Buffer配置 999", output);
             Assert.Contains("unknown buff -2", output);
         }

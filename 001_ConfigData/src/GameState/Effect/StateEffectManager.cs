@@ -87,14 +87,24 @@ namespace GameState.Effect
         }
 
         /// <summary>
-        /// Starts the visuals of a buff: a buff with a behaviour runs it on the creature. The
-        /// effect keeps the buff's handle, so EndBuff stops it.
+        /// Starts the visuals of a buff: its effects play on the creature, and a buff with a
+        /// behaviour runs it. Each keeps the buff's handle, so EndBuff stops them.
         /// </summary>
         public void StartBuff(long handle, buffconfig config, bool isNew)
         {
-            if (config == null || config.behavior <= 0)
+            if (config == null)
                 return;
             EndBuff(handle);
+            if (config.anyeff_id > 0 || config.headeff > 0 || config.footeff > 0)
+            {
+                StateEffectBuffEffect visual = new StateEffectBuffEffect();
+                visual.mID = config.id;
+                visual.m_handle = handle;
+                visual.mConfig = config;
+                StartEffect(visual);
+            }
+            if (config.behavior <= 0)
+                return;
             StateEffectBehavior effect = new StateEffectBehavior();
             effect.mID = config.id;
             effect.m_handle = handle;
