@@ -128,6 +128,9 @@ namespace Game.Tests
         public void TheMainPlayersStateLeavingNormalShortensTheEffectPoolsCullDelayAndItsReturnRestoresIt()
         {
             SceneSystemsTests.StartManagers();
+            // A fresh checker on ManagerRoot, as the start adds it: other tests clear the dispatcher.
+            Object.Destroy(GameEffectPoolStateChecker.Instance);
+            ManagerRoot.Instance.gameObject.AddComponent<GameEffectPoolStateChecker>();
             EngineLoop.RunFrame(0.02f);
             SpawnPool pool = PoolManager.CreateSpawnPool("#GameEffect");
             PrefabPool effects = new PrefabPool(pool, "fx", null, new CachedAsset("fx", null, new AssetBundleBuilder.AssetBundleRef("fx", null)), 5f);
