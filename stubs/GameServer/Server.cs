@@ -1,8 +1,8 @@
 // Stand-in for the game server: it is no game server, only what lets the game's network code run.
 // It listens on 127.0.0.1, takes many clients, speaks the game's packet format and salt handshake
 // (the game's own NetPacket, Encrypt and NetWorkService.CutPacket), and answers what a client sends,
-// computed from the packet: public chat (9/1) to every client, private chat (9/2) to the other
-// clients as 9/3 and its sender's confirmation (9/7), a drop pickup (15/1) with its result (15/1) and the drop's removal (15/3). Each
+// computed from the packet: public chat (9/1) to every client, private chat (9/2) to its target
+// as 9/3 and its sender's confirmation (9/7), a drop pickup (15/1) with its result (15/1) and the drop's removal (15/3). Each
 // client is an actor numbered in connection order, named "player" and its number, at level 1.
 // Lines typed on its console send what only a server starts (see Command).
 using System;
@@ -261,12 +261,12 @@ namespace GameServer
         }
 
         /// <summary>
-        /// 9/2: target actor, its name, message type, text; to the other clients as 9/3, and to the
+        /// 9/2: target actor, its name, message type, text; to the target as 9/3, and to the
         /// sender 9/7 (reason 0, 1: sent), which puts its line into its private history.
         /// </summary>
         private void OnPrivateChat(NetPacket np)
         {
-            np.ReadUInt();
+            uint targetID = np.ReadUInt();
             np.ReadString();
             np.ReadByte();
             string message = np.ReadString();
@@ -278,7 +278,11 @@ namespace GameServer
             chat.WriteByte(0);
             chat.WriteByte(0);
             chat.WriteString(message);
-            SendToAll(chat, sender);
+            Session target = m_sessions.Find(s => s.Ready && s.ActorID == targetID);
+            if (target != null)
+            {
+                Send(target, chat);
+            }
             NetPacket sent = m_router.CreatePacket(9, 7);
             sent.WriteByte(0);
             sent.WriteInt(1);

@@ -13,7 +13,11 @@
 //   field = value            sets a field (or property) of the last component named: for an object
 //                            or component field, a path (its component of the field's type); for an
 //                            array or List of them, paths split by commas; else the text as the
-//                            field's type (number, bool, string, enum name)
+//                            field's type (number, bool, string, enum name; a Vector2 as "x, y")
+//   event += path Method [argument]
+//                            adds a persistent listener to a UnityEvent field (a button's onClick):
+//                            Method of the component at path that has it, with no argument or one
+//                            (an int or string)
 // Fields are set once all objects and components are made. The prefab is built under an inactive
 // holder, so its components wake only in their copies.
 using System;
@@ -149,15 +153,35 @@ namespace UnityEngine
         {
             if (target == null) return;
             const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+            string name = member.TrimEnd('+', ' ');
             for (Type t = target.GetType(); t != null; t = t.BaseType)
             {
-                FieldInfo field = t.GetField(member, flags | BindingFlags.DeclaredOnly);
-                PropertyInfo property = field == null ? t.GetProperty(member, flags | BindingFlags.DeclaredOnly) : null;
+                FieldInfo field = t.GetField(name, flags | BindingFlags.DeclaredOnly);
+                PropertyInfo property = field == null ? t.GetProperty(name, flags | BindingFlags.DeclaredOnly) : null;
                 if (field == null && property == null) continue;
+                if (member.EndsWith("+"))
+                {
+                    AddListener(root, (UnityEngine.Events.UnityEvent)(field != null ? field.GetValue(target) : property.GetValue(target)), value);
+                    return;
+                }
                 Type type = field != null ? field.FieldType : property.PropertyType;
                 object converted = Convert(root, type, value);
                 if (field != null) field.SetValue(target, converted);
                 else property.SetValue(target, converted);
+                return;
+            }
+        }
+
+        /// <summary>value: the path of the listener's object, the method's name and its argument, if any.</summary>
+        private static void AddListener(GameObject root, UnityEngine.Events.UnityEvent unityEvent, string value)
+        {
+            string[] parts = value.Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+            foreach (Component component in Child(root, parts[0]).GetComponents<Component>())
+            {
+                MethodInfo method = Array.Find(component.GetType().GetMethods(), m => m.Name == parts[1] && m.GetParameters().Length == parts.Length - 2);
+                if (method == null) continue;
+                object[] arguments = parts.Length == 2 ? new object[0] : new[] { Convert(root, method.GetParameters()[0].ParameterType, parts[2]) };
+                unityEvent.AddPersistentListener(component, method, arguments);
                 return;
             }
         }
@@ -183,6 +207,11 @@ namespace UnityEngine
                 return type == typeof(GameObject) ? (object)go : go.GetComponent(type);
             }
             if (type.IsEnum) return Enum.Parse(type, value);
+            if (type == typeof(Vector2))
+            {
+                string[] xy = value.Split(',');
+                return new Vector2(float.Parse(xy[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(xy[1], System.Globalization.CultureInfo.InvariantCulture));
+            }
             return System.Convert.ChangeType(value, type, System.Globalization.CultureInfo.InvariantCulture);
         }
 

@@ -267,8 +267,8 @@ namespace UnityEngine
         }
 
         /// <summary>Copies this object, its components and its children; used by Instantiate. As in
-        /// Unity, a copied field (or array or List element) that points into the copied tree points
-        /// to the copy.</summary>
+        /// Unity, a copied field (or array or List element, or a UnityEvent's persistent listener)
+        /// that points into the copied tree points to the copy.</summary>
         internal GameObject CloneTree(Transform parent, bool top)
         {
             Dictionary<Object, Object> copies = new Dictionary<Object, Object>();
@@ -298,6 +298,10 @@ namespace UnityEngine
                     if (value is Object && copies.TryGetValue((Object)value, out mapped))
                     {
                         f.SetValue(copy, mapped);
+                    }
+                    else if (value is Events.UnityEvent)
+                    {
+                        f.SetValue(copy, ((Events.UnityEvent)value).CloneFor(copies));
                     }
                     else if (value is Array && typeof(Object).IsAssignableFrom(value.GetType().GetElementType()))
                     {

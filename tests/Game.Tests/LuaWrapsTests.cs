@@ -124,6 +124,47 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AScrollerFromABundleRefreshesTheCellsThatFitInTheViewSizeThatLuaGrows()
+        {
+            using (TempFolder dir = new TempFolder())
+            {
+                File.WriteAllText(dir.File("list"), "UnityEngine.RectTransform, UnityEngine\nLua.EnhancedScrollerLua, Game\nCellViewPrefab = Cell\n"
+                    + "[View]\nEnhancedUI.EnhancedScroller.EnhancedScroller, Plugins\nUnityEngine.RectTransform, UnityEngine\nsizeDelta = 100, 150\n"
+                    + "[Cell]\nLua.EnhancedScrollerCellViewLua, Game\n");
+                Loaders.AssetLoader.GetInstance();
+                PoolSystem.AssetCacheManager.CachingAsset("ui/list", 0, new AssetBundleBuilder.AssetBundleRef("ui/list", AssetBundle.LoadFromFile(dir.File("list"))));
+                GameObject gui = new GameObject("GUI_ROOT");
+                gui.AddComponent<VELNOZO.VELNOZOManager>();
+                try
+                {
+                    L.DoString(@"
+                        List = {}
+                        function List:RefreshCellView(cell) self.refreshed = self.refreshed + 1 end
+                        CS.UIManager.InsertCanvas(0, UnityEngine.GameObject.New('top layer'))
+                        CS.UIManager.sOnVELNOZOWindowLuaLoaded = function(param, go)
+                            local list = go:GetComponent(typeof(CS.EnhancedScrollerLua))
+                            local view = list.Scroller.transform
+                            view.sizeDelta = {x = view.sizeDelta.x, y = view.sizeDelta.y + 100}
+                            List.refreshed = 0
+                            list:InitData(5, 100)
+                            list:DoReloadData(0)
+                            list:DoRefreshActiveCellViews()
+                        end
+                        CS.UIManager.LoadWindow('list', 'ui/list', 'List', true, false)
+                        function Refreshed() return tostring(List.refreshed) end");
+                    UpdateManagerTests.RunUntil(() => CallLua("", "Refreshed") != "nil");
+
+                    Assert.Equal("3", CallLua("", "Refreshed"));
+                }
+                finally
+                {
+                    UnityEngine.Object.DestroyImmediate(gui);
+                    UnityEngine.Object.DestroyImmediate(GameObject.Find("top layer"));
+                }
+            }
+        }
+
+        [Fact]
         public void CallsThatFitNoOverloadAreLuaErrorsThatPcallCatches()
         {
             string errors = CallLua(@"

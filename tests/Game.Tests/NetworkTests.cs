@@ -185,7 +185,7 @@ namespace Game.Tests
             NetWorkService second = Channel(m_server.Port, events);
             UpdateManagerTests.RunUntil(() => events.Count > 0);
             NetPacket np = NetworkManager.Instance.CreatePacket(9, 2);
-            np.WriteUInt(7);
+            np.WriteUInt(1);
             np.WriteString("me");
             np.WriteByte(0);
             np.WriteString("just for you");
@@ -222,34 +222,41 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void WithTheChatWindowOpenLuaChoosesAnotherClientAsPartnerAndThePrivateMessageReachesIt()
+        public void WithTheChatWindowOpenLuaChoosesAnotherClientAsPartnerAndThePrivateMessageReachesItAndNotTheThirdClient()
         {
             StartGame();
             List<string> events = new List<string>();
             Channel(m_server.Port, events);
-            UpdateManagerTests.RunUntil(() => events.Count > 0);
+            Channel(m_server.Port, events);
+            UpdateManagerTests.RunUntil(() => events.Count > 1);
             OpenChatWindow();
             L.DoString(@"
                 print('no partner', CS.ChatInterface.Req_SendPrivateMsg('to nobody'))
                 CS.ChatInterface.SetPrivateChatActorIdAndName(2, 'player2')
                 CS.ChatInterface.SetCurrentChatByActorID(2)
-                CS.ChatInterface.Req_SendPrivateMsg('just for player2')");
-            UpdateManagerTests.RunUntil(() => Logged("private\t1\tplayer1\tjust for player2"));
+                CS.ChatInterface.Req_SendPrivateMsg('just for player2')
+                CS.ChatInterface.Req_SendPublicMsg(0, 'after it')");
+            // The public line, sent after the private one, reaches all three clients.
+            UpdateManagerTests.RunUntil(() => m_log.FindAll(line => line.StartsWith("public\t0\tplayer1\tafter it")).Count == 3);
 
             Assert.True(Logged("no partner\tfalse"));
             Assert.False(Logged("private\t1\tplayer1\tto nobody"));
+            Assert.Single(m_log.FindAll(line => line.StartsWith("private\t1\tplayer1\tjust for player2")));
         }
 
         [Fact]
-        public void TheServersReplyToAPrivateMessagePutsTheSentLineIntoTheSendersHistory()
+        public void AChannelTabSwitchesOnItsVirtualClickAndChoosingAPartnerShowsThePrivateTabWithTheSentLine()
         {
             StartGame();
             ChatWindow window = OpenChatWindow();
+            L.DoString("Win:CurrentChannelVirtualClick(1)");
+            Assert.Equal(1, window.CurrentChannel);
+            Assert.True(Logged("channel changed\t1\ttrue"));
             L.DoString(@"
-                Win:SetCurrentChannel(4)
                 CS.ChatInterface.SetPrivateChatActorIdAndName(9, 'player9')
                 CS.ChatInterface.SetCurrentChatByActorID(9)
                 CS.ChatInterface.Req_SendPrivateMsg('are you there')");
+            Assert.Equal(4, window.CurrentChannel);
             RefList<ChatMessageBase> list = null;
             UpdateManagerTests.RunUntil(() => (list = ChatInterface.Instance.GetPrivateChatMessageList()) != null);
 
