@@ -21,10 +21,13 @@ namespace Game.Tests
 
         public void Dispose()
         {
-            GameObject made = GameObject.Find("delay host");
-            if (made != null)
+            foreach (string name in new[] { "delay host", "GUI_ROOT", "top layer" })
             {
-                UnityEngine.Object.DestroyImmediate(made);
+                GameObject made = GameObject.Find(name);
+                if (made != null)
+                {
+                    UnityEngine.Object.DestroyImmediate(made);
+                }
             }
             L.Dispose();
         }
@@ -84,84 +87,65 @@ namespace Game.Tests
             Assert.Equal("1", CallLua("", "Fired"));
         }
 
-        [Fact]
-        public void AWindowThatLoadWindowHandsLuaIsShownCalledAndClosed()
+        /// <summary>
+        /// The prefab form as the bundle name on a GUI root of the test's own; lua loads it with
+        /// LoadWindow onto a layer, and the test runs frames until Lua's Loaded() answers true.
+        /// </summary>
+        private void LoadWindow(string name, string prefab, string lua)
         {
             using (TempFolder dir = new TempFolder())
             {
-                File.WriteAllText(dir.File("hello"), "Lua.VELNOZOWindowLua, Game\n");
+                File.WriteAllText(dir.File("bundle"), prefab);
                 Loaders.AssetLoader.GetInstance();
-                PoolSystem.AssetCacheManager.CachingAsset("ui/hello", 0, new AssetBundleBuilder.AssetBundleRef("ui/hello", AssetBundle.LoadFromFile(dir.File("hello"))));
-                GameObject gui = new GameObject("GUI_ROOT");
-                gui.AddComponent<VELNOZO.VELNOZOManager>();
-                try
-                {
-                    L.DoString(@"
-                        Hello = {}
-                        function Hello:Greet(who) greeted = tostring(self == Hello) .. ' ' .. who end
-                        CS.UIManager.InsertCanvas(0, UnityEngine.GameObject.New('top layer'))
-                        CS.UIManager.sOnVELNOZOWindowLuaLoaded = function(param, go) window = go:GetComponent(typeof(CS.VELNOZOWindowLua)) end
-                        CS.UIManager.LoadWindow('hello', 'ui/hello', 'Hello', true, false)
-                        function Loaded() return tostring(window ~= nil) end");
-                    UpdateManagerTests.RunUntil(() => CallLua("", "Loaded") == "true");
-
-                    Assert.Equal("false true true lua false", CallLua(@"
-                        function Use()
-                            local hidden = window.gameObject.activeSelf
-                            window:Show()
-                            local shown = window.gameObject.activeSelf
-                            window:Call('Greet', 'lua')
-                            window:Close()
-                            return table.concat({tostring(hidden), tostring(shown), greeted, tostring(window.gameObject.activeSelf)}, ' ')
-                        end", "Use"));
-                }
-                finally
-                {
-                    UnityEngine.Object.DestroyImmediate(gui);
-                    UnityEngine.Object.DestroyImmediate(GameObject.Find("top layer"));
-                }
+                PoolSystem.AssetCacheManager.CachingAsset(name, 0, new AssetBundleBuilder.AssetBundleRef(name, AssetBundle.LoadFromFile(dir.File("bundle"))));
             }
+            new GameObject("GUI_ROOT").AddComponent<VELNOZO.VELNOZOManager>();
+            L.DoString("CS.UIManager.InsertCanvas(0, UnityEngine.GameObject.New('top layer'))" + lua);
+            UpdateManagerTests.RunUntil(() => CallLua("", "Loaded") == "true");
+        }
+
+        [Fact]
+        public void AWindowThatLoadWindowHandsLuaIsShownCalledAndClosed()
+        {
+            LoadWindow("ui/hello", "Lua.VELNOZOWindowLua, Game\n", @"
+                Hello = {}
+                function Hello:Greet(who) greeted = tostring(self == Hello) .. ' ' .. who end
+                CS.UIManager.sOnVELNOZOWindowLuaLoaded = function(param, go) window = go:GetComponent(typeof(CS.VELNOZOWindowLua)) end
+                CS.UIManager.LoadWindow('hello', 'ui/hello', 'Hello', true, false)
+                function Loaded() return tostring(window ~= nil) end");
+
+            Assert.Equal("false true true lua false", CallLua(@"
+                function Use()
+                    local hidden = window.gameObject.activeSelf
+                    window:Show()
+                    local shown = window.gameObject.activeSelf
+                    window:Call('Greet', 'lua')
+                    window:Close()
+                    return table.concat({tostring(hidden), tostring(shown), greeted, tostring(window.gameObject.activeSelf)}, ' ')
+                end", "Use"));
         }
 
         [Fact]
         public void AScrollerFromABundleRefreshesTheCellsThatFitInTheViewSizeThatLuaGrows()
         {
-            using (TempFolder dir = new TempFolder())
-            {
-                File.WriteAllText(dir.File("list"), "UnityEngine.RectTransform, UnityEngine\nLua.EnhancedScrollerLua, Game\nCellViewPrefab = Cell\n"
-                    + "[View]\nEnhancedUI.EnhancedScroller.EnhancedScroller, Plugins\nUnityEngine.RectTransform, UnityEngine\nsizeDelta = 100, 150\n"
-                    + "[Cell]\nLua.EnhancedScrollerCellViewLua, Game\n");
-                Loaders.AssetLoader.GetInstance();
-                PoolSystem.AssetCacheManager.CachingAsset("ui/list", 0, new AssetBundleBuilder.AssetBundleRef("ui/list", AssetBundle.LoadFromFile(dir.File("list"))));
-                GameObject gui = new GameObject("GUI_ROOT");
-                gui.AddComponent<VELNOZO.VELNOZOManager>();
-                try
-                {
-                    L.DoString(@"
-                        List = {}
-                        function List:RefreshCellView(cell) self.refreshed = self.refreshed + 1 end
-                        CS.UIManager.InsertCanvas(0, UnityEngine.GameObject.New('top layer'))
-                        CS.UIManager.sOnVELNOZOWindowLuaLoaded = function(param, go)
-                            local list = go:GetComponent(typeof(CS.EnhancedScrollerLua))
-                            local view = list.Scroller.transform
-                            view.sizeDelta = {x = view.sizeDelta.x, y = view.sizeDelta.y + 100}
-                            List.refreshed = 0
-                            list:InitData(5, 100)
-                            list:DoReloadData(0)
-                            list:DoRefreshActiveCellViews()
-                        end
-                        CS.UIManager.LoadWindow('list', 'ui/list', 'List', true, false)
-                        function Refreshed() return tostring(List.refreshed) end");
-                    UpdateManagerTests.RunUntil(() => CallLua("", "Refreshed") != "nil");
+            LoadWindow("ui/list", "UnityEngine.RectTransform, UnityEngine\nLua.EnhancedScrollerLua, Game\nCellViewPrefab = Cell\n"
+                + "[View]\nEnhancedUI.EnhancedScroller.EnhancedScroller, Plugins\nUnityEngine.RectTransform, UnityEngine\nsizeDelta = 100, 150\n"
+                + "[Cell]\nLua.EnhancedScrollerCellViewLua, Game\n", @"
+                List = { refreshed = 0 }
+                function List:RefreshCellView(cell) self.refreshed = self.refreshed + 1 end
+                CS.UIManager.sOnVELNOZOWindowLuaLoaded = function(param, go)
+                    local list = go:GetComponent(typeof(CS.EnhancedScrollerLua))
+                    local view = list.Scroller.transform
+                    view.sizeDelta = {x = view.sizeDelta.x, y = view.sizeDelta.y + 100}
+                    list:InitData(5, 100)
+                    list:DoReloadData(0)
+                    list:DoRefreshActiveCellViews()
+                    loaded = true
+                end
+                CS.UIManager.LoadWindow('list', 'ui/list', 'List', true, false)
+                function Loaded() return tostring(loaded) end");
 
-                    Assert.Equal("3", CallLua("", "Refreshed"));
-                }
-                finally
-                {
-                    UnityEngine.Object.DestroyImmediate(gui);
-                    UnityEngine.Object.DestroyImmediate(GameObject.Find("top layer"));
-                }
-            }
+            Assert.Equal("3", CallLua("function Refreshed() return tostring(List.refreshed) end", "Refreshed"));
         }
 
         [Fact]
