@@ -27,8 +27,8 @@ namespace Game.Tests
                 print('unknown: ' .. EFI.PlayEffect_World(999, {x = 0, y = 0, z = 0}, {x = 0, y = 0, z = 0}))
                 local npc = CS.monster_attr.New()
                 npc.handle = 102
-                npc:SetInt(0, 10)
-                npc:SetInt(1, 2001)
+                npc:SetInt(0, 2001)
+                npc:SetInt(1, 10)
                 CS.EntityInterface.CreateNonPlayer(npc):ShowAlarmCircle({x = 1, y = 0, z = 2}, 10)
                 print('alarm: ' .. effects())
                 EFI.StopAllEffect()

@@ -158,8 +158,8 @@ namespace Game.Tests
                     local function look(handle, item)
                         local a = CS.monster_attr.New()
                         a.handle = handle
-                        a:SetInt(0, 22)
-                        a:SetInt(1, item)
+                        a:SetInt(0, item)
+                        a:SetInt(1, 22)
                         local t = CS.EntityInterface.CreateNonPlayer(a).transform
                         for i = 0, t.childCount - 1 do
                             if t:GetChild(i).childCount > 0 then return t:GetChild(i):GetChild(0).gameObject.name end
@@ -190,14 +190,14 @@ namespace Game.Tests
                         a.handle = handle
                         a.owner = owner
                         a.name = 'pet' .. handle
-                        a:SetInt(0, 8)
-                        a:SetInt(1, 1001)
+                        a:SetInt(0, 1001)
+                        a:SetInt(1, 8)
                         return CS.EntityInterface.CreateNonPlayer(a)
                     end
                     function Main()
                         local player = CS.actor_attr.New()
                         player.handle = 1
-                        player:SetInt(0, 2)
+                        player:SetInt(1, 2)
                         player:SetInt(62, 1)
                         CS.EntityInterface.CreatePlayer(player)
                         PI.StartupApplication()
@@ -216,7 +216,7 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// Attribute keys: 0 type, 1 id, 2 and 3 the position in centimetres, 62 an actor's job.
+        /// Attribute keys: 0 id, 1 type, 2 and 3 the position in centimetres, 62 an actor's job.
         /// </summary>
         [Fact]
         public void LuaCreatesFindsWalksAndRemovesEntities()
@@ -229,14 +229,14 @@ namespace Game.Tests
                     local function attr(class, handle, type, id, x)
                         local a = class.New()
                         a.handle = handle
-                        a:SetInt(0, type)
-                        a:SetInt(1, id)
+                        a:SetInt(0, id)
+                        a:SetInt(1, type)
                         a:SetInt(2, x)
                         a:SetInt(3, 500)
                         return a
                     end
                     local function show(what)
-                        print(what .. ': ' .. table.concat({EM.GetAttrInt(101, 1), EM.GetAttrInt(102, 1), EM.GetAttrInt(1, 62),
+                        print(what .. ': ' .. table.concat({EM.GetAttrInt(101, 0), EM.GetAttrInt(102, 0), EM.GetAttrInt(1, 62),
                             tostring(EM.HasEntityOFType(3)), tostring(EM.HasEntityOFType(10)), tostring(EM.HasEntityOFType(2))}, ' '))
                     end
                     function Main()

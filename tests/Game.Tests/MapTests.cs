@@ -6,7 +6,7 @@ namespace Game.Tests
     /// <summary>
     /// Maps, scene traps, skills and player input from the start: the player runs a Main.lua that
     /// makes entities through EntityInterface and drives SceneInterface and PlayerInput through
-    /// their bindings. Attribute keys: 0 type, 1 id, 2 and 3 the position in centimetres, 4 and 5 where
+    /// their bindings. Attribute keys: 0 id, 1 type, 2 and 3 the position in centimetres, 4 and 5 where
     /// it goes (there already), 11 the move speed in centimetres a second, 51 a trap's distance
     /// moved, 62 an actor's job.
     /// </summary>
@@ -17,8 +17,8 @@ namespace Game.Tests
             function Attr(class, handle, type, id, x, z, speed)
                 local a = class.New()
                 a.handle = handle
-                a:SetInt(0, type)
-                a:SetInt(1, id)
+                a:SetInt(0, id)
+                a:SetInt(1, type)
                 a:SetInt(2, x)
                 a:SetInt(3, z)
                 a:SetInt(4, x)
@@ -83,9 +83,9 @@ namespace Game.Tests
                         EI.RemoveEntity(1)
                         player:SetAbnormalCondition(10, false)
                         After(0.1, function() print('a first map callback') end)
-                        print('held back: type ' .. EM.GetAttrInt(1, 0))
+                        print('held back: type ' .. EM.GetAttrInt(1, 1))
                         SI.LoadSceneMap(0, 1, 500, 500, 0, 'Test Field', '1001', 0)
-                        print('second load started: type ' .. EM.GetAttrInt(1, 0))
+                        print('second load started: type ' .. EM.GetAttrInt(1, 1))
                     end)
                 end");
 

@@ -95,8 +95,8 @@ namespace Game.Tests
             StartManagers();
             NetWorkUnit.monster_attr attr = new NetWorkUnit.monster_attr();
             attr.handle = handle;
-            attr.SetInt(0, (int)type);
-            attr.SetInt(1, id);
+            attr.SetInt(0, id);
+            attr.SetInt(1, (int)type);
             attr.SetInt(2, x);
             attr.SetInt(3, z);
             return Lua.EntityInterface.CreateNonPlayer(attr);

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace NetWorkUnit
 {
     /// <summary>
-    /// Attribute record every entity has. Keys 0 to 6 hold the type, the config id, the position
+    /// Attribute record every entity has. Keys 0 to 6 hold the config id, the type, the position
     /// and walk target in centimetres and the facing; creature_attr continues at 7. The handle,
     /// owner, name, look, drop values and buffs are carried beside the keys.
     /// </summary>
@@ -35,11 +35,11 @@ namespace NetWorkUnit
         {
             get
             {
-                return this.GetInt(0);
+                return this.GetInt(1);
             }
             set
             {
-                this.SetInt(0, value, false);
+                this.SetInt(1, value, false);
             }
         }
         [LuaInterface.NoToLuaAttribute]
@@ -47,11 +47,11 @@ namespace NetWorkUnit
         {
             get
             {
-                return this.GetInt(1);
+                return this.GetInt(0);
             }
             set
             {
-                this.SetInt(1, value, false);
+                this.SetInt(0, value, false);
             }
         }
         [LuaInterface.NoToLuaAttribute]
