@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using Common;
@@ -40,6 +41,21 @@ namespace Game.Tests
             function ChatWin:OnChannelChanged(channel, inputable) print('channel changed', channel, inputable) end
             CS.UIManager.sOnVELNOZOWindowLuaLoaded = function(param, go) Win = CS.ChatWindow.GetComponent_ChatWindow(go) end
             CS.UIManager.LoadWindow('chat', 'ui/chatwindow', 'ChatWin')";
+
+        private const string DropLua = @"
+            DOI = CS.DropObjectInterface
+            function Drop(handle, item, x)
+                return EI.CreateNonPlayer(Attr(CS.monster_attr, handle, 22, item, x, 500, 0))
+            end
+            function Main()
+                MainPlayer()
+                Start()
+                CS.NetworkHelper.Connect('127.0.0.1', PORT, function() print('connected') Connected() end, print, print)
+            end
+            function Connected()
+                DOI.Create_DropObjectCollector(1, 0.1, 3)
+                DOI.Enable_DropObjectCollector(1, true, true)
+            end";
 
         private readonly TempFolder m_dir = new TempFolder();
         private readonly Looper m_looper = Looper.Create();
@@ -156,6 +172,19 @@ namespace Game.Tests
         {
             Transform lines = window.ChatHandler.ChatBoxList.Content;
             return lines.GetChild(lines.childCount - 1).GetComponent<Text>().text;
+        }
+
+        /// <summary>
+        /// The start with a Main.lua that makes the main player (handle 1 at 5, 5 m), runs the
+        /// test's Start(), connects to the stand-in and turns on the player's drop collector;
+        /// serverLine goes to the stand-in's console once the game has connected.
+        /// </summary>
+        private string RunConnected(string lua, string serverLine = null)
+        {
+            Directory.CreateDirectory(m_dir.File("lua"));
+            File.WriteAllText(m_dir.File("lua/Main.lua"), MapTests.Lib + DropLua.Replace("PORT", m_server.Port.ToString()) + lua);
+            return StartTests.RunPlayer(line => { if (line == "connected" && serverLine != null) m_server.Command(serverLine); },
+                "--persistent", m_dir.File("writable"), "--lua", m_dir.File("lua"), "--frames", "400");
         }
 
         private NetWorkService Channel(int port, List<string> events)
@@ -295,6 +324,59 @@ namespace Game.Tests
             Assert.True(Logged("bag checked for\t5"));
             Assert.False(EntityManager.Instance.FindEntity(500, out drop));
             Assert.Equal(0, DropObjectInterface.LastPickupResult);
+        }
+
+        [Fact]
+        public void AClientDropShowsThenItsTraceEffectFliesToThePlayer()
+        {
+            string output = RunConnected(@"
+                function Start()
+                    local root = UnityEngine.GameObject.Find('GameEffectMgr').transform
+                    local function watch()
+                        if not Shown and UnityEngine.GameObject.Find('ClientDropObject5') then Shown = true print('drop shows') end
+                        for i = 0, root.childCount - 1 do
+                            local e = root:GetChild(i)
+                            if e.childCount > 0 and e.gameObject.activeSelf and math.abs(e.position.x - 5) + math.abs(e.position.z - 5) < 0.05 then
+                                return print('effect at the player')
+                            end
+                        end
+                        EM.Instance:AddDelayCallback(0.05, watch)
+                    end
+                    watch()
+                end", "drop 4 4 5 1 1001 0");
+
+            Assert.Contains("drop shows\neffect at the player", output);
+        }
+
+        [Fact]
+        public void WithTheCollectorOnThePlayerPicksUpAnItemDropWithinItsRadiusAndNotOneOutOfIt()
+        {
+            string output = RunConnected(@"
+                function Start()
+                    BagDataLogic = { UpdateBagMaxState = function(id) end }
+                    DOI.SetOnRecvDropObjectPickup(function(err, handle) print('picked up', handle) end, print)
+                    Drop(201, 1001, 700) Drop(202, 1002, 1500)
+                end");
+
+            Assert.Contains("picked up\t201", output);
+            Assert.DoesNotContain("picked up\t202", output);
+        }
+
+        [Fact]
+        public void PickingUpADropOfItem1001AsksTheBagAboutItAndWithTheBagFullSendsNoRequest()
+        {
+            string output = RunConnected(@"
+                function Start()
+                    Full = true
+                    BagDataLogic = { UpdateBagMaxState = function(id) print('bag checked for', id) DOI.BagIsMax = Full end }
+                    DOI.SetOnRecvDropObjectPickup(function(err, handle) print('picked up', handle) end, print)
+                    Drop(201, 1001, 700)
+                    EM.Instance:AddDelayCallback(2, function() print('bag emptied') Full = false end)
+                end");
+
+            Assert.Contains("bag checked for\t1001\n", output);
+            Assert.True(output.IndexOf("bag checked for\t1001") < output.IndexOf("bag emptied"));
+            Assert.True(output.IndexOf("bag emptied") < output.IndexOf("picked up\t201"));
         }
 
         [Fact]

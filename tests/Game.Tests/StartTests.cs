@@ -14,6 +14,12 @@ namespace Game.Tests
     {
         internal static string RunPlayer(params string[] args)
         {
+            return RunPlayer(null, args);
+        }
+
+        /// <summary>The player's output, each line handed to onLine as it comes.</summary>
+        internal static string RunPlayer(Action<string> onLine, params string[] args)
+        {
             DirectoryInfo output = new DirectoryInfo(AppContext.BaseDirectory.TrimEnd('/'));
             string player = TempFolder.RepoFile(Path.Combine("stubs", "UnityPlayer", "bin", output.Parent.Name, output.Name, "UnityPlayer.dll"));
             ProcessStartInfo info = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, RedirectStandardError = true };
@@ -24,7 +30,13 @@ namespace Game.Tests
             }
             using (Process process = Process.Start(info))
             {
-                string stdout = process.StandardOutput.ReadToEnd();
+                string stdout = string.Empty;
+                string line;
+                while ((line = process.StandardOutput.ReadLine()) != null)
+                {
+                    stdout += line + "\n";
+                    onLine?.Invoke(line);
+                }
                 process.WaitForExit(60000);
                 return stdout;
             }

@@ -1,12 +1,13 @@
 namespace ConfigData
 {
    /// <summary>
-   /// Item row keyed by the item id.
+   /// Item row keyed by the item id; type is the item's drop kind, the row of its drop look.
    /// </summary>
    public class itemlookup : RawData<int>
    {
       public string name;
       public int color;
+      public int type;
       public itemlookup()
       {
       }
@@ -27,7 +28,7 @@ namespace ConfigData
       {
          get
          {
-            return 3;
+            return 4;
          }
       }
 
@@ -46,7 +47,7 @@ namespace ConfigData
       {
          get
          {
-            return "693743f2bb7130b79afebf8d631a6986";
+            return "2c94773af66ba7ecdab5545643e0bf1a";
          }
       }
 
@@ -55,6 +56,7 @@ namespace ConfigData
                id = RawFileReader.intRead(file);
                name = RawFileReader.stringRead(file);
                color = RawFileReader.intRead(file);
+               type = RawFileReader.intRead(file);
          return true;
       }
    }

@@ -4,8 +4,9 @@ using ConfigData;
 namespace Framework
 {
     /// <summary>
-    /// Lookups in the shared config tables; each table is opened on its first lookup. Drop money
-    /// looks are rows of the drop outfit table too, under the negated money id.
+    /// Lookups in the shared config tables; each table is opened on its first lookup. The drop
+    /// outfit table's rows are drop kinds: an item's under its kind (itemlookup's type), money's
+    /// under the negated money id.
     /// </summary>
     public static class CommonConfigModel
     {
@@ -30,14 +31,15 @@ namespace Framework
 
         public static dropobject_outfit_config GetDropOutfitConfig(int id)
         {
-            if (s_dropOutfitConfig == null)
-                s_dropOutfitConfig = dropobject_outfit_config.CreateRawDataIntDictionary(null);
-            return s_dropOutfitConfig.Get(id, true);
+            itemlookup item = GetItemLookup(id);
+            return item != null ? GetDropMoneyOutfitConfig(item.type) : null;
         }
 
         public static dropobject_outfit_config GetDropMoneyOutfitConfig(int id)
         {
-            return GetDropOutfitConfig(id);
+            if (s_dropOutfitConfig == null)
+                s_dropOutfitConfig = dropobject_outfit_config.CreateRawDataIntDictionary(null);
+            return s_dropOutfitConfig.Get(id, true);
         }
 
         public static itemlookup GetItemLookup(int id)

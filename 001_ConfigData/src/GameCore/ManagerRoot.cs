@@ -28,6 +28,12 @@ namespace GameCore
         /// </summary>
         public const string HUD_CANVAS_BUNDLE = "AssetBundles/preload/hud/hudhpnamecanvas.ab";
 
+        /// <summary>
+        /// The client drop's shipped bundle, its prefab ClientDropObject, which EntityStaticPrefabs
+        /// holds.
+        /// </summary>
+        public const string CLIENT_DROP_BUNDLE = "AssetBundles/preload/clientdropobject.ab";
+
         public static ManagerRoot Instance { get; private set; }
 
         public static ManagerRoot Create()
@@ -87,6 +93,13 @@ namespace GameCore
                 else
                 {
                     Debug.LogErrorFormat("unable to load the HUD canvas {0}", HUD_CANVAS_BUNDLE);
+                }
+
+                // The client drop prefab that the game scene gave EntityStaticPrefabs.
+                AssetBundle drop = AssetBundle.LoadFromFile(Path.Combine(Application.streamingAssetsPath, CLIENT_DROP_BUNDLE));
+                if (drop != null)
+                {
+                    go.AddComponent<EntityStaticPrefabs>().ClientDropObjectPrefab = drop.LoadAsset<GameObject>("ClientDropObject").GetComponent<ClientDropObject>();
                 }
             }
             return Instance;
