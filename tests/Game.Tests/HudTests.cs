@@ -57,6 +57,10 @@ namespace Game.Tests
                 monster.attribute.hp = 40;
                 EngineLoop.RunFrame(0.02f);
                 Assert.Equal(0.2f, hud.HPBar.fillAmount);
+                monster.attribute.maxHP = 260;
+                monster.attribute.hp = 999;
+                EngineLoop.RunFrame(0.02f);
+                Assert.Equal(1f, hud.HPBar.fillAmount);
                 monster.ShowHPBar(false);
                 Assert.False(hud.HPBar.gameObject.activeSelf);
 

@@ -126,15 +126,16 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void AScrollerFromABundleRefreshesTheCellsThatFitInTheViewSizeThatLuaGrows()
+        public void AScrollerFromABundleRefreshesTheCellsThatFitInTheViewSizeThatLuaGrowsAndLuaReadsEachCellsDataIndex()
         {
             LoadWindow("ui/list", "UnityEngine.RectTransform, UnityEngine\nLua.EnhancedScrollerLua, Game\nCellViewPrefab = Cell\n"
                 + "[View]\nEnhancedUI.EnhancedScroller.EnhancedScroller, Plugins\nUnityEngine.RectTransform, UnityEngine\nsizeDelta = 100, 150\n"
                 + "[Cell]\nLua.EnhancedScrollerCellViewLua, Game\n", @"
-                List = { refreshed = 0 }
-                function List:RefreshCellView(cell) self.refreshed = self.refreshed + 1 end
+                List = { refreshed = {} }
+                function List:RefreshCellView(cell) table.insert(self.refreshed, cell.dataIndex) end
                 CS.UIManager.sOnVELNOZOWindowLuaLoaded = function(param, go)
                     local list = go:GetComponent(typeof(CS.EnhancedScrollerLua))
+                    List.window = list
                     local view = list.Scroller.transform
                     view.sizeDelta = {x = view.sizeDelta.x, y = view.sizeDelta.y + 100}
                     list:InitData(5, 100)
@@ -145,7 +146,14 @@ namespace Game.Tests
                 CS.UIManager.LoadWindow('list', 'ui/list', 'List', true, false)
                 function Loaded() return tostring(loaded) end");
 
-            Assert.Equal("3", CallLua("function Refreshed() return tostring(List.refreshed) end", "Refreshed"));
+            Assert.Equal("0 1 2", CallLua("function Refreshed() return table.concat(List.refreshed, ' ') end", "Refreshed"));
+            Assert.Equal("2 3 4", CallLua(@"
+                function Jumped()
+                    List.refreshed = {}
+                    List.window:JumpToDataIndex(3)
+                    List.window:DoRefreshActiveCellViews()
+                    return table.concat(List.refreshed, ' ')
+                end", "Jumped"));
         }
 
         [Fact]

@@ -251,6 +251,22 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheChatWindowsListGivenFiveItemsRefreshesTheCellsThatFitItsViewEachWithItsDataIndex()
+        {
+            StartGame();
+            OpenChatWindow();
+            L.DoString(@"
+                function ChatWin:RefreshCellView(cell) print('cell', cell.dataIndex) end
+                local list = Win.transform:Find('Content/List'):GetComponent(typeof(CS.EnhancedScrollerLua))
+                list.LuaTableName = 'ChatWin'
+                list:InitData(5, 200)
+                list:DoReloadData(0)
+                list:DoRefreshActiveCellViews()");
+
+            Assert.Equal(new[] { "cell\t0", "cell\t1", "cell\t2" }, m_log.FindAll(line => line.StartsWith("cell")));
+        }
+
+        [Fact]
         public void WithTheChatWindowOpenLuaChoosesAnotherClientAsPartnerAndThePrivateMessageReachesItAndNotTheThirdClient()
         {
             StartGame();

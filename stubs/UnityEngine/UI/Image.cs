@@ -7,7 +7,14 @@ namespace UnityEngine.UI
 
         public Sprite overrideSprite { get; set; }
 
-        public float fillAmount { get; set; } = 1f;
+        private float m_FillAmount = 1f;
+
+        /// <summary>Kept within 0..1, as Unity keeps it.</summary>
+        public float fillAmount
+        {
+            get { return m_FillAmount; }
+            set { m_FillAmount = Mathf.Clamp01(value); }
+        }
 
         /// <summary>Unity sizes the rectangle to the sprite; sprites have no size in this stand-in.</summary>
         public virtual void SetNativeSize() { }
