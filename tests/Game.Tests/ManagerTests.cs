@@ -94,9 +94,7 @@ namespace Game.Tests
 
                 Assert.Equal(File.ReadAllBytes(TempFolder.RepoFile("StreamingAssets/config/rawdata/monsterconfig.data")), File.ReadAllBytes(dir.File("config/rawdata/monsterconfig.data")));
                 Assert.True(File.Exists(dir.File("config/rawsetting/richtext.bytes")));
-                Object.DestroyImmediate(GameObject.Find("ApplicationStateController"));
-                Object.DestroyImmediate(UpdateSystem.UpdateManager.Instance.gameObject);
-                AppDataModel.sVersionConfig = null;
+                StartStateTests.StopStart();
             }
         }
 

@@ -41,9 +41,7 @@ namespace Game.Tests
                 Assert.Equal(1, version.GetInt(AppDataModel.APP_OPEN_COUNT_KEY, 0));
                 Assert.Null(Object.FindObjectOfType<FirstInstallScript>());
 
-                Object.DestroyImmediate(GameObject.Find("ApplicationStateController"));
-                Object.DestroyImmediate(UpdateSystem.UpdateManager.Instance.gameObject);
-                AppDataModel.sVersionConfig = null;
+                StopStart();
             }
         }
 
@@ -73,16 +71,25 @@ namespace Game.Tests
             finally
             {
                 Application.logMessageReceived -= onLog;
-                Object.DestroyImmediate(GameObject.Find("ApplicationStateController"));
-                Object.DestroyImmediate(UpdateSystem.UpdateManager.Instance.gameObject);
-                if (LuaInterface.LuaClient.GetMainState() != null)
-                {
-                    LuaInterface.LuaClient.GetMainState().Dispose();
-                }
+                StopStart();
                 LuaConst.luaDir = null;
-                AppDataModel.sVersionConfig = null;
             }
             return log;
+        }
+
+        /// <summary>
+        /// Removes what entering a state left: the controller, the looper's UpdateManager and the
+        /// main Lua state that loading may have made, so the next test's state is the main one.
+        /// </summary>
+        internal static void StopStart()
+        {
+            Object.DestroyImmediate(GameObject.Find("ApplicationStateController"));
+            Object.DestroyImmediate(UpdateSystem.UpdateManager.Instance.gameObject);
+            if (LuaInterface.LuaClient.GetMainState() != null)
+            {
+                LuaInterface.LuaClient.GetMainState().Dispose();
+            }
+            AppDataModel.sVersionConfig = null;
         }
 
         [Fact]
