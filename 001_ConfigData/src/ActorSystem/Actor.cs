@@ -502,7 +502,7 @@ namespace ActorSystem
             }
             else
             {
-                UnMount();
+                _UnMount();
                 if (id == mMountID && mMountActor != null)
                 {
                     IsMountGameObjectActive = true;
@@ -626,9 +626,9 @@ namespace ActorSystem
 
         protected void OnMountLoadFinish(AttachmentSlot slot, bool changeSkeleton)
         {
-            // The mount id is cleared when unmounting, so a load that finishes after an UnMount is
-            // ignored here.
-            if (mMountID == 0 == true)
+            // The mount id is cleared when unmounting, so a load that finishes after an UnMount, or
+            // while mounts are hidden, is ignored here.
+            if (mMountID == 0 == true || !IsShowMount)
             {
                 return;
             }
