@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 using System.Text.RegularExpressions;
 
@@ -83,7 +84,7 @@ namespace Common
             //1.若为单一数字，则直接返回
             if (IsNumber(expression))
             {
-                return float.Parse(expression);
+                return float.Parse(expression, CultureInfo.InvariantCulture);
             }
             //2.若为函数，则解析函数的运算过程
             if (IsFun(expression))
@@ -116,7 +117,7 @@ namespace Common
                         parmvalue = GetResult(parms);
                     }
                     //替换回expression
-                    expression = expression.Replace(parms, parmvalue + "");
+                    expression = expression.Replace(parms, parmvalue.ToString(CultureInfo.InvariantCulture));
                 }
                 //匹配到了方法，将替换好后的代入表达式再递归解析
                 return GetResult(expression);
@@ -141,7 +142,7 @@ namespace Common
         private float getOperations(string expression)
         {
             if (IsNumber(expression))
-                return float.Parse(expression);
+                return float.Parse(expression, CultureInfo.InvariantCulture);
 
             var matches = Regex.Matches(expression, getPow);
             string temp;
@@ -150,7 +151,7 @@ namespace Common
             {
                 temp = matches[0].ToString();
                 tempvalue = getSubOpera(temp);
-                expression = expression.Replace(temp, tempvalue + "");
+                expression = expression.Substring(0, matches[0].Index) + tempvalue.ToString(CultureInfo.InvariantCulture) + expression.Substring(matches[0].Index + temp.Length);
                 return getOperations(expression);
             }
             matches = Regex.Matches(expression, getMul);
@@ -158,7 +159,7 @@ namespace Common
             {
                 temp = matches[0].ToString();
                 tempvalue = getSubOpera(temp);
-                expression = expression.Replace(temp, tempvalue + "");
+                expression = expression.Substring(0, matches[0].Index) + tempvalue.ToString(CultureInfo.InvariantCulture) + expression.Substring(matches[0].Index + temp.Length);
                 return getOperations(expression);
             }
             matches = Regex.Matches(expression, getAdd);
@@ -166,10 +167,10 @@ namespace Common
             {
                 temp = matches[0].ToString();
                 tempvalue = getSubOpera(temp);
-                expression = expression.Replace(temp, tempvalue + "");
+                expression = expression.Substring(0, matches[0].Index) + tempvalue.ToString(CultureInfo.InvariantCulture) + expression.Substring(matches[0].Index + temp.Length);
                 return getOperations(expression);
             }
-            return 0;
+            return getParmValue(expression);
         }
 
         /// <summary>
@@ -180,7 +181,7 @@ namespace Common
         private float getSubOpera(string expression)
         {
             if (IsNumber(expression))
-                return float.Parse(expression);
+                return float.Parse(expression, CultureInfo.InvariantCulture);
 
             string oper;
             var matches = Regex.Matches(expression, getOperater);
@@ -248,7 +249,7 @@ namespace Common
         private float getParmValue(string expression)
         {
             if (IsNumber(expression))
-                return float.Parse(expression);
+                return float.Parse(expression, CultureInfo.InvariantCulture);
             if (values.ContainsKey(expression))
                 return values[expression];
             return 0;
@@ -280,7 +281,7 @@ namespace Common
                 {
                     for (int i = 0; i < matches.Count; i++)
                     {
-                        parms.Add(getParmValue(matches[i].Value));
+                        parms.Add(GetResult(matches[i].Value));
                     }
 
                     return GetFunRealResult(funName, parms);
