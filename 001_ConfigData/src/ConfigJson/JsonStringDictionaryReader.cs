@@ -47,7 +47,20 @@ namespace ConfigJson
         /// <summary>
         /// Does nothing once data is loaded; call Cleanup first to force a reload.
         /// </summary>
-        public void ReadAll() { if(_mJsonData == null) _mJsonData = Read(FileUrl); }
+        public void ReadAll()
+        {
+            if (_mJsonData == null)
+            {
+                _mJsonData = Read(FileUrl);
+                if (_mJsonData != null)
+                {
+                    foreach (var item in _mJsonData)
+                    {
+                        item.Value.OnLoaded();
+                    }
+                }
+            }
+        }
         public void WriteAll() 
         {
             // A null cache serializes as the text "null" and overwrites the file.
@@ -65,8 +78,8 @@ namespace ConfigJson
                 if (_mJsonData == null)
                     return null;
 
-                // OnLoaded runs for every record only on the load made here; data filled by
-                // ReadAll or the Data setter is never passed through OnLoaded.
+                // OnLoaded runs for every record on the loads made here and in ReadAll; data
+                // filled by the Data setter is never passed through OnLoaded.
                 foreach (var item in _mJsonData)
                 {
                     item.Value.OnLoaded();
