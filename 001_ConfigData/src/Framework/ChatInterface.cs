@@ -297,6 +297,7 @@ namespace Framework
                 element.Value.Cleanup();
             }
             mChatPrivateMessageLookup.Clear();
+            _isShieldPrivateChat = null;
 
             mSystemMessagePool.Clear();
             mChatStructPool.Clear();
@@ -563,6 +564,7 @@ namespace Framework
 
             bool ret = _Req_SendPrivateMsg(Instance.actorId, Instance.actorName, message, msgType);
             Instance._OnPrivateSendEvent(ret, Instance.actorId, Instance.actorName, message);
+            if (!ret) return false;
 
             ChatStruct cs = CreatePrivateChatStruct();
             cs.msg = message;
@@ -1271,6 +1273,8 @@ namespace Framework
                     if (target.actorID == info.actorInfo.actorID)
                     {
                         RecentChatActorInfoList[i] = info.actorInfo;
+                        info.actorInfo.totalPrivateChat_Count = target.totalPrivateChat_Count;
+                        target = info.actorInfo;
                         isExsitRecentChatList = true;
                         break;
                     }
@@ -1404,10 +1408,22 @@ namespace Framework
             ci.icon = icon;
             ci.actorName = actorName;
             ci.serverID = serverID;
-            // The contact data built here is not what _SetCurrentChatByActorID uses. That method
-            // works from actorID and the instance fields.
+            // The contact built here becomes the target and joins the recent list when it is not
+            // there yet; a listed contact is selected by actorID.
             ci.vipinfo = new List<byte>(vipinfo);
             ci.online = online;
+            bool exists = false;
+            for (int i = 0; i < RecentChatActorInfoList.Count; ++i)
+            {
+                if (RecentChatActorInfoList[i].actorID == actorID) exists = true;
+            }
+            if (!exists && ChatWindow.Instance != null)
+            {
+                CurrentPrivateChatTarget = ci;
+                RecentChatActorInfoList.Add(ci);
+                ChatWindow.Instance.OnRecentChatActorAdd();
+                return;
+            }
             _SetCurrentChatByActorID(actorID);
         }
 
@@ -1741,6 +1757,7 @@ namespace Framework
             WWW w = new WWW(downUrl);
 
             yield return w;
+            if (!string.IsNullOrEmpty(w.error) || w.bytes == null || w.bytes.Length == 0) yield break;
             byte[] buff = w.bytes;
             System.IO.File.WriteAllBytes(filePath, buff);
 
