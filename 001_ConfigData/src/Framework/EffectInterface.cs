@@ -194,8 +194,8 @@ namespace Framework
 
         public static int PlayEffect_UI(int id, Transform paren, float Scale, int lod = 0, bool isWorldPos = true)
         {
-            // isWorldPos is not passed on here; true is always used, and lod is also unused.
-            EffectObject obj = SharedSingletonBehaviour<GameEffects.GameEffectMgr>.Instance.PlayUIEffect(id, paren, true, eParticleLifeEndEvent.eDestroy, null, true, AssetBundleBuilder.eABLoadPriority.eMid);
+            // lod is unused here.
+            EffectObject obj = SharedSingletonBehaviour<GameEffects.GameEffectMgr>.Instance.PlayUIEffect(id, paren, isWorldPos, eParticleLifeEndEvent.eDestroy, null, true, AssetBundleBuilder.eABLoadPriority.eMid);
             if (obj != null)
             {
                 obj.SetLocalScale(new Vector3(Scale, Scale, Scale));
