@@ -58,8 +58,8 @@ namespace Framework
         }
 
         /// <summary>
-        /// The function table is not cleared from UpdateDefines and s_IsLuaReady is not reset, so a
-        /// progress callback that arrives after this hits a null table.
+        /// The callback is not cleared from UpdateDefines, so a progress callback that arrives
+        /// after this is ignored until SetTable runs again.
         /// </summary>
         [NoToLua]
         public void DestroyLuaReference()
@@ -70,6 +70,7 @@ namespace Framework
             }
             this.m_LuaFunctionTable = null;
             this.m_LuaState = null;
+            s_IsLuaReady = false;
         }
 
         #endregion
@@ -79,6 +80,10 @@ namespace Framework
         void OnDownloadGroupProgress(int groupID, int download)
         {
             //更改按钮显示
+            if (this.m_LuaFunctionTable == null)
+            {
+                return;
+            }
             this.m_LuaFunctionTable.Call<int, int>((int)LuaApplicationEvent.onDownloadGroupProgress, groupID, download);
         }
 
