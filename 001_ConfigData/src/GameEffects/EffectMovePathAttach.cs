@@ -162,7 +162,7 @@ namespace GameEffects
 				        // Reads ZMinLength directly, the same value rotationDelay returns.
 				        transform.rotation = Quaternion.RotateTowards(transform.rotation, targetTransform.rotation, Time.deltaTime * mConfig.ZMinLength);
 
-				        transform.position = creature.ThisTransform.position + mOffset;
+				        transform.position = targetTransform.position + targetTransform.rotation * mOffset;
 				    }
 				    else
 				    {
