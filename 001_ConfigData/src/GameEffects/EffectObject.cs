@@ -446,8 +446,8 @@ namespace GameEffects
                 // no timed destroy.
                 lifetime = time * 0.001f;
                 lifeStartTime = Time.time;
-                // A previous destroy coroutine is not stopped here, so calling this twice leaves
-                // both running.
+                // A previous destroy coroutine is stopped here, so only the latest timer runs.
+                StopDelayDestroyEffectCoroutine();
                 _mDelayDestroyEffectCoroutine = StartCoroutine(DelayDestroyEffect(lifetime));
             }
             else
