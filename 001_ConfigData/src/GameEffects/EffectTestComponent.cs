@@ -85,9 +85,9 @@ namespace GameEffects
 				Path.SetTracing(targetCreature.ThisWeakPtr);
 			}
 			Path.Speed = Speed;
-			// LookRotation is built from pointA's position used as a direction, not from its
-			// forward vector.
-			var start = Quaternion.LookRotation(pointA.position, pointA.forward) * Offset;
+			// LookRotation is built from pointA's forward vector; the rotated offset is added
+			// to pointA's position.
+			var start = pointA.position + Quaternion.LookRotation(pointA.forward, pointA.up) * Offset;
 			Path.SetPositions(start, pointB.position);
 			Path.Run();
 		}
