@@ -159,10 +159,8 @@ namespace GameEffects
             eABLoadPriority prioriy = eABLoadPriority.eMid)
         {
             EffectObject effectObj = AllocEffectObject(id, isPoolable);
-            // Arguments go in as layer then LODLevel while the overload expects LODLevel then
-            // layer, so the layer passed by the caller arrives as LODLevel and the LOD value
-            // becomes the render layer.
-            if (PlayEffect(effectObj, id, layer, LODLevel, eventType,destroyCallback, isPoolable, prioriy))
+            // Arguments go in as LODLevel then layer, matching the order the overload expects.
+            if (PlayEffect(effectObj, id, LODLevel, layer, eventType,destroyCallback, isPoolable, prioriy))
             {
                 return effectObj;
             }
@@ -347,8 +345,8 @@ namespace GameEffects
         IEnumerator _SleepEffect(int handle, bool DetachOnRemove, float delay)
         {
             yield return Yielders.GetWaitForSeconds(delay);
-            // Unlike the immediate overload, the delayed sleep stops the effect outright.
-            StopEffect(handle);
+            // Like the immediate overload, the delayed sleep puts the effect to sleep.
+            SleepEffect(handle, DetachOnRemove);
         }
 
         public void SleepEffect(int handle, bool DetachOnRemove, float delay)
