@@ -1869,7 +1869,7 @@ namespace GameLogic
             Vector3 targetPos = CurrentTarget.ThisTransform.position;
             float targetRadius = CurrentTarget.RadiusForSkillCollision;
             float distance = Mathf.Max((selfPos - targetPos).magnitude - targetRadius + 0.01f, 0f);
-            if (UsableSkill.CastRange + config.moveDis * 0.01f < distance)
+            if (dartUsageSkill.CastRange + config.moveDis * 0.01f < distance)
                 return false;
             UnityEngine.AI.NavMeshHit hit;
             if (UnityEngine.AI.NavMesh.Raycast(selfPos, targetPos, out hit, UnityEngine.AI.NavMesh.AllAreas))
