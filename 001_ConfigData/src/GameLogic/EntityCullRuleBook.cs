@@ -316,7 +316,7 @@ namespace GameLogic
 
         protected void AddCreatureToInitVisibleQueue(Creature creature)
         {
-            if (creature != null)
+            if (creature != null && !initVisibleQueue.Contains(creature.Handle))
             {
                 initVisibleQueue.Enqueue(creature.Handle);
             }
