@@ -407,7 +407,7 @@ namespace GameLogic
                     else
                     {
                         float d = (entity.transform.position - cc.transform.position).sqrMagnitude;
-                        if (d < distance)
+                        if (d < sqrDistance)
                         {
                             distance = d;
                             tmp = pair.Value;
@@ -861,7 +861,7 @@ namespace GameLogic
         public static void SpawnAndAddCreature(Creature cc, NetWorkUnit.entity_attr attr, int entityoption, int teamID)
         {
             cc.InitWithAttr(attr);
-            EntityManager.SpawnCreature(cc, attr.type, teamID);
+            EntityManager.SpawnCreature(cc, entityoption, teamID);
             EntityManager.Instance.AddEntity(cc.Handle, cc);
         }
 
