@@ -482,7 +482,7 @@ namespace GameLogic
             string nameByLevel = name;
             if (!string.IsNullOrEmpty(name))
             {
-                if (config.showlevel > 0)
+                if (config != null && config.showlevel > 0)
                 {
                     if (attribute.level < 1000)
                     {
@@ -519,7 +519,7 @@ namespace GameLogic
 
             Color nameColor;
             // The name color is changed only when the type's color string parses as an HTML color.
-            if (ColorUtility.TryParseHtmlString(typeconfig.color, out nameColor))
+            if (typeconfig != null && ColorUtility.TryParseHtmlString(typeconfig.color, out nameColor))
             {
                 SetNameColor(nameColor);
             }
