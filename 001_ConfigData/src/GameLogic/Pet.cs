@@ -132,16 +132,15 @@ namespace GameLogic
         }
 
         /// <summary>
-        /// namecolor is copied into pet_type before the color is looked up, so the name color
+        /// The color is looked up from namecolor, so the name color
         /// always follows namecolor.
         /// </summary>
         public override void SetHUDName(string name, bool fadeout = false)
         {
             base.SetHUDName(name, fadeout);
             var data = attribute;
-            data.pet_type = data.namecolor;
             Color nameColor;
-            Singleton<ColorSettings>.Instance().GetColor(data.pet_type.ToString(), out nameColor);
+            Singleton<ColorSettings>.Instance().GetColor(data.namecolor.ToString(), out nameColor);
             SetNameColor(nameColor);
         }
 
