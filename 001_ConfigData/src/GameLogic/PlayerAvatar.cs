@@ -1411,9 +1411,9 @@ namespace GameLogic
                         }
                     }
                 }
-                if (settarget && entity != null)
+                if (settarget && result != null)
                 {
-                    SetCurrentTarget(entity, true);
+                    SetCurrentTarget(result, true);
                 }
             }
             else
