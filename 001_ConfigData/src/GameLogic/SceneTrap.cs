@@ -270,7 +270,7 @@ namespace GameLogic
             {
                 PathID = (int)attribute.npc_func;
 
-                if (attribute.title > 0)
+                if (attribute.title >= 0)
                 {
                     RunPath(attribute.x, attribute.y, attribute.tx, attribute.ty, PathID, (int)attribute.title);
                 }
@@ -338,8 +338,11 @@ namespace GameLogic
         IEnumerator DelayHide(float time)
         {
             yield return new WaitForSeconds(time);
-            mSOBody.RequestSleep(true);
-            mSOBody = null;
+            if (mSOBody != null)
+            {
+                mSOBody.RequestSleep(true);
+                mSOBody = null;
+            }
         }
 
         /// <summary>
