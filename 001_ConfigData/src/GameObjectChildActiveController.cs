@@ -22,8 +22,9 @@ public class GameObjectChildActiveController
             for (var i = 0; i < count; i ++)
             {
                 var go = root.transform.GetChild(i);
-                // States are keyed by child name, so two children sharing a name make Add throw.
-                childActive.Add(go.gameObject.name, go.gameObject.activeSelf);
+                // States are keyed by child name; for children sharing a name the first one's state is kept.
+                if (!childActive.ContainsKey(go.gameObject.name))
+                    childActive.Add(go.gameObject.name, go.gameObject.activeSelf);
                 go.gameObject.SetActive(active);
             }
         }
