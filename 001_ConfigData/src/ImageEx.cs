@@ -34,7 +34,7 @@ public class ImageEx : Image
         {
             _init = true;
             _orgMaterial = m_Material;
-            _orgMaterial = s_DefaultUI;
+            if (_orgMaterial == null) _orgMaterial = s_DefaultUI;
         }
     }
 
