@@ -13,6 +13,7 @@ namespace Loaders
         private int m_loadSessionID;
         protected LoadAssetMultiCallback<GameObject> m_callback;
         protected Dictionary<int, int> m_loadingEntry = new Dictionary<int, int>();
+        private Dictionary<int, LoadAssetMultiCallback<GameObject>> m_callbacks = new Dictionary<int, LoadAssetMultiCallback<GameObject>>();
 
         public void LoadGameObject(string assetbundleName, string assetName, int id, LoadAssetMultiCallback<GameObject> callback, bool syncLoad = true, int cache = 0, AssetBundleBuilder.eABLoadPriority priority = AssetBundleBuilder.eABLoadPriority.eMid)
         {
@@ -20,15 +21,15 @@ namespace Loaders
             // 3 twice gives sessions 1 and 2, and only the callback tagged 2 is used.
             int num = ++this.m_loadSessionID;
             this.m_loadingEntry[id] = num;
-            // Only one callback is kept. A later load for any id replaces it, and the first result
-            // to arrive consumes it.
-            this.m_callback = callback;
+            // One callback is kept per id. A later load for the same id replaces it, and the
+            // result for that id consumes it.
+            this.m_callbacks[id] = callback;
             AssetLoader.LoadAssetAsGameObject(new object[] { num, id }, assetbundleName, assetName, syncLoad, cache, new LoadAssetRefCallback<GameObject>(this.OnAssetRefLoaded), null, priority);
         }
 
         protected void OnAssetRefLoaded(object[] args, GameObject result, IAssetRef newAssetRef)
         {
-            if ((!this.m_isDestroyed && !this.Sleeping) && (this.m_callback != null))
+            if ((!this.m_isDestroyed && !this.Sleeping) && this.m_callbacks.ContainsKey((int) args[1]))
             {
                 int num = (int) args[0];
                 int num2 = (int) args[1];
@@ -52,6 +53,7 @@ namespace Loaders
                 {
                     // Releases any ref still stored under the id. The new ref is never retained
                     // here.
+                    this.m_callbacks.Remove(num2);
                     base.UnloadAssetRef(num2);
                 }
                 else
@@ -68,6 +70,8 @@ namespace Loaders
                         // loader handed back.
                         newAssetRef.unloadFlag = false;
                     }
+                    this.m_callback = this.m_callbacks[num2];
+                    this.m_callbacks.Remove(num2);
                     this.OnGameObjectLoaded(num2, result);
                 }
             }
