@@ -64,6 +64,8 @@ namespace Loaders
         public virtual void Clear()
         {
             this.m_callback = null;
+            // Any load still pending is superseded, so its result and ref are not accepted.
+            ++this.m_loadSessionID;
             // Assigning null releases the held ref through the assetRef setter.
             base.assetRef = null;
         }
