@@ -28,11 +28,10 @@ public class PreloadAssetLoaderBase
                     PrefabPool prefabPoolByName = this.GetPrefabPoolByName(list2[i]);
                     if (prefabPoolByName != null)
                     {
-                        if (list.Contains(num))
+                        if (Array.IndexOf(ids, num) >= 0)
                         {
                             // The id is removed from the list on its first live pool. Remaining
-                            // pools for that id are then queued for removal unless another wanted
-                            // id shares them.
+                            // pools for that id are kept because the id is still wanted.
                             list.Remove(num);
                         }
                         else if (!wantRemovePrefabPools.Contains(prefabPoolByName))
