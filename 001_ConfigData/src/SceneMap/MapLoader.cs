@@ -47,6 +47,8 @@ namespace SceneMap
 
         bool m_IsLoadingMap = false;
 
+        bool _sceneDataLoaded = false;
+
         public bool logMap;
 
         public bool IsLoadingMap
@@ -262,6 +264,7 @@ namespace SceneMap
         protected IEnumerator InitSceneData()
         {
             string sceneDataFileName = SceneModel.Instance().GetSceneDataName(LoadScene.sceneID);
+            _sceneDataLoaded = false;
             yield return StartCoroutine(ParserConfig(sceneDataFileName, scene_data_asset_name, OnSceneDataLoaded));
         }
 
@@ -269,6 +272,7 @@ namespace SceneMap
         {
             SESceneData sceneData = SESceneData.LoadFromBytes(dataAsset);
             sceneModel.OnSceneDataLoad(sceneData);
+            _sceneDataLoaded = true;
         }
 
         protected void InitSETriggerRect()
@@ -536,6 +540,11 @@ namespace SceneMap
             // data is loaded.
             PoolManager.ClearDespawned(-1);
             yield return InitSceneData();
+            if (!_sceneDataLoaded)
+            {
+                _loadScene.LoadFinish(false, "解析场景数据出错:" + LoadScene.sceneID);
+                yield break;
+            }
             yield return InitClientTrigger();
 
             yield return InitSelectiveObstacle();
@@ -568,8 +577,14 @@ namespace SceneMap
 
             UpdateLoadProgress(1);
             resinfo = GetMapResInfoNode();
-            // Assumes the MapResInfoNode exists. GetMapResInfoNode returns null when the tagged
-            // object or its component is missing, and that would throw here.
+            // GetMapResInfoNode returns null when the tagged object or its component is missing,
+            // and the load then ends as failed.
+            if (resinfo == null) {
+                MarkLoadingMap(false);
+                AssetBundleWWWLoader.Instance.IsLoadingLevel(false);
+                _loadScene.LoadFinish(false, "Not exit MapResInfoNode!");
+                yield break;
+            }
             if (!resinfo.IsDone) {
                 yield return resinfo.LoadChildMap();
             }
@@ -582,6 +597,14 @@ namespace SceneMap
             
             UpdateLoadProgress(3);
             yield return StartCoroutine(InitSceneData());
+            if (!_sceneDataLoaded)
+            {
+                Debug.LogError("解析场景数据出错:" + LoadScene.sceneID);
+                MarkLoadingMap(false);
+                AssetBundleWWWLoader.Instance.IsLoadingLevel(false);
+                _loadScene.LoadFinish(false, "解析场景数据出错:" + LoadScene.sceneID);
+                yield break;
+            }
 
             GameLogger.LogInfo("[MapLoader] InstanceMapObj file");
             UpdateLoadProgress(4);
