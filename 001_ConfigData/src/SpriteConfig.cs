@@ -183,7 +183,7 @@ public class SpriteAnimationLookup
             return;
         }
 
-        // A count of 0 leaves the dictionary null, so LookupSpriteAnimation would then fail.
+        // A count of 0 leaves the dictionary null, so LookupSpriteAnimation then returns null.
         int Count = RawFileReader.intRead(file);
         if (Count > 0)
         {
@@ -235,20 +235,23 @@ public class SpriteConfig : UnityCommon.Singleton<SpriteConfig>
     public SpriteAnimationLookupData LookupSpriteAnimation(string key)
     {
         SpriteAnimationLookupData ResIndex = null;
-        this.mSpriteAnimationLookup.mSpriteAnimationLookupData.TryGetValue(key, out ResIndex);
+        if (null != this.mSpriteAnimationLookup.mSpriteAnimationLookupData)
+            this.mSpriteAnimationLookup.mSpriteAnimationLookupData.TryGetValue(key, out ResIndex);
         return ResIndex;
     }
 
     /// <summary>
-    /// Always returns true. If the file cannot be read, the previous data (or null) stays.
+    /// Always returns true. If the file cannot be read or loads no keys, the previous data (or null) stays.
     /// </summary>
     public bool ReadSpriteAtlas(string root, string localUrl)
     {
         RawFile file = new RawFile();
         if (file.ReadData(root, localUrl))
         {
-            mSpriteConfig = new SpriteData();
-            mSpriteConfig.Read(file);
+            SpriteData data = new SpriteData();
+            data.Read(file);
+            if (null != data.SpriteIndex)
+                mSpriteConfig = data;
         }
 
         return true;
