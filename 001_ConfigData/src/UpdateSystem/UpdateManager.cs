@@ -111,7 +111,11 @@ namespace UpdateSystem
                 {
                     // On success this replaces both External collections in memory, so later size
                     // checks and URLs use the new CDN list.
-                    int latestSvn = ReadAssetbundleInfoList(stream, out m_ServerAssetBundleListExternal, out m_ServerAssetBundleLookupExternal);
+                    List<AssetBundleInfo> list;
+                    Dictionary<string, AssetBundleInfo> lookup;
+                    int latestSvn = ReadAssetbundleInfoList(stream, out list, out lookup);
+                    m_ServerAssetBundleListExternal = list;
+                    m_ServerAssetBundleLookupExternal = lookup;
                     WriteAssetbundleInfoList(bytes, true);
                     callback(null, latestSvn);
                 }
@@ -1020,8 +1024,8 @@ namespace UpdateSystem
         }
 
         /// <summary>
-        /// Yields for one frame after each delpercount + 1 files. The records are cleared in memory
-        /// only; nothing here writes the version file.
+        /// Yields for one frame after each delpercount + 1 files. The records are cleared and the
+        /// emptied version file is saved.
         /// </summary>
         IEnumerator DeleteAllAsset(int delpercount)
         {
@@ -1044,6 +1048,7 @@ namespace UpdateSystem
                 }
             }
             m_LocalVersion.Clear();
+            this.SaveLocalVersionFile();
             if (UpdateDefines.UpdateLog)
             {
                 UpdateDefines.WriteUpdateLog("delete all local file version");
