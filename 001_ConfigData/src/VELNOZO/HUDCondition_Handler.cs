@@ -77,6 +77,7 @@ namespace VELNOZO
                 else
                 {
                     handle = new vp_Timer.Handle();
+                    cnd.TimerHandleList[so.objectLookupID] = handle;
                 }
                 // The id is captured rather than the creature, and looked up again when the timer
                 // fires, because the object may be gone by then.
