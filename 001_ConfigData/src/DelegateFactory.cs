@@ -40,7 +40,7 @@ public partial class DelegateFactory {
     }
 
     /// <summary>
-    /// The delegate types that LuaBinder builds from Lua functions, each with the general factory;
+    /// The delegate types that LuaBinder and the wraps build from Lua functions, each with the general factory;
     /// a type with a factory of its own above registers it after these.
     /// </summary>
     static void RegisterLuaBinderDelegates() {
@@ -186,6 +186,7 @@ public partial class DelegateFactory {
         Register<UnityEngine.RectTransform.ReapplyDrivenProperties>();
         Register<UnityEngine.UI.InputField.OnValidateInput>();
         Register<VELNOZO.BaseScrollView.BindDataDelegate>();
+        Register<VELNOZO.CSUISkillSlot.OnCoolDownEndHandler>();
         Register<VELNOZO.OnPointerEventDelegate>();
         Register<VELNOZO.OnSlotEventDelegate>();
         Register<VELNOZO.UIMapSystem.SingleItem.OnBtnClickDelegate>();

@@ -556,9 +556,9 @@ public class VELNOZO_CSUISkillSlotWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			VELNOZO.CSUISkillSlot obj = (VELNOZO.CSUISkillSlot)o;
-			// CheckObject for a delegate type accepts a Lua function or an existing delegate of
-			// this handler type. Anything else raises an error before the field is changed.
-			VELNOZO.CSUISkillSlot.OnCoolDownEndHandler arg0 = (VELNOZO.CSUISkillSlot.OnCoolDownEndHandler)ToLua.CheckObject<VELNOZO.CSUISkillSlot.OnCoolDownEndHandler>(L, 2);
+			// CheckDelegate accepts a Lua function, nil or an existing delegate of this handler
+			// type. Anything else raises an error before the field is changed.
+			VELNOZO.CSUISkillSlot.OnCoolDownEndHandler arg0 = (VELNOZO.CSUISkillSlot.OnCoolDownEndHandler)ToLua.CheckDelegate<VELNOZO.CSUISkillSlot.OnCoolDownEndHandler>(L, 2);
 			obj.onCoolDownEnd = arg0;
 			return 0;
 		}
