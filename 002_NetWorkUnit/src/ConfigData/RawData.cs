@@ -250,7 +250,7 @@ namespace ConfigData
         }
         public void Clear()
         {
-            mData.Clear();
+            if (mData != null) mData.Clear();
         }
     }
 
