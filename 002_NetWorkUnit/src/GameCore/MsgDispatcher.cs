@@ -91,6 +91,9 @@ namespace GameCore
 		/// </summary>
 		private void ClearAll()
 		{
+			SceneManager.sceneLoaded -= OnSceneLoaded;
+			SceneManager.sceneUnloaded -= OnSceneUnLoaded;
+			SceneManager.activeSceneChanged -= OnActiveSceneChanged;
 			_instance = new MsgDispatcher();
 		}
 		
