@@ -181,6 +181,8 @@ namespace NetWorkUnit
         public void SetBuffer(byte[] bts, int start_index, int size)
         {
             _mBytes = bts;
+            _mDataPtr = start_index;
+            _mDataLength = start_index + size;
         }
     }
 }
