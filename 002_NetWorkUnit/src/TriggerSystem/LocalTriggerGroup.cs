@@ -35,7 +35,10 @@ namespace TriggerSystem
             {
                 Transform childTransform = thisTransform.GetChild(childIndex);
                 LocalTrigger childTrigger = childTransform.GetComponent<LocalTrigger>();
-                children.Add(childTrigger);
+                if (childTrigger != null)
+                {
+                    children.Add(childTrigger);
+                }
             }
         }
 
