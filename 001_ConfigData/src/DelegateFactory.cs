@@ -151,6 +151,12 @@ public partial class DelegateFactory {
         Register<Lua.EnhancedScrollerLua.GetPrefabIndex>();
         Register<Lua.UIManager.GameObjectLoaded>();
         Register<Lua.UIManager.VELNOZOWindowLuaLoaded>();
+        Register<NetWorkUnit.NetAttributeBase.OnFloatChangeEVT>();
+        Register<NetWorkUnit.NetAttributeBase.OnIntChangeEVT>();
+        Register<NetWorkUnit.NetAttributeBase.OnLongChangeEVT>();
+        Register<NetWorkUnit.NetAttributeBase.OnStringChangeEVT>();
+        Register<NetWorkUnit.NetAttributeBase.OnUIntChangeEVT>();
+        Register<NetWorkUnit.NetAttributeBase.OnUlongChangeEVT>();
         Register<NetWorkUnit.NetworkManagerBase.OnSocketCommunicateDelegate>();
         Register<NetWorkUnit.NetworkManagerBase.OnSocketErrorEventDelegate>();
         Register<NetWorkUnit.NetworkManagerBase.OnSocketTimeoutDelegate>();

@@ -725,9 +725,8 @@ public class NetWorkUnit_NetAttributeBaseWrap
         {
             o = LuaInterface.ToLua.ToObject(L, 1);
             NetWorkUnit.NetAttributeBase obj = (NetWorkUnit.NetAttributeBase)o;
-            // CheckObject requires the second argument to already be this delegate type; a plain
-            // Lua function that ToLua has not converted to the delegate fails here.
-            NetWorkUnit.NetAttributeBase.OnIntChangeEVT arg0 = (NetWorkUnit.NetAttributeBase.OnIntChangeEVT)LuaInterface.ToLua.CheckObject<NetWorkUnit.NetAttributeBase.OnIntChangeEVT>(L, 2);
+            // CheckDelegate takes a plain Lua function, nil or a delegate of this type.
+            NetWorkUnit.NetAttributeBase.OnIntChangeEVT arg0 = (NetWorkUnit.NetAttributeBase.OnIntChangeEVT)LuaInterface.ToLua.CheckDelegate<NetWorkUnit.NetAttributeBase.OnIntChangeEVT>(L, 2);
             // This is a plain assignment, not +=, so setting the property from Lua overwrites
             // every handler already attached.
             obj.OnIntChangeEvent = arg0;
@@ -747,7 +746,7 @@ public class NetWorkUnit_NetAttributeBaseWrap
         {
             o = LuaInterface.ToLua.ToObject(L, 1);
             NetWorkUnit.NetAttributeBase obj = (NetWorkUnit.NetAttributeBase)o;
-            NetWorkUnit.NetAttributeBase.OnUIntChangeEVT arg0 = (NetWorkUnit.NetAttributeBase.OnUIntChangeEVT)LuaInterface.ToLua.CheckObject<NetWorkUnit.NetAttributeBase.OnUIntChangeEVT>(L, 2);
+            NetWorkUnit.NetAttributeBase.OnUIntChangeEVT arg0 = (NetWorkUnit.NetAttributeBase.OnUIntChangeEVT)LuaInterface.ToLua.CheckDelegate<NetWorkUnit.NetAttributeBase.OnUIntChangeEVT>(L, 2);
             obj.OnUIntChangeEvent = arg0;
             return 0;
         }
@@ -765,7 +764,7 @@ public class NetWorkUnit_NetAttributeBaseWrap
         {
             o = LuaInterface.ToLua.ToObject(L, 1);
             NetWorkUnit.NetAttributeBase obj = (NetWorkUnit.NetAttributeBase)o;
-            NetWorkUnit.NetAttributeBase.OnLongChangeEVT arg0 = (NetWorkUnit.NetAttributeBase.OnLongChangeEVT)LuaInterface.ToLua.CheckObject<NetWorkUnit.NetAttributeBase.OnLongChangeEVT>(L, 2);
+            NetWorkUnit.NetAttributeBase.OnLongChangeEVT arg0 = (NetWorkUnit.NetAttributeBase.OnLongChangeEVT)LuaInterface.ToLua.CheckDelegate<NetWorkUnit.NetAttributeBase.OnLongChangeEVT>(L, 2);
             obj.OnLongChangeEvent = arg0;
             return 0;
         }
@@ -783,7 +782,7 @@ public class NetWorkUnit_NetAttributeBaseWrap
         {
             o = LuaInterface.ToLua.ToObject(L, 1);
             NetWorkUnit.NetAttributeBase obj = (NetWorkUnit.NetAttributeBase)o;
-            NetWorkUnit.NetAttributeBase.OnUlongChangeEVT arg0 = (NetWorkUnit.NetAttributeBase.OnUlongChangeEVT)LuaInterface.ToLua.CheckObject<NetWorkUnit.NetAttributeBase.OnUlongChangeEVT>(L, 2);
+            NetWorkUnit.NetAttributeBase.OnUlongChangeEVT arg0 = (NetWorkUnit.NetAttributeBase.OnUlongChangeEVT)LuaInterface.ToLua.CheckDelegate<NetWorkUnit.NetAttributeBase.OnUlongChangeEVT>(L, 2);
             obj.OnUlongChangeEvent = arg0;
             return 0;
         }
@@ -801,7 +800,7 @@ public class NetWorkUnit_NetAttributeBaseWrap
         {
             o = LuaInterface.ToLua.ToObject(L, 1);
             NetWorkUnit.NetAttributeBase obj = (NetWorkUnit.NetAttributeBase)o;
-            NetWorkUnit.NetAttributeBase.OnStringChangeEVT arg0 = (NetWorkUnit.NetAttributeBase.OnStringChangeEVT)LuaInterface.ToLua.CheckObject<NetWorkUnit.NetAttributeBase.OnStringChangeEVT>(L, 2);
+            NetWorkUnit.NetAttributeBase.OnStringChangeEVT arg0 = (NetWorkUnit.NetAttributeBase.OnStringChangeEVT)LuaInterface.ToLua.CheckDelegate<NetWorkUnit.NetAttributeBase.OnStringChangeEVT>(L, 2);
             obj.OnStringChangeEvent = arg0;
             return 0;
         }
@@ -819,7 +818,7 @@ public class NetWorkUnit_NetAttributeBaseWrap
         {
             o = LuaInterface.ToLua.ToObject(L, 1);
             NetWorkUnit.NetAttributeBase obj = (NetWorkUnit.NetAttributeBase)o;
-            NetWorkUnit.NetAttributeBase.OnFloatChangeEVT arg0 = (NetWorkUnit.NetAttributeBase.OnFloatChangeEVT)LuaInterface.ToLua.CheckObject<NetWorkUnit.NetAttributeBase.OnFloatChangeEVT>(L, 2);
+            NetWorkUnit.NetAttributeBase.OnFloatChangeEVT arg0 = (NetWorkUnit.NetAttributeBase.OnFloatChangeEVT)LuaInterface.ToLua.CheckDelegate<NetWorkUnit.NetAttributeBase.OnFloatChangeEVT>(L, 2);
             obj.OnFloatChangeEvent = arg0;
             return 0;
         }
