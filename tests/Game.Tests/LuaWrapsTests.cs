@@ -169,6 +169,28 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void LuaFunctionsSetAsASkillSlotsCoolDownEndAndAnAttributesChangeEventAreCalledBack()
+        {
+            CallLua(@"
+                heard = ''
+                function Arm()
+                    attr = NetWorkUnit.NetAttributeBase.New()
+                    attr.OnIntChangeEvent = function(key, new, old) heard = heard .. string.format('int %d %d %d;', key, new, old) end
+                    attr:SetInt(3, 9)
+                    local slot = UnityEngine.GameObject.New('delay host'):AddComponent(typeof(CS.CSUISkillSlot))
+                    slot.SkillID = 7
+                    slot.onCoolDownEnd = function(id) heard = heard .. 'cd ' .. id end
+                    slot:SetCoolDown(0.1)
+                    return ''
+                end", "Arm");
+
+            EngineLoop.RunFrame(0.2f);
+            EngineLoop.RunFrame(0.2f);
+
+            Assert.Equal("int 3 9 0;cd 7", CallLua("function Heard() return heard end", "Heard"));
+        }
+
+        [Fact]
         public void CallsThatFitNoOverloadAreLuaErrorsThatPcallCatches()
         {
             string errors = CallLua(@"
