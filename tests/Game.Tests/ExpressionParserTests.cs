@@ -14,6 +14,8 @@ namespace Game.Tests
             Assert.Equal(14f, parser.GetResult("2+atk*lv"));
             Assert.Equal(18f, parser.GetResult("(2+atk)*lv"));
             Assert.Equal(17f, parser.GetResult("1+2^atk"));
+            Assert.Equal(42f, parser.GetResult("2*3+12*3"));
+            Assert.Equal(4f, parser.GetResult("(atk)"));
         }
 
         [Fact]
@@ -23,6 +25,7 @@ namespace Game.Tests
             parser.AddValue("a", 7f);
             Assert.Equal(7f, parser.GetResult("max(2,a)"));
             Assert.Equal(2f, parser.GetResult("min(2,a)"));
+            Assert.Equal(9f, parser.GetResult("max(2,a+2)"));
         }
     }
 }
