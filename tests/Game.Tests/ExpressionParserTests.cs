@@ -1,3 +1,4 @@
+using System.Globalization;
 using Common;
 using Xunit;
 
@@ -16,6 +17,16 @@ namespace Game.Tests
             Assert.Equal(17f, parser.GetResult("1+2^atk"));
             Assert.Equal(42f, parser.GetResult("2*3+12*3"));
             Assert.Equal(4f, parser.GetResult("(atk)"));
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal(3.5f, parser.GetResult("1.5*2+0.5"));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]
