@@ -213,17 +213,21 @@ namespace Game.Tests
             List<string> events = new List<string>();
             NetWorkService second = Channel(m_server.Port, events);
             UpdateManagerTests.RunUntil(() => events.Count > 0);
-            NetPacket np = NetworkManager.Instance.CreatePacket(9, 2);
-            np.WriteUInt(1);
-            np.WriteString("me");
-            np.WriteByte(0);
-            np.WriteString("just for you");
-            second.Send(np);
-            UpdateManagerTests.RunUntil(() => Logged("private\t2\tplayer2\tjust for you"));
+            foreach (string text in new[] { "just for you", "again" })
+            {
+                NetPacket np = NetworkManager.Instance.CreatePacket(9, 2);
+                np.WriteUInt(1);
+                np.WriteString("me");
+                np.WriteByte(0);
+                np.WriteString(text);
+                second.Send(np);
+                UpdateManagerTests.RunUntil(() => Logged("private\t2\tplayer2\t" + text));
+            }
 
-            Assert.True(Logged("private\t2\tplayer2\tjust for you"));
             RefList<ChatMessageBase> list = ChatInterface.Instance.GetPrivateChatMessageList();
-            Assert.Equal("just for you", ((ChatStruct)list[list.Count - 1]).msg);
+            Assert.Equal("again", ((ChatStruct)list[list.Count - 1]).msg);
+            // The sender's contact, replaced by the second message's, keeps the count of both.
+            Assert.Equal(2, ChatInterface.Instance.RecentChatActorInfoList[0].totalPrivateChat_Count);
         }
 
         [Fact]
