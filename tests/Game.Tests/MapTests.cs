@@ -208,25 +208,27 @@ namespace Game.Tests
         public void ATrapWalksItsPathAndEndsWhereItEnds()
         {
             // Path 1 runs (0, 0), (3, 0), (3, 4) from where the trap stands: 7 units, walked at 7
-            // units a second. Path 9 has no row, and its trap stays where it was made.
+            // units a second, by a trap that has walked some of it and by a new one. Path 9 has no
+            // row, and its trap stays where it was made.
             string output = RunMain(@"
-                local function Trap(handle, path)
+                local function Trap(handle, path, moved)
                     local a = Attr(CS.monster_attr, handle, 12, 1, 500, 500, 700)
-                    a:SetUInt(51, 1)
+                    a:SetUInt(51, moved)
                     a.movetype = 5
                     a.npc_func = path
                     return EI.CreateNonPlayer(a)
                 end
                 function Main()
-                    local trap, lost = Trap(301, 1), Trap(302, 9)
+                    local trap, lost, new = Trap(301, 1, 1), Trap(302, 9, 1), Trap(303, 1, 0)
                     After(0.5, function() Show('trap on its way at', trap) end)
-                    After(1.5, function() Show('trap ends at', trap) Show('pathless trap at', lost) end)
+                    After(1.5, function() Show('trap ends at', trap) Show('pathless trap at', lost) Show('new trap ends at', new) end)
                 end");
 
             Assert.Contains("trap on its way at 8.00 0.00 5.5", output);
             Assert.Contains("trap ends at 8.00 0.00 9.00", output);
             Assert.Contains("unable to find 9 in", output);
             Assert.Contains("pathless trap at 5.00 0.00 5.00", output);
+            Assert.Contains("new trap ends at 8.00 0.00 9.00", output);
         }
 
         [Fact]
