@@ -1,4 +1,6 @@
 using System.IO;
+using System.IO.Compression;
+using System.Linq;
 using Xunit;
 
 namespace Game.Tests
@@ -38,13 +40,14 @@ namespace Game.Tests
             function After(seconds, f) EM.Instance:AddDelayCallback(seconds, f) end
             ";
 
-        internal static string RunMain(string main)
+        internal static string RunMain(string main, params string[] more)
         {
             using (TempFolder dir = new TempFolder())
             {
                 Directory.CreateDirectory(dir.File("lua"));
                 File.WriteAllText(dir.File("lua/Main.lua"), Lib + main);
-                return StartTests.RunPlayer("--persistent", dir.File("writable"), "--lua", dir.File("lua"), "--frames", "150", "--fps", "60");
+                string[] args = { "--persistent", dir.File("writable"), "--lua", dir.File("lua"), "--frames", "150", "--fps", "60" };
+                return StartTests.RunPlayer(args.Concat(more).ToArray());
             }
         }
 
@@ -68,6 +71,34 @@ namespace Game.Tests
             Assert.Contains("GridMap: navigation grid of 40 x 40 cells", output);
             Assert.Contains("[MapLoader] LoadFinish", output);
             Assert.Contains("player stands at 5.00 0.00 5.00", output);
+        }
+
+        [Fact]
+        public void AMapWhoseBundleLacksItsSceneDataFailsToLoad()
+        {
+            using (TempFolder dir = new TempFolder())
+            {
+                string shipped = TempFolder.RepoFile("StreamingAssets");
+                foreach (string file in Directory.GetFiles(shipped, "*", SearchOption.AllDirectories))
+                {
+                    string copy = dir.File(Path.GetRelativePath(shipped, file));
+                    Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                    File.Copy(file, copy);
+                }
+                using (ZipArchive map = ZipFile.Open(dir.File("AssetBundles/1001"), ZipArchiveMode.Update))
+                {
+                    map.GetEntry("scene_data").Delete();
+                }
+
+                string output = RunMain(@"
+                    function Main()
+                        MainPlayer()
+                        SI.LoadSceneMap(0, 1, 500, 500, 0, 'Test Field', '1001', 0)
+                    end", "--streaming-assets", dir.Path);
+
+                Assert.Contains("Map load failed: 解析场景数据出错:1", output);
+                Assert.DoesNotContain("[MapLoader] LoadFinish", output);
+            }
         }
 
         [Fact]
