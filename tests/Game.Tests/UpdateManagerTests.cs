@@ -250,6 +250,8 @@ namespace Game.Tests
             RunUntil(() => !deleted);
             Assert.False(File.Exists(Writable("maps/c.ab")));
             Assert.Empty(m_manager.m_LocalVersion);
+            UpdateManager.LoadLocalVersionFile(m_manager.AbsoluteLocalABInfoFile, out saved);
+            Assert.Empty(saved);
         }
 
         [Fact]
