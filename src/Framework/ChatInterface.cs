@@ -1482,11 +1482,11 @@ namespace Framework
         [NoToLuaAttribute]
         public static void Protocol_1_recv(NetWorkUnit.NetPacket np, out int param_1, ChatStruct data, out byte flag)
         {
-            param_1 = ((NetWorkUnit.NetBitStream)np).ReadUShort();
-            byte param_2 = ((NetWorkUnit.NetBitStream)np).ReadByte();
-            flag = ((NetWorkUnit.NetBitStream)np).ReadByte();
+            param_1 = np.ReadUShort();
+            byte param_2 = np.ReadByte();
+            flag = np.ReadByte();
             ChatPlayerInfoStruct param_1_1 = ChatPlayerInfoStruct.CreateChatPlayInfoStruct(np);
-            String param_3 = ((NetWorkUnit.NetBitStream)np).ReadString();
+            String param_3 = np.ReadString();
             ChatActorInfo info = Instance.AllocChatActorInfo((uint)param_1_1.ActorID);
             info.actorlevel = param_1_1.ActorLevel;
             info.icon = param_1_1.Icon;
@@ -1508,17 +1508,17 @@ namespace Framework
         [NoToLuaAttribute]
         public static void Protocol_3_recv(NetWorkUnit.NetPacket np, ChatStruct data)
         {
-            uint actorID = ((NetWorkUnit.NetBitStream)np).ReadUInt();
-            int serverID = ((NetWorkUnit.NetBitStream)np).ReadInt();
-            String actorName = ((NetWorkUnit.NetBitStream)np).ReadString();
-            ushort level = ((NetWorkUnit.NetBitStream)np).ReadUShort();
-            byte Job = ((NetWorkUnit.NetBitStream)np).ReadByte();
-            byte icon = ((NetWorkUnit.NetBitStream)np).ReadByte();
-            int offlineRecviceTime = ((NetWorkUnit.NetBitStream)np).ReadInt();
-            byte num1 = ((NetWorkUnit.NetBitStream)np).ReadByte();
-            byte r = ((NetWorkUnit.NetBitStream)np).ReadByte();
-            byte g = ((NetWorkUnit.NetBitStream)np).ReadByte();
-            string param_4 = ((NetWorkUnit.NetBitStream)np).ReadString();
+            uint actorID = np.ReadUInt();
+            int serverID = np.ReadInt();
+            String actorName = np.ReadString();
+            ushort level = np.ReadUShort();
+            byte Job = np.ReadByte();
+            byte icon = np.ReadByte();
+            int offlineRecviceTime = np.ReadInt();
+            byte num1 = np.ReadByte();
+            byte r = np.ReadByte();
+            byte g = np.ReadByte();
+            string param_4 = np.ReadString();
             ChatActorInfo cai = Instance.AllocChatActorInfo(actorID);
             cai.actorlevel = level;
             cai.actorName = actorName;
@@ -1648,8 +1648,8 @@ namespace Framework
         /// </summary>
         protected static void Recv_9_7Msg(NetPacket np)
         {
-            byte reason = ((NetWorkUnit.NetBitStream)np).ReadByte();
-            int param_2 = ((NetWorkUnit.NetBitStream)np).ReadInt();
+            byte reason = np.ReadByte();
+            int param_2 = np.ReadInt();
 
             if (param_2 > 0)
             {
