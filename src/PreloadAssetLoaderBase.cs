@@ -14,25 +14,25 @@ public class PreloadAssetLoaderBase
 
     protected int[] FilterWantLoadIds(int[] ids)
     {
-        List<int> list = new List<int>();
+        List<int> wantIds = new List<int>();
         // Copies the input so the caller's array is never changed.
-        list.AddRange(ids);
+        wantIds.AddRange(ids);
         List<PrefabPool> wantRemovePrefabPools = new List<PrefabPool>();
-        foreach (int num in this.idWithPrefabPoolDic.Keys)
+        foreach (int id in this.idWithPrefabPoolDic.Keys)
         {
-            List<string> list2 = this.idWithPrefabPoolDic[num];
-            if (list2 != null)
+            List<string> poolNames = this.idWithPrefabPoolDic[id];
+            if (poolNames != null)
             {
-                for (int i = 0; i < list2.Count; i++)
+                for (int i = 0; i < poolNames.Count; i++)
                 {
-                    PrefabPool prefabPoolByName = this.GetPrefabPoolByName(list2[i]);
+                    PrefabPool prefabPoolByName = this.GetPrefabPoolByName(poolNames[i]);
                     if (prefabPoolByName != null)
                     {
-                        if (Array.IndexOf(ids, num) >= 0)
+                        if (Array.IndexOf(ids, id) >= 0)
                         {
                             // The id is removed from the list on its first live pool. Remaining
                             // pools for that id are kept because the id is still wanted.
-                            list.Remove(num);
+                            wantIds.Remove(id);
                         }
                         else if (!wantRemovePrefabPools.Contains(prefabPoolByName))
                         {
@@ -43,7 +43,7 @@ public class PreloadAssetLoaderBase
             }
         }
         this.RemoveAndDestoryPrefabPools(wantRemovePrefabPools);
-        return list.ToArray();
+        return wantIds.ToArray();
     }
 
     protected PrefabPool GetPrefabPoolByName(string prefabPoolName)

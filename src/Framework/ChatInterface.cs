@@ -636,8 +636,8 @@ namespace Framework
             byte flag;
             Protocol_1_recv(np, out param_1, cs,out flag);
 
-            int num = GameState.PlayerAvatarControl.PlayerAvatar.attribute.level;
-            if (num < param_1)
+            int playerLevel = GameState.PlayerAvatarControl.PlayerAvatar.attribute.level;
+            if (playerLevel < param_1)
             {
                 return;
             }

@@ -799,11 +799,11 @@ namespace GameLogic
             val.transform.localScale = Vector3.one * scale;
             if (effects != null)
             {
-                int num = effects.Count;
+                int count = effects.Count;
 
-                for (int num2 = 0; num2 < num; num2++)
+                for (int i = 0; i < count; i++)
                 {
-                    strIntData effect = effects[num2];
+                    strIntData effect = effects[i];
                     Transform transform2 = transform;
                     if (!string.IsNullOrEmpty(effect.sval))
                     {
@@ -833,14 +833,14 @@ namespace GameLogic
             charModelInfo modelInfo = ActorModelBuilder.s_bodyConfig.Get(id, true);
             List<strIntData> effects = modelInfo.GetEffects();
 
-            int num3 = zhibaomodel.ModelNum;
+            int count = zhibaomodel.ModelNum;
             // Start angles are spread evenly with integer division. For example, 3 copies are 120
             // degrees apart, and 7 copies are 51 degrees apart, which leaves a 54 degree gap at
             // the end.
-            int num4 = 360 / num3;
-            object[] objs = new object[num3];
+            int angleStep = 360 / count;
+            object[] objs = new object[count];
 
-            for (int i = 0; i < num3; i++)
+            for (int i = 0; i < count; i++)
             {
                 GameObject val = SetParent(prefab, effects, zhibaomodel.ModelScale[0]);
                 objs[i] = val;
@@ -849,7 +849,7 @@ namespace GameLogic
                 // Only the last copy's FlowObject is kept in `flow`, so SetFlowEnabled toggles
                 // only that one.
                 this.flow = val.AddComponent<FlowObject>();
-                this.flow.SetAroundInfo(zhibaomodel, i * num4);
+                this.flow.SetAroundInfo(zhibaomodel, i * angleStep);
                 this.flow.SetTargetTransform(transform);
                 this.flow.SetEnabled(enableFabao);
             }
@@ -861,8 +861,8 @@ namespace GameLogic
             zhibaomodelconfig zhibaomodel = ActorModelBuilder.s_zhibaomodelconfig.Get(id, true);
             charModelInfo modelInfo = ActorModelBuilder.s_bodyConfig.Get(id, true);
             List<strIntData> effects = modelInfo.GetEffects();
-            int num = zhibaomodel.ModelNum;
-            object[] objs = new object[num];
+            int count = zhibaomodel.ModelNum;
+            object[] objs = new object[count];
 
 
             GameObject val = SetParent(prefab, effects, zhibaomodel.ModelScale[0]);

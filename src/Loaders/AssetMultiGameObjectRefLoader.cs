@@ -19,27 +19,27 @@ namespace Loaders
         {
             // Each request gets a fresh session number, and the latest one per id wins. Loading id
             // 3 twice gives sessions 1 and 2, and only the callback tagged 2 is used.
-            int num = ++this.m_loadSessionID;
-            this.m_loadingEntry[id] = num;
+            int loadID = ++this.m_loadSessionID;
+            this.m_loadingEntry[id] = loadID;
             // One callback is kept per id. A later load for the same id replaces it, and the
             // result for that id consumes it.
             this.m_callbacks[id] = callback;
-            AssetLoader.LoadAssetAsGameObject(new object[] { num, id }, assetbundleName, assetName, syncLoad, cache, new LoadAssetRefCallback<GameObject>(this.OnAssetRefLoaded), null, priority);
+            AssetLoader.LoadAssetAsGameObject(new object[] { loadID, id }, assetbundleName, assetName, syncLoad, cache, new LoadAssetRefCallback<GameObject>(this.OnAssetRefLoaded), null, priority);
         }
 
         protected void OnAssetRefLoaded(object[] args, GameObject result, IAssetRef newAssetRef)
         {
             if ((!this.m_isDestroyed && !this.Sleeping) && this.m_callbacks.ContainsKey((int) args[1]))
             {
-                int num = (int) args[0];
-                int num2 = (int) args[1];
-                int num3 = 0;
-                bool flag = false;
-                if (this.m_loadingEntry.TryGetValue(num2, out num3))
+                int loadID = (int) args[0];
+                int id = (int) args[1];
+                int latestLoadID = 0;
+                bool unloaded = false;
+                if (this.m_loadingEntry.TryGetValue(id, out latestLoadID))
                 {
                     // A newer request for this id was started, so this result is stale and is
                     // dropped without touching the stored ref.
-                    if (num3 != num)
+                    if (latestLoadID != loadID)
                     {
                         return;
                     }
@@ -47,14 +47,14 @@ namespace Loaders
                 else
                 {
                     // The id was removed by Unload while the load was still in flight.
-                    flag = true;
+                    unloaded = true;
                 }
-                if (flag)
+                if (unloaded)
                 {
                     // Releases any ref still stored under the id. The new ref is never retained
                     // here.
-                    this.m_callbacks.Remove(num2);
-                    base.UnloadAssetRef(num2);
+                    this.m_callbacks.Remove(id);
+                    base.UnloadAssetRef(id);
                 }
                 else
                 {
@@ -62,7 +62,7 @@ namespace Loaders
                     {
                         // ReplaceAssetRef retains the new ref before releasing the old one, so a
                         // ref shared by both is never dropped to zero in between.
-                        base.ReplaceAssetRef(num2, newAssetRef);
+                        base.ReplaceAssetRef(id, newAssetRef);
                     }
                     else
                     {
@@ -70,9 +70,9 @@ namespace Loaders
                         // loader handed back.
                         newAssetRef.unloadFlag = false;
                     }
-                    this.m_callback = this.m_callbacks[num2];
-                    this.m_callbacks.Remove(num2);
-                    this.OnGameObjectLoaded(num2, result);
+                    this.m_callback = this.m_callbacks[id];
+                    this.m_callbacks.Remove(id);
+                    this.OnGameObjectLoaded(id, result);
                 }
             }
         }

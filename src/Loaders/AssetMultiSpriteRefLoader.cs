@@ -16,21 +16,21 @@ namespace Loaders
         public void LoadIconAsset(Image image, string iconName, bool native = false, bool syncLoad = true, bool cache = true, bool reserved = true)
         {
             int instanceID = image.GetInstanceID();
-            int num2 = ++this.m_loadSessionID;
+            int loadID = ++this.m_loadSessionID;
             // The newest request per Image wins. Earlier in-flight results for the same Image are
             // dropped on arrival.
-            this.m_loadingImage[instanceID] = new LoadTarget { image = image, loadID = num2 };
+            this.m_loadingImage[instanceID] = new LoadTarget { image = image, loadID = loadID };
             // The `native` flag travels with the request so SetNativeSize is applied only when
             // that request asked for it.
-            AssetLoader.LoadAssetSpriteFromAtlas(new object[] { instanceID, num2, native }, iconName, syncLoad, cache, new LoadAssetRefCallback<Sprite>(this.OnAssetRefLoaded), true);
+            AssetLoader.LoadAssetSpriteFromAtlas(new object[] { instanceID, loadID, native }, iconName, syncLoad, cache, new LoadAssetRefCallback<Sprite>(this.OnAssetRefLoaded), true);
         }
 
         public void LoadSpriteAsset(Image image, string assetbundleName, string assetName, bool native = false, bool syncLoad = true, bool cache = true, bool reserved = true)
         {
             int instanceID = image.GetInstanceID();
-            int num2 = ++this.m_loadSessionID;
-            this.m_loadingImage[instanceID] = new LoadTarget { image = image, loadID = num2 };
-            AssetLoader.LoadAssetSprite(new object[] { instanceID, num2, native }, assetbundleName, assetName, syncLoad, cache, new LoadAssetRefCallback<Sprite>(this.OnAssetRefLoaded), reserved);
+            int loadID = ++this.m_loadSessionID;
+            this.m_loadingImage[instanceID] = new LoadTarget { image = image, loadID = loadID };
+            AssetLoader.LoadAssetSprite(new object[] { instanceID, loadID, native }, assetbundleName, assetName, syncLoad, cache, new LoadAssetRefCallback<Sprite>(this.OnAssetRefLoaded), reserved);
         }
 
         protected void OnAssetRefLoaded(object[] args, Sprite result, IAssetRef newAssetRef)
@@ -39,42 +39,42 @@ namespace Loaders
             // itself is the destination.
             if (!this.m_isDestroyed && !this.Sleeping)
             {
-                int num = (int) args[0];
-                int num2 = (int) args[1];
-                bool flag = (bool) args[2];
+                int instanceID = (int) args[0];
+                int loadID = (int) args[1];
+                bool nativeSize = (bool) args[2];
                 LoadTarget target;
-                bool flag2 = false;
-                if (this.m_loadingImage.TryGetValue(num, out target))
+                bool release = false;
+                if (this.m_loadingImage.TryGetValue(instanceID, out target))
                 {
-                    if (target.loadID != num2)
+                    if (target.loadID != loadID)
                     {
                         return;
                     }
                     // A destroyed Image compares equal to null through Unity's overloaded ==, so
                     // its ref is released and nothing is assigned.
-                    flag2 = target.image == null;
+                    release = target.image == null;
                 }
                 else
                 {
-                    flag2 = true;
+                    release = true;
                 }
-                if (flag2)
+                if (release)
                 {
                     // Releases only a ref already stored under the key. The newly loaded ref is
                     // not retained.
-                    base.UnloadAssetRef(num);
+                    base.UnloadAssetRef(instanceID);
                 }
                 else
                 {
                     if (this.isSaveAssetRef)
                     {
-                        base.ReplaceAssetRef(num, newAssetRef);
+                        base.ReplaceAssetRef(instanceID, newAssetRef);
                     }
                     else
                     {
                         newAssetRef.unloadFlag = false;
                     }
-                    this.OnSpriteLoaded(target.image, result, flag);
+                    this.OnSpriteLoaded(target.image, result, nativeSize);
                 }
             }
         }

@@ -25,9 +25,9 @@ namespace Loaders
         {
             if (!this.m_isDestroyed && !this.Sleeping)
             {
-                int num = (int) args[0];
+                int loadID = (int) args[0];
                 // Results from superseded requests are ignored and their refs are never stored.
-                if (this.m_loadSessionID == num)
+                if (this.m_loadSessionID == loadID)
                 {
                     if (this.isSaveAssetRef)
                     {
@@ -37,8 +37,8 @@ namespace Loaders
                     {
                         newAssetRef.unloadFlag = false;
                     }
-                    object[] objArray = (object[]) args[1];
-                    this.OnAssetLoaded(objArray, result);
+                    object[] callerArgs = (object[]) args[1];
+                    this.OnAssetLoaded(callerArgs, result);
                 }
             }
         }

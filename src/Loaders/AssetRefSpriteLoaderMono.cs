@@ -30,8 +30,8 @@ namespace Loaders
             // The holder is null after OnDestroy, and that check stops late callbacks.
             if ((base.m_assetRefHolder != null) && !base.m_assetRefHolder.Sleeping)
             {
-                int num = (int) args[0];
-                if (this.m_loadSessionID == num)
+                int loadID = (int) args[0];
+                if (this.m_loadSessionID == loadID)
                 {
                     // While disabled the sprite is still applied, but its ref is not held.
                     if (base.enabled)
