@@ -628,7 +628,7 @@ namespace ActorSystem
         {
             // The mount id is cleared when unmounting, so a load that finishes after an UnMount, or
             // while mounts are hidden, is ignored here.
-            if (mMountID == 0 == true || !IsShowMount)
+            if (mMountID == 0 || !IsShowMount)
             {
                 return;
             }
