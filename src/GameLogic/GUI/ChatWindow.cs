@@ -343,7 +343,7 @@ namespace GameLogic.GUI
         // 打开私聊频道并设置私聊对象
         public void OpenPrivateChannelWidthActorId(string actorid, string actorName)
         {
-            SetCurrentChannel(4);
+            SetCurrentChannel((int)eChatChannel.ePrivate);
             // Convert.ToUInt32 throws on a non-numeric or negative actorid, after the channel has
             // already switched.
             ChatInterface.Instance.actorId = Convert.ToUInt32(actorid);
