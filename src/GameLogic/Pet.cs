@@ -138,9 +138,8 @@ namespace GameLogic
         public override void SetHUDName(string name, bool fadeout = false)
         {
             base.SetHUDName(name, fadeout);
-            var data = attribute;
             Color nameColor;
-            Singleton<ColorSettings>.Instance().GetColor(data.namecolor.ToString(), out nameColor);
+            Singleton<ColorSettings>.Instance().GetColor(attribute.namecolor.ToString(), out nameColor);
             SetNameColor(nameColor);
         }
 
