@@ -402,9 +402,9 @@ namespace Framework
             mChatMessageBuffer.Add((int)all.ChannelID, all);
         }
 
-        public void LocalSystemMessage(byte param_1, byte param_2, string param_3, int channleID)
+        public void LocalSystemMessage(byte levelLimit, byte noticeType, string message, int channleID)
         {
-            this.HandleSystemMessage(param_1, param_2, param_3, (eChatChannel)channleID);
+            this.HandleSystemMessage(levelLimit, noticeType, message, (eChatChannel)channleID);
         }
 
         /// <summary>
@@ -623,7 +623,7 @@ namespace Framework
             }
             ChatStruct cs = null;
             
-            int param_1;
+            int levelLimit;
             if (Instance.mChatStructPool.Count > 0)
             {
                 cs = Instance.mChatStructPool.Dequeue();
@@ -634,17 +634,17 @@ namespace Framework
                 cs = new ChatStruct(eChatMessageType.ePublic);
             }
             byte flag;
-            Protocol_1_recv(np, out param_1, cs,out flag);
+            Protocol_1_recv(np, out levelLimit, cs,out flag);
 
             int playerLevel = GameState.PlayerAvatarControl.PlayerAvatar.attribute.level;
-            if (playerLevel < param_1)
+            if (playerLevel < levelLimit)
             {
                 return;
             }
             cs.id = ++ChatMessageBase.guid;
-            if (param_1 != 0)
+            if (levelLimit != 0)
             {
-                if (GameState.PlayerAvatarControl.PlayerAvatar.attribute.level < param_1)
+                if (GameState.PlayerAvatarControl.PlayerAvatar.attribute.level < levelLimit)
                 {
                     return;
                 }
@@ -668,16 +668,16 @@ namespace Framework
         protected static void Recv_SystemMsg(NetWorkUnit.NetPacket np)
         {
             if (Instance == null) return;
-            String param_3;
-            byte param_2;
-            byte param_1;
-            Protocols.Protocol_9.Protocol_2_recv(np, out param_1, out param_2, out param_3);
+            String message;
+            byte noticeType;
+            byte levelLimit;
+            Protocols.Protocol_9.Protocol_2_recv(np, out levelLimit, out noticeType, out message);
 
             if (!GameState.PlayerAvatarControl.HasPlayer){return;}
 
-            if (GameState.PlayerAvatarControl.PlayerAvatar.attribute.level < param_1) { return; }
+            if (GameState.PlayerAvatarControl.PlayerAvatar.attribute.level < levelLimit) { return; }
 
-            Instance.HandleSystemMessage(param_1, param_2, param_3);
+            Instance.HandleSystemMessage(levelLimit, noticeType, message);
         }
         public static ChatStruct CreatePrivateChatStruct()
         {
@@ -764,18 +764,18 @@ namespace Framework
         /// reaches the end.
         /// </summary>
         [NoToLuaAttribute]
-        public void HandleSystemMessage(byte param_1, byte param_2, string param_3, eChatChannel channleID = eChatChannel.eSystem)
+        public void HandleSystemMessage(byte levelLimit, byte noticeType, string message, eChatChannel channleID = eChatChannel.eSystem)
         {
             if (GameState.PlayerAvatarControl.PlayerAvatar == null ||
-               GameState.PlayerAvatarControl.PlayerAvatar.attribute.level < param_1) return;            
+               GameState.PlayerAvatarControl.PlayerAvatar.attribute.level < levelLimit) return;            
             
-            if (!NoticeTypeDic.ContainsKey(param_2)) return;
+            if (!NoticeTypeDic.ContainsKey(noticeType)) return;
 
-            byte show_pos = NoticeTypeDic[param_2].Pos;
+            byte show_pos = NoticeTypeDic[noticeType].Pos;
 
             if ((show_pos & 16) != 0)
             {
-                _OnShowDialogEvent(show_pos, param_3);
+                _OnShowDialogEvent(show_pos, message);
                 return;
             }
 
@@ -783,15 +783,15 @@ namespace Framework
 
             if (mSystemMessagePool.Count == 0)
             {
-                sm = new SystemMessage(param_2, param_3);
+                sm = new SystemMessage(noticeType, message);
             }
             else
             {
                 // A pooled instance is refilled here, including show_pos from NoticeTypeDic,
                 // because it still carries its previous message's values.
                 sm = mSystemMessagePool.Dequeue();
-                sm.type = param_2;
-                sm.msg = param_3;
+                sm.type = noticeType;
+                sm.msg = message;
                 sm.show_pos = NoticeTypeDic[sm.type].Pos;
             }
 
@@ -1480,25 +1480,25 @@ namespace Framework
         /// the message text. A flag of 1 marks a broadcast message.
         /// </summary>
         [NoToLuaAttribute]
-        public static void Protocol_1_recv(NetWorkUnit.NetPacket np, out int param_1, ChatStruct data, out byte flag)
+        public static void Protocol_1_recv(NetWorkUnit.NetPacket np, out int levelLimit, ChatStruct data, out byte flag)
         {
-            param_1 = np.ReadUShort();
-            byte param_2 = np.ReadByte();
+            levelLimit = np.ReadUShort();
+            byte channelID = np.ReadByte();
             flag = np.ReadByte();
-            ChatPlayerInfoStruct param_1_1 = ChatPlayerInfoStruct.CreateChatPlayInfoStruct(np);
-            String param_3 = np.ReadString();
-            ChatActorInfo info = Instance.AllocChatActorInfo((uint)param_1_1.ActorID);
-            info.actorlevel = param_1_1.ActorLevel;
-            info.icon = param_1_1.Icon;
-            info.actorName = param_1_1.ActorName;
-            info.serverID = param_1_1.ServerID;
-            info.Job = param_1_1.Job;
-            info.icon = param_1_1.Icon;
-            info.actorlevel = param_1_1.ActorLevel;
+            ChatPlayerInfoStruct sender = ChatPlayerInfoStruct.CreateChatPlayInfoStruct(np);
+            String message = np.ReadString();
+            ChatActorInfo info = Instance.AllocChatActorInfo((uint)sender.ActorID);
+            info.actorlevel = sender.ActorLevel;
+            info.icon = sender.Icon;
+            info.actorName = sender.ActorName;
+            info.serverID = sender.ServerID;
+            info.Job = sender.Job;
+            info.icon = sender.Icon;
+            info.actorlevel = sender.ActorLevel;
             info.IsGuangBo = flag == 1;
-            data.msg = param_3;
+            data.msg = message;
             data.actorInfo = info;
-            data.channelID = param_2;
+            data.channelID = channelID;
         }
 
         /// <summary>
@@ -1518,12 +1518,12 @@ namespace Framework
             byte num1 = np.ReadByte();
             byte r = np.ReadByte();
             byte g = np.ReadByte();
-            string param_4 = np.ReadString();
+            string message = np.ReadString();
             ChatActorInfo cai = Instance.AllocChatActorInfo(actorID);
             cai.actorlevel = level;
             cai.actorName = actorName;
             cai.icon = icon;
-            data.msg = param_4;
+            data.msg = message;
             cai.Job = Job;
             cai.serverID = serverID;
 
@@ -1649,9 +1649,9 @@ namespace Framework
         protected static void Recv_9_7Msg(NetPacket np)
         {
             byte reason = np.ReadByte();
-            int param_2 = np.ReadInt();
+            int result = np.ReadInt();
 
-            if (param_2 > 0)
+            if (result > 0)
             {
                 if (chat1 != null && chat2 != null)
                 {

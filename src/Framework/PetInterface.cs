@@ -42,16 +42,16 @@ namespace Framework
                 );
         }
 
-        public static void Recv_PetUseSkill(byte param_1, ushort param_2, int param_3, long param_4)
+        public static void Recv_PetUseSkill(byte state, ushort skillID, int value, long handle)
         {
             // This overload only handles state 1, which ends the skill without starting its
             // cooldown (false). The network handler goes to Handle_PetUseSkill instead.
-            if (param_1 == 1)
+            if (state == 1)
             {
                 Creature entity = null;
-                if (EntityManager.Instance.FindEntity(param_4, out entity))
+                if (EntityManager.Instance.FindEntity(handle, out entity))
                 {
-                    entity.OnSkillUse_END(param_2, 0, false);
+                    entity.OnSkillUse_END(skillID, 0, false);
                 }
             }
         }
@@ -151,13 +151,13 @@ namespace Framework
         /// Only state 0 is handled. The skill config is dereferenced without a null check, so an
         /// unknown skill ID throws.
         /// </summary>
-        public static void Handle_PetUseSkill(byte param_1, ushort param_2, int param_3, long param_4)
+        public static void Handle_PetUseSkill(byte state, ushort skillID, int value, long handle)
         {
-            if (param_1 == 0)
+            if (state == 0)
             {
                 Creature entity = null;
-                var skillcfg = Singleton<SkillModel>.Instance().GetSkill(param_2);
-                if (EntityManager.Instance.FindEntity(param_4, out entity ))
+                var skillcfg = Singleton<SkillModel>.Instance().GetSkill(skillID);
+                if (EntityManager.Instance.FindEntity(handle, out entity ))
                 {
                     // A skill with a trigger behavior is replayed through the server-skill path;
                     // any other skill resets the common cooldown offset and ends with its cooldown
@@ -165,19 +165,19 @@ namespace Framework
                     if (skillcfg.triggeredSkillBehavior > 0)
                     {
                         //由服务器出发的技能
-                        entity.CommandServerSkill(param_2, 0, 0, 0, 0, 0, 0);
+                        entity.CommandServerSkill(skillID, 0, 0, 0, 0, 0, 0);
                     }
                     else
                     {
                         entity.mSkillModule.SetCommonCDOffset(0);
-                        entity.OnSkillUse_END(param_2, Time.unscaledTime, true);
+                        entity.OnSkillUse_END(skillID, Time.unscaledTime, true);
                     }
                 }
                 // The text is shown even if the entity was not found.
                 if (0 < skillcfg.textFlow && CSGUIHUDTextCanvas.Instance != null)
                 {
                     int avatarid = 200;
-                    CSGUIHUDTextCanvas.Instance.SpawnSpriteText(avatarid, Vector3.zero, param_2.ToString(), Vector3.zero);
+                    CSGUIHUDTextCanvas.Instance.SpawnSpriteText(avatarid, Vector3.zero, skillID.ToString(), Vector3.zero);
                 }
             }
         }

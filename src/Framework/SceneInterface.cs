@@ -45,28 +45,28 @@ namespace Framework
         }
 
         /// <summary>
-        /// Param 1 is the instance ID and param 2 is the scene ID; params 3 and 4 are the player
-        /// position, and param 5 is the teleport flag. Params 6 and 7 are the scene and map names.
+        /// fbID is the instance ID and sceneID the scene ID; playerX and playerY are the player
+        /// position, and teleported is the teleport flag.
         /// </summary>
         public static void LoadSceneMap (
-            ushort param_1,
-            ushort param_2,
-            int param_3,
-            int param_4,
-            int param_5,
-            string param_6,
-            string param_7,
+            ushort fbID,
+            ushort sceneID,
+            int playerX,
+            int playerY,
+            int teleported,
+            string sceneName,
+            string mapName,
             int camera_id)
         {
             var sm = Singleton<SceneModel>.Instance();
             var param = new SceneEnterParam();
-            param.Fb_id = param_1;
-            param.Scene_id = param_2;
-            param.Player_x = param_3;
-            param.Player_y = param_4;
-            param.IsTeleported = param_5;
-            param.SceneName = param_6;
-            param.MapName = param_7;
+            param.Fb_id = fbID;
+            param.Scene_id = sceneID;
+            param.Player_x = playerX;
+            param.Player_y = playerY;
+            param.IsTeleported = teleported;
+            param.SceneName = sceneName;
+            param.MapName = mapName;
             param.camera_param_id = camera_id;
             // The scene config must be stored before the mode change and the wait, because the
             // deferred load reads it.

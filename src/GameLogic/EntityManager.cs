@@ -560,15 +560,15 @@ namespace GameLogic
         /// hundredths, so a value of 1250 becomes 12.5 world units. An unknown handle is ignored.
         /// </summary>
         [NoToLua]
-        public static void HandleEntityTeleport(long param_1, ushort param_2, int param_3, int param_4, ushort param_5, byte param_6)
+        public static void HandleEntityTeleport(long handle, ushort reason, int posX, int posY, ushort dir, byte teleportType)
         {
             Creature cc;
             //根据服务器下达的传送指令
-            if (EntityManager.Instance.FindEntity(param_1, out cc))
+            if (EntityManager.Instance.FindEntity(handle, out cc))
             {
                 //变换为局部坐标点
-                float x = 0.01f * param_3;
-                float y = 0.01f * param_4;
+                float x = 0.01f * posX;
+                float y = 0.01f * posY;
 
                 // A creature that sent its own jump gets exactly one teleport packet swallowed
                 // here. The flag is cleared so the next packet is applied normally.
@@ -583,29 +583,29 @@ namespace GameLogic
                 if (EntityCullManager.IgnoreSkillNetPacket)
                 {
                     cc.StopMainCommand();
-                    DOTeleportImmediate(cc, param_5, x, y);
+                    DOTeleportImmediate(cc, dir, x, y);
                     return;
                 }
 
                 // 如果移动中收到了地图，地图导航的时候，会出异常
                 cc.StopMove(false, true);
 
-                // The last parameter is a mode: 0 and 2 take the avatar path, 2 also marks a
+                // teleportType is a mode: 0 and 2 take the avatar path, 2 also marks a
                 // restats move, and 3 requests a minimap arrow reset. Any other value takes the
                 // non-avatar path.
-                bool isRestats = param_6 == 2;      //是否位移
-                bool bAvatar = param_6 == 0 || isRestats;       //是：这个单位是玩家，否则不是玩家
-                bool needInitMiniMapArrow = param_6 == 3;     //需要初始化小地图标识箭头
+                bool isRestats = teleportType == 2;      //是否位移
+                bool bAvatar = teleportType == 0 || isRestats;       //是：这个单位是玩家，否则不是玩家
+                bool needInitMiniMapArrow = teleportType == 3;     //需要初始化小地图标识箭头
 
-                // A nonzero second parameter is a skill action id on the avatar path and a
+                // A nonzero reason is a skill action id on the avatar path and a
                 // teleport-config id on the other path. Zero always falls through to the immediate
                 // teleport below.
-                if (param_2 > 0) //如果被传送的原因是因为释放了技能
+                if (reason > 0) //如果被传送的原因是因为释放了技能
                 {
                     if (bAvatar)//如果当前的被传送对象是玩家
                     {
                         bool isAvatar = (cc is Avatar);                                             //不起作用
-                        ConfigData.skillaction skillaction = SkillModel.Instance().GetSkillAction(param_2, true);
+                        ConfigData.skillaction skillaction = SkillModel.Instance().GetSkillAction(reason, true);
                         // Only a skill action with a target behaviour produces a commanded
                         // teleport. Otherwise the avatar path falls through to the immediate
                         // teleport.
@@ -621,7 +621,7 @@ namespace GameLogic
                                     {
                                         cc.DOHitReactAnimation(false);
                                     }
-                                    cc.CommandTeleport(x, y, param_2, skillaction.targetBehavior, param_5);
+                                    cc.CommandTeleport(x, y, reason, skillaction.targetBehavior, dir);
                                 }
                                 else
                                 {
@@ -629,13 +629,13 @@ namespace GameLogic
                                     {
                                         cc.DOHitReactAnimation(false);
                                     }
-                                    cc.CommandTeleport(x, y, param_2, skillaction.targetBehavior, param_5);
+                                    cc.CommandTeleport(x, y, reason, skillaction.targetBehavior, dir);
                                 }
                             }
                             else
                             {
                                 cc.StopMainCommand();
-                                cc.CommandTeleport(x, y, param_2, skillaction.targetBehavior, param_5);
+                                cc.CommandTeleport(x, y, reason, skillaction.targetBehavior, dir);
                             }
 
                             return;
@@ -647,7 +647,7 @@ namespace GameLogic
                         // This is null for non-actor attributes, so the model-change checks below
                         // apply only to actors.
                         NetWorkUnit.actor_attr actor = cc.EntityAttr as NetWorkUnit.actor_attr;         //是我方职业变身或敌方职业变身（这两个protobuf协议中的actor_attr发送的数据不同）
-                        ConfigData.teleportconfig config = SceneModel.Instance().Teleportconfig.Get(param_2, true);      //服务器的地图传送id加载表（teleportconfig_common和teleportconfig_client）
+                        ConfigData.teleportconfig config = SceneModel.Instance().Teleportconfig.Get(reason, true);      //服务器的地图传送id加载表（teleportconfig_common和teleportconfig_client）
 
                         if (config != null)
                         {
@@ -656,7 +656,7 @@ namespace GameLogic
                             // config id.
                             if (actor != null && actor.changeModelId != 0 && config.changebehaviorid != 0)//变身技，
                             {
-                                cc.CommandTeleport(x, y, 0, config.changebehaviorid, param_5);
+                                cc.CommandTeleport(x, y, 0, config.changebehaviorid, dir);
                                 return;
                             }
                             else
@@ -664,11 +664,11 @@ namespace GameLogic
                                 // Teleportconfig没有定behaviorid代表没有teleport行为的传送
                                 if (config.behaviorid == 0)
                                 {
-                                    DOTeleportImmediate(cc, param_5, x, y);
+                                    DOTeleportImmediate(cc, dir, x, y);
                                     return;
                                 }
 
-                                cc.CommandTeleport(x, y, param_2, config.behaviorid, param_5, true);
+                                cc.CommandTeleport(x, y, reason, config.behaviorid, dir, true);
                                 return;
                             }
                         }
@@ -678,7 +678,7 @@ namespace GameLogic
                             // returns early. Every other case reaches the common fallback below.
                             if (actor != null && actor.changeModelId != 0)
                             {
-                                DOTeleportImmediate(cc, param_5, x, y);
+                                DOTeleportImmediate(cc, dir, x, y);
                                 return;
                             }
                         }
@@ -688,7 +688,7 @@ namespace GameLogic
                 // This is the common fallback for every path that did not return. Only this path
                 // can reset the minimap camera.
                 cc.StopMainCommand();
-                DOTeleportImmediate(cc, param_5, x, y);
+                DOTeleportImmediate(cc, dir, x, y);
 
                 if (needInitMiniMapArrow)
                     Cameras.MapCamera.Instance.ResetCameraPositionNow();

@@ -42,9 +42,9 @@ namespace Lua
             EntityManager.Instance.KillAllEntities();
         }
 
-        public static void HandleEntityTeleport(long param_1, ushort param_2, int param_3, int param_4, ushort param_5, byte param_6)
+        public static void HandleEntityTeleport(long handle, ushort reason, int posX, int posY, ushort dir, byte teleportType)
         {
-            EntityManager.HandleEntityTeleport(param_1, param_2, param_3, param_4, param_5, param_6);
+            EntityManager.HandleEntityTeleport(handle, reason, posX, posY, dir, teleportType);
         }
 
         public static void ClearOutterAOIEntities()

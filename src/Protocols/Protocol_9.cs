@@ -28,11 +28,11 @@ namespace Protocols
             NetworkManager.Instance.Send(np);
         }
 
-        public static void Protocol_2_recv(NetPacket np, out byte param_1, out byte param_2, out string param_3)
+        public static void Protocol_2_recv(NetPacket np, out byte levelLimit, out byte noticeType, out string message)
         {
-            param_1 = np.ReadByte();
-            param_2 = np.ReadByte();
-            param_3 = np.ReadString();
+            levelLimit = np.ReadByte();
+            noticeType = np.ReadByte();
+            message = np.ReadString();
         }
     }
 }
