@@ -53,9 +53,10 @@ namespace LocalPersistences
 
         /// <summary>
         /// Reads the int, float and string maps, then the objects, then a 0 end marker. The order
-        /// must match Write.
+        /// must match Write. Returns false at an object of an unregistered type or a wrong end
+        /// marker.
         /// </summary>
-        public void Read(RawFile file)
+        public bool Read(RawFile file)
         {
             int intCount = file.ReadInt();
             for (int i = 0; i < intCount; i++)
@@ -88,12 +89,17 @@ namespace LocalPersistences
                 var key = file.ReadString();
                 var type = file.ReadString();
                 var data = localDB.Create(type);
-                // An object of an unregistered type is skipped without reading its body, so the
-                // bytes that follow are misread and the end marker check fails.
+                // An object of an unregistered type ends the read: the bytes that follow are its
+                // body, which has no length to skip it by.
                 if (data != null)
                 {
                     data.Read(file);
                     _objectData[key] = data;
+                }
+                else
+                {
+                    UnityEngine.Debug.LogError("LocalPersistence Read Error!");
+                    return false;
                 }
             }
 
@@ -102,7 +108,9 @@ namespace LocalPersistences
             if (endFlag != 0)
             {
                 UnityEngine.Debug.LogError("LocalPersistence Read Error!");
+                return false;
             }
+            return true;
         }
 
         public void Write(RawFile file)
@@ -298,7 +306,8 @@ namespace LocalPersistences
         }
 
         /// <summary>
-        /// Returns false when the file is missing or unreadable, leaving the cache as is.
+        /// Returns false when the file is missing or unreadable, leaving the cache as is, or when
+        /// its data does not read whole, keeping what was read before the fault.
         /// </summary>
         public bool LoadData()
         {
@@ -316,8 +325,7 @@ namespace LocalPersistences
                     RawFile rawFile = new RawFile();
                     if (rawFile.ReadFromBytes(datas))
                     {
-                        _dataCache.Read(rawFile);
-                        return true;
+                        return _dataCache.Read(rawFile);
                     }
                     else
                     {

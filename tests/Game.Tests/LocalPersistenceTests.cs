@@ -40,6 +40,12 @@ namespace Game.Tests
                 Assert.False(loaded.openSound);
                 Assert.Equal(2, loaded.graphicsQuality);
                 Assert.Equal(-30, loaded.noDisturbingEndTime);
+
+                // Without Init the settings' type is unknown: the load fails and keeps the values
+                // read before it.
+                LocalPersistence unregistered = new LocalPersistence();
+                Assert.False(unregistered.LoadData());
+                Assert.Equal("player1", unregistered.GetString("account"));
             }
         }
 
