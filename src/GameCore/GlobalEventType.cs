@@ -7,6 +7,7 @@ namespace GameCore
     {
         EVT_UNITY_OnSceneLoaded,
         EVT_UNITY_OnSceneUnLoaded,
+        EVT_UNITY_OnActiveSceneChanged,
         UIWindowDestroy,
         STATE_CHANGED,
         SHOW_TIPS,

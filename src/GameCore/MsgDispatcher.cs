@@ -232,9 +232,9 @@ namespace GameCore
 
         private void OnActiveSceneChanged(UnityEngine.SceneManagement.Scene scene0, UnityEngine.SceneManagement.Scene scene1)
         {
-            // An active scene change is sent under the unloaded event type with two names,
-            // previous and new. Listeners for that type get either one or two parameters.
-            MsgDispatcher.SendMessage(GlobalEventType.EVT_UNITY_OnSceneUnLoaded, scene0.name, scene1.name);
+            // An active scene change is sent under its own event type with two names, previous
+            // and new.
+            MsgDispatcher.SendMessage(GlobalEventType.EVT_UNITY_OnActiveSceneChanged, scene0.name, scene1.name);
         }
 
         private void OnSceneUnLoaded(UnityEngine.SceneManagement.Scene scene)

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using GameCore;
+using UnityEngine.SceneManagement;
 using Xunit;
 
 namespace Game.Tests
@@ -36,6 +37,22 @@ namespace Game.Tests
             MsgDispatcher.SendMessage(GlobalEventType.UIWindowDestroy);
             Assert.Equal(0, calls);
             Assert.False(MsgDispatcher.Instance.HasEventListener((int)GlobalEventType.UIWindowDestroy));
+        }
+
+        [Fact]
+        public void ASceneSwitchSendsTheOldScenesUnloadOnceAndTheActiveChangeApart()
+        {
+            MsgDispatcher.Clear();
+            List<object[]> unloaded = new List<object[]>();
+            List<object[]> activated = new List<object[]>();
+            MsgDispatcher.AddEventListener(GlobalEventType.EVT_UNITY_OnSceneUnLoaded, p => unloaded.Add(p));
+            MsgDispatcher.AddEventListener(GlobalEventType.EVT_UNITY_OnActiveSceneChanged, p => activated.Add(p));
+            string old = SceneManager.GetActiveScene().name;
+
+            SceneManager.LoadScene("Next", LoadSceneMode.Single);
+
+            Assert.Equal(new object[] { old }, Assert.Single(unloaded));
+            Assert.Equal(new object[] { old, "Next" }, Assert.Single(activated));
         }
     }
 }
