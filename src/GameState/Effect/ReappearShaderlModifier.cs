@@ -66,10 +66,6 @@ namespace GameState.Effect
         {
             if (_thisShader != null)
             {
-                // The list is replaced on every attachment slot, so after FilterAttachment only
-                // the last slot's materials are animated, while _renderers keeps every slot for
-                // restoring.
-                _materials = new List<Material>();
                  Renderer[] renderers = slot.attachmentBehavior.RendererArray;
                 for(int i = 0; i < renderers.Length; ++i)
                 {
