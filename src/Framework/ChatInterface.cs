@@ -1144,8 +1144,9 @@ namespace Framework
             foreach (var element in mLianXiRenList)
             {
                 LianXiRenItem lxren = element.Value;
+                // The name and time are escaped, so a '-' or ';' in them does not split the fields.
                 sb.Append(string.Format("{0}-{1}-{2}-{3}-{4}-{5}-{6};", lxren.Job, lxren.ActorId
-                                   , lxren.Name, lxren.Level, lxren.LastChatTime, lxren.HasUnReadMsg.ToString().ToLower(),lxren.Icon));
+                                   , Uri.EscapeDataString(lxren.Name).Replace("-", "%2D"), lxren.Level, Uri.EscapeDataString(lxren.LastChatTime.ToString()).Replace("-", "%2D"), lxren.HasUnReadMsg.ToString().ToLower(),lxren.Icon));
 
                 WriteLocalChat(element.Key);
             }
@@ -1189,11 +1190,11 @@ namespace Framework
                     LianXiRenItem lxrItem = new LianXiRenItem();
                     lxrItem.ActorId = Convert.ToUInt32(lianxiren[1]);
                     lxrItem.Job = Convert.ToByte(lianxiren[0]);
-                    lxrItem.Name = lianxiren[2];
+                    lxrItem.Name = Uri.UnescapeDataString(lianxiren[2]);
                     lxrItem.Level = Convert.ToInt32(lianxiren[3]);
                     // The time was written with DateTime's default string form. Convert.ToDateTime
                     // parses it with the current culture, so both must use the same culture.
-                    lxrItem.LastChatTime = Convert.ToDateTime(lianxiren[4]);
+                    lxrItem.LastChatTime = Convert.ToDateTime(Uri.UnescapeDataString(lianxiren[4]));
                     lxrItem.HasUnReadMsg = Convert.ToBoolean(lianxiren[5]);
                     lxrItem.Icon = Convert.ToByte(lianxiren[6]);
                     mLianXiRenList[lxrItem.ActorId] = lxrItem;

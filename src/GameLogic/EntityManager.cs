@@ -866,15 +866,23 @@ namespace GameLogic
         }
 
         /// <summary>
-        /// A duplicate handle first removes the old entity, but that removal can be refused for the
-        /// own avatar while teleporting, and Add would then throw. An attribute already stored
-        /// under the handle is kept rather than replaced.
+        /// A duplicate handle first removes the old entity. That removal is refused for the own
+        /// avatar while teleporting, which parks it for removal after the teleport; the new entity
+        /// replaces it at once instead. An attribute already stored under the handle is kept
+        /// rather than replaced.
         /// </summary>
         public override void AddEntity(long handle, Creature obj)
         {
             if (m_Entities.ContainsKey(handle))
             {
                 RemoveEntity(handle);
+            }
+            Creature refused;
+            if (m_Entities.TryGetValue(handle, out refused))
+            {
+                m_OutterAOIEntities.Remove(handle);
+                m_Entities.Remove(handle);
+                refused.KillSelf();
             }
             m_Entities.Add(handle, obj);
 

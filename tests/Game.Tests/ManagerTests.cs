@@ -1,6 +1,8 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Text.RegularExpressions;
+using Common;
 using ConfigData;
 using Framework;
 using GameCore;
@@ -98,14 +100,21 @@ namespace Game.Tests
             }
         }
 
-        [Fact]
-        public void TheMainPlayersFirstPkModeChangeMarksTheOtherPlayers()
+        /// <summary>The main player's attributes: handle 1, job 1.</summary>
+        private static actor_attr MainPlayerAttr()
         {
-            SceneSystemsTests.StartManagers();
             actor_attr attr = new actor_attr();
             attr.handle = 1;
             attr.type = (int)eEntityType.EntityType_AvatarOwn;
             attr.job = 1;
+            return attr;
+        }
+
+        [Fact]
+        public void TheMainPlayersFirstPkModeChangeMarksTheOtherPlayers()
+        {
+            SceneSystemsTests.StartManagers();
+            actor_attr attr = MainPlayerAttr();
             PlayerAvatar player = Lua.EntityInterface.CreatePlayer(attr);
             actor_attr otherAttr = new actor_attr();
             otherAttr.handle = 2;
@@ -133,10 +142,7 @@ namespace Game.Tests
             SpawnPool pool = PoolManager.CreateSpawnPool("#GameEffect");
             PrefabPool effects = new PrefabPool(pool, "fx", null, new CachedAsset("fx", null, new AssetBundleBuilder.AssetBundleRef("fx", null)), 5f);
             pool.AddPrefabPool(effects);
-            actor_attr attr = new actor_attr();
-            attr.handle = 1;
-            attr.type = (int)eEntityType.EntityType_AvatarOwn;
-            attr.job = 1;
+            actor_attr attr = MainPlayerAttr();
             PlayerAvatar player = Lua.EntityInterface.CreatePlayer(attr);
             try
             {
@@ -149,6 +155,61 @@ namespace Game.Tests
             finally
             {
                 pool.RemovePrefabPool(effects);
+                Lua.EntityInterface.KillAllEntities();
+            }
+        }
+
+        [Fact]
+        public void ContactsWhoseNameOrTimeHoldsAHyphenOrSemicolonAreLoadedBackAsSaved()
+        {
+            SceneSystemsTests.StartManagers();
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            using (TempFolder dir = new TempFolder())
+            {
+                Application.persistentDataPath = dir.Path;
+                GamePath.Init();
+                // This culture writes a date as 2026-12-17.
+                CultureInfo.CurrentCulture = new CultureInfo("sv-SE");
+                try
+                {
+                    ChatInterface chat = ChatInterface.Instance;
+                    chat.LoadLocalPricateChatMsg(7);
+                    System.DateTime time = new System.DateTime(2026, 12, 17, 20, 45, 3);
+                    chat.mLianXiRenList[5] = new LianXiRenItem { ActorId = 5, Job = 1, Name = "Anne-Marie;2", Level = 3, LastChatTime = time, Icon = 4 };
+                    chat.ClearMChatPrivateMessageLookup();
+
+                    chat.LoadLocalPricateChatMsg(7);
+                    Assert.Equal("Anne-Marie;2", chat.mLianXiRenList[5].Name);
+                    Assert.Equal(time, chat.mLianXiRenList[5].LastChatTime);
+                    Assert.Equal(4, chat.mLianXiRenList[5].Icon);
+                }
+                finally
+                {
+                    CultureInfo.CurrentCulture = culture;
+                }
+            }
+        }
+
+        [Fact]
+        public void TheMainPlayerMadeAgainWhileTeleportingReplacesTheTeleportingOne()
+        {
+            SceneSystemsTests.StartManagers();
+            actor_attr attr = MainPlayerAttr();
+            PlayerAvatar first = Lua.EntityInterface.CreatePlayer(attr);
+            try
+            {
+                first.SetAbnormalCondition(GameState.eAbnormalConditions.eTeleported, true);
+                PlayerAvatar second = Lua.EntityInterface.CreatePlayer(attr);
+                EngineLoop.RunFrame(0.02f);
+                // The teleport's end removes what stays parked; the new player is not parked.
+                EntityManager.Instance.ClearOutterAOIEntities();
+                Creature found;
+                Assert.True(EntityManager.Instance.FindEntity(1, out found));
+                Assert.Same(second, found);
+                Assert.True(first == null);
+            }
+            finally
+            {
                 Lua.EntityInterface.KillAllEntities();
             }
         }
