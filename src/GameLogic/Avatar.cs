@@ -402,6 +402,12 @@ namespace GameLogic
                     // The pose is reset only when swimming was actually on, so other poses are
                     // left alone.
                     this.m_actor.SetAnimationPose(0, true, false);
+                    // The weapon hidden on entry comes back here, or from UnMount after a mount.
+                    this.isSwimState = false;
+                    if (!this.isBoat && !this.mAwakeState)
+                    {
+                        this.ChangeWeapon((int)this.attribute.weapon);
+                    }
                 }
                 if (this.isBoat)
                 {
@@ -846,8 +852,8 @@ namespace GameLogic
                 objs[i] = val;
 
                 Transform transform = ThisTransform;
-                // Only the last copy's FlowObject is kept in `flow`, so SetFlowEnabled toggles
-                // only that one.
+                // Only the last copy's FlowObject is kept in `flow`; SetFlowEnabled toggles every
+                // copy in mFlowList.
                 this.flow = val.AddComponent<FlowObject>();
                 this.flow.SetAroundInfo(zhibaomodel, i * angleStep);
                 this.flow.SetTargetTransform(transform);
@@ -885,6 +891,17 @@ namespace GameLogic
                 return;
 
             enableFabao = isActive;
+            foreach (var item in mFlowList)
+            {
+                foreach (var item2 in item.Value)
+                {
+                    GameObject copy = item2 as GameObject;
+                    if (copy && copy.GetComponent<FlowObject>())
+                    {
+                        copy.GetComponent<FlowObject>().SetEnabled(isActive);
+                    }
+                }
+            }
             if (this.flow)
             {
                 this.flow.SetEnabled(isActive);

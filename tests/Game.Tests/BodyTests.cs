@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.IO;
+using ConfigData;
 using Xunit;
 
 namespace Game.Tests
@@ -60,10 +63,20 @@ namespace Game.Tests
                 function Main()
                     local hero = Hero()
                     print('HP_RH holds ' .. Holds(hero.BodyTransform:Find('HP_RH')) .. ', HP_WING holds ' .. Holds(hero.BodyTransform:Find('HP_WING')))
+                    hero:ShowSwimState(4)
+                    print('swimming HP_RH holds ' .. Holds(hero.BodyTransform:Find('HP_RH')))
+                    hero:ShowSwimState(0)
+                    print('out of the water HP_RH holds ' .. Holds(hero.BodyTransform:Find('HP_RH')))
+                    hero:ShowSwimState(20)
+                    hero:ShowSwimState(0)
+                    print('off the boat HP_RH holds ' .. Holds(hero.BodyTransform:Find('HP_RH')))
                     hero:ChangeWeapon(999)
                 end");
 
             Assert.Contains("HP_RH holds models/weapon_101, HP_WING holds models/wing_201", output);
+            Assert.Contains("swimming HP_RH holds nothing", output);
+            Assert.Contains("out of the water HP_RH holds models/weapon_101", output);
+            Assert.Contains("off the boat HP_RH holds models/weapon_101", output);
             Assert.Contains("LoadAttachment No Config Defined : HP_RH 999", output);
         }
 
@@ -92,6 +105,50 @@ namespace Game.Tests
             Assert.Contains("LoadMainAsset No Config Defined :998", output);
             Assert.Contains("LoadMainAsset No Config Defined :999", output);
             Assert.DoesNotContain("Reader File", output);
+        }
+
+        [Fact]
+        public void HidingTheFlowHidesEveryCopyOfATreasureWithSeveralCopies()
+        {
+            using (TempFolder dir = new TempFolder())
+            {
+                Directory.CreateDirectory(dir.File("lua"));
+                File.WriteAllText(dir.File("lua/Main.lua"), MapTests.Lib + Lib + @"
+                    function Main()
+                        local hero = Hero()
+                        EM.SetAttrUInt(1, 57, 401)
+                        After(1, function()
+                            hero:SetFlowEnabled(false)
+                            local copies, shown, root = 0, 0, EM.Instance.transform
+                            for i = 0, root.childCount - 1 do
+                                local copy = root:GetChild(i).gameObject
+                                if copy.name == 'treasure_401(Clone)' then
+                                    copies = copies + 1
+                                    if copy.activeSelf then shown = shown + 1 end
+                                end
+                            end
+                            print('treasure copies ' .. copies .. ', shown with the flow hidden ' .. shown)
+                        end)
+                    end");
+                // The first launch installs the tables; the writable one then gives treasure 401
+                // three copies.
+                StartTests.RunPlayer("--persistent", dir.File("writable"), "--frames", "10");
+                RawFile file = new RawFile();
+                file.StartWrite();
+                RawFileWritter.Write(file, 1);
+                RawFileWritter.Write(file, 0);
+                RawFileWritter.Write(file, 0);
+                RawFileWritter.Write(file, zhibaomodelconfig.MAXKEY);
+                RawFileWritter.Write(file, zhibaomodelconfig.CRC);
+                RawFileWritter.Write(file, 1);
+                RawFileWritter.Write(file, 401);
+                RawFileWritter.Write(file, 3);
+                RawFileWritter.WriteList(file, new List<float> { 1f });
+                file.EndWrite(dir.File("writable/config/rawdata/zhibaomodelconfig.data"));
+                string output = StartTests.RunPlayer("--persistent", dir.File("writable"), "--lua", dir.File("lua"), "--frames", "150", "--fps", "60");
+
+                Assert.Contains("treasure copies 3, shown with the flow hidden 0", output);
+            }
         }
 
         [Fact]
