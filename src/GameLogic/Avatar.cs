@@ -896,9 +896,10 @@ namespace GameLogic
                 foreach (var item2 in item.Value)
                 {
                     GameObject copy = item2 as GameObject;
-                    if (copy && copy.GetComponent<FlowObject>())
+                    FlowObject flowObject = copy ? copy.GetComponent<FlowObject>() : null;
+                    if (flowObject)
                     {
-                        copy.GetComponent<FlowObject>().SetEnabled(isActive);
+                        flowObject.SetEnabled(isActive);
                     }
                 }
             }
